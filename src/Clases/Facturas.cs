@@ -1,0 +1,6 @@
+namespace SelbeFen.Clases
+{
+    class Facturas
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Windows.Forms;
+
+namespace SelbeFen.Clases
+{
+    class Pagos
+    {
+
+    }
+}
