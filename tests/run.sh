@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# Instala y arranca lo que falte, carga db/, compila y corre las pruebas bajo Xvfb.
+# DB_PORT (por omisión 3306) usa un MariaDB propio en ese puerto.
+set -u
+cd "$(dirname "$0")/.."
+PORT=${DB_PORT:-3306}
+falta=""
+for p in mono-complete xvfb xauth mariadb-server mariadb-client; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
+if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
+if [ "$PORT" = 3306 ]; then
+  SOCK=/run/mysqld/mysqld.sock
+  mysqladmin --socket=$SOCK ping >/dev/null 2>&1 || service mariadb start >/dev/null
+else
+  DATOS=/tmp/selbefen-db-$PORT; SOCK=$DATOS/mysqld.sock
+  if ! mysqladmin --socket=$SOCK ping >/dev/null 2>&1; then
+    [ -d $DATOS/mysql ] || mariadb-install-db --user=root --datadir=$DATOS >/dev/null
+    (mariadbd --user=root --datadir=$DATOS --socket=$SOCK --port=$PORT --bind-address=127.0.0.1 >$DATOS.log 2>&1 &)
+  fi
+fi
+for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
+DB_SOCKET=$SOCK bash db/load.sh || exit 1
+dotnet build tests/SelbeFen.Tests -nologo -v q -clp:ErrorsOnly || exit 1
+SALIDA=tests/SelbeFen.Tests/bin/Debug
+sed -i "s/port=3306/port=$PORT/g" $SALIDA/SelbeFen.Tests.dll.config $SALIDA/SelbeFen.exe.config
+RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
+cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"
