@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.Modulos;
-using SelbeFen.clasesComunes;
 namespace SelbeFen.Formularios
 {
     public partial class frmFaltantes : Form

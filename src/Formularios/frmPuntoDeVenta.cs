@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using SelbeFen.Modulos;
-using SelbeFen.Datos;
 using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.Drawing.Text;

@@ -84,6 +84,7 @@ namespace SelbeFen.Modulos
         public static int Sucursal;
 
         public static string numeroTelefonico;
+        public const string CadenaVacia = "";
 
         public static int cuantosInternet;
 

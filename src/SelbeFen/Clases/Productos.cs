@@ -88,7 +88,7 @@ namespace SelbeFen.Clases
             Parametros[33] = claveUnidad;
             Parametros[34] = porcentajePrecio.ToString();
             int ban = 1;
-            using (SelbeFen.Modulos.Globales.Query oBuscarProducto = new SelbeFen.Modulos.Globales.Query())
+            using (Query oBuscarProducto = new Query())
             {
                 try
                 {
@@ -176,7 +176,7 @@ namespace SelbeFen.Clases
             Parametros[34] = porcentajePrecio.ToString();
 
             int ban = 1;
-            using (SelbeFen.Modulos.Globales.Query oBuscarProducto = new SelbeFen.Modulos.Globales.Query())
+            using (Query oBuscarProducto = new Query())
             {
                 try
                 {
@@ -388,7 +388,7 @@ namespace SelbeFen.Clases
             Parametros[34] = porcentajePrecio.ToString();
 
             int ban = 1;
-            using (SelbeFen.Modulos.Globales.Query oBuscarProducto = new SelbeFen.Modulos.Globales.Query())
+            using (Query oBuscarProducto = new Query())
             {
                 try
                 {

@@ -118,7 +118,7 @@ namespace SelbeFen.Formularios
             this.Size = new Size(797, 438);
             this.cargaInicial();
             this.groupBox1.Enabled = false;
-            new Seguridad().ActivarControles((Control)this);
+            new Seguridad().ActivarControles(this);
             this.toolStripButton1.Enabled = Globales.permisosUsuario.Contains("261");
             this.toolStripButton2.Enabled = Globales.permisosUsuario.Contains("262");
             this.toolStripButton3.Enabled = false;

@@ -85,7 +85,7 @@ namespace SelbeFen.Formularios {
         }
         private void obtenerReporte() {
             int tipoKardex = 0;
-            Globales.ReporteGenerado reporteGenerado = (chkCardex.Checked) ? Globales.ReporteGenerado.REPORTE_KARDEX : Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_NORMAL;
+            Globales.ReporteGenerado reporteGenerado = (chkCardex.Checked) ? Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_KARDEX : Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_NORMAL;
             Cursor.Current = Cursors.WaitCursor;
             delegados.modificaControlesReportes(Globales.OpcionesModificarControles.LIMPIAR_GRID, tickets, null, 0, 0, null, cboTipo, null, false, reporteGenerado, "");
             delegados.modificaControlesReportes(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, null, null, 0, 0, txtRegistros, null, null, false, reporteGenerado, "0");

@@ -17,6 +17,14 @@ namespace SelbeFen.Clases
             Limpiar();
         }
         //**************************************************************************************************************
+        //Conexión sobre la que se ejecuta: la del servidor de internet; Query usa la local
+        protected virtual MySqlConnection Conexion { get { return Configuracion.conexionInternet; } }
+
+        protected virtual void Contar(int registros)
+        {
+            Globales.cuantosInternet = registros;
+        }
+
         public void Limpiar()
         {
             Registros = -1;
@@ -52,7 +60,7 @@ namespace SelbeFen.Clases
             try
             {
                 comando.CommandText = stored;
-                comando.Connection = Configuracion.conexionInternet;
+                comando.Connection = Conexion;
                 comando.CommandTimeout = 1000;
                 comando.Connection.Open();
                 adaptador.SelectCommand = comando;
@@ -112,7 +120,7 @@ namespace SelbeFen.Clases
             try
             {
                 comando.CommandText = stored;
-                comando.Connection = Configuracion.conexionInternet;
+                comando.Connection = Conexion;
                 comando.CommandTimeout = 1000;
                 comando.Connection.Open();
                 adaptador.SelectCommand = comando;
@@ -133,7 +141,7 @@ namespace SelbeFen.Clases
 
         public int EjecutarSelect(string consulta)
         {
-            Globales.cuantosInternet = 0;
+            Contar(0);
             MySqlCommand comando = new MySqlCommand();
             MySqlDataAdapter adaptador = new MySqlDataAdapter();
             DataTable tablaDatos = new DataTable();
@@ -141,7 +149,7 @@ namespace SelbeFen.Clases
             try
             {
                 comando.CommandText = consulta.Trim();
-                comando.Connection = Configuracion.conexionInternet;
+                comando.Connection = Conexion;
                 comando.Connection.Open();
                 comando.CommandTimeout = 1000;
 
@@ -149,7 +157,7 @@ namespace SelbeFen.Clases
 
                 adaptador.Fill(tablaDatos);
                 this.Resultado = tablaDatos;
-                Globales.cuantosInternet = tablaDatos.Rows.Count;
+                Contar(tablaDatos.Rows.Count);
                 return 0;
             }
             catch (Exception ex)

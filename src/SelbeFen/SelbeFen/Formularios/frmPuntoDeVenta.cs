@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.Modulos;
 using System.Linq;
-using SelbeFen.Modulos.Delegados;
 
 namespace SelbeFen.Formularios
 {
