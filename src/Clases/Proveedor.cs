@@ -1,5 +1,7 @@
 using System;
 using System.Data;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
 using SelbeFen.Modulos;
 
 namespace SelbeFen.Clases
@@ -38,6 +40,72 @@ namespace SelbeFen.Clases
                 }
             }
             return Procedimiento;
+        }
+
+        //Obtener Proveedor
+        public int obtenerProveedor()
+        {
+            string[] Parametros = { "3", this.idProveedor.ToString(), "",
+            System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString() };
+            Globales.oQuery.Limpiar();
+            if (Globales.oQuery.EjecutarAccion("accionesProveedores", Parametros) == 0 && Globales.oQuery.Registros > 0)
+            {
+                this.idProveedor = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProveedor"].ToString());
+                this.descripcion = Globales.oQuery.Resultado.Rows[0]["Proveedor"].ToString();
+                return 0;
+            }
+            return 1;
+        }
+
+        //Guardar Proveedores
+        public int GuardarProveedores()
+        {
+            string[] Parametros = { Globales.Accion == 2 ? "1" : "2", this.idProveedor.ToString(),
+                                  this.descripcion, System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString() };
+            Globales.oQuery.Limpiar();
+            if (Globales.oQuery.EjecutarAccion("accionesProveedores", Parametros) == 0 && Globales.oQuery.Registros > 0)
+            {
+                if (Globales.oQuery.Resultado.Rows[0][0].ToString() != "0")
+                {
+                    MessageBox.Show("No se pudo guardar los cambios", "Proveedores");
+                    return 1;
+                }
+                if (Parametros[0] == "1" && Globales.estatusParametro(5))
+                {
+                    this.GuardarProveedoresInternet(Parametros, Globales.oQuery.Resultado.Rows[0][1].ToString(), Globales.oQuery.Resultado.Rows[0][2].ToString());
+                }
+                return 0;
+            }
+            return 1;
+        }
+
+        //Guardar Proveedores en la base de internet
+        public void GuardarProveedoresInternet(string[] Parametros, string idProveedor, string nemonico)
+        {
+            if (Parametros[0] == "1")
+            {
+                string query = string.Format("insert into proveedores (idProveedor,descripcion,estatus,nemonico,idSucursal,estatusProveedor)values ('{0}','{1}','{2}','{3}','{4}','{5}');",
+                    MySqlHelper.EscapeString(idProveedor), MySqlHelper.EscapeString(this.descripcion ?? ""), 1, MySqlHelper.EscapeString(nemonico), MySqlHelper.EscapeString(Parametros[3]), 1);
+                Globales.oQueryInternet.EjecutarSelect(query);
+            }
+        }
+
+        //Eliminar Proveedores
+        public int EliminarProveedores()
+        {
+            string[] Parametros = { "5", this.idProveedor.ToString(),
+                                     this.descripcion, System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString() };
+            Globales.oQuery.Limpiar();
+            if (Globales.oQuery.EjecutarAccion("accionesProveedores", Parametros) == 0 && Globales.oQuery.Registros > 0)
+            {
+                if (Globales.oQuery.Resultado.Rows[0][0].ToString() != "0")
+                {
+                    MessageBox.Show("No se pudo guardar los cambios", "Proveedores");
+                    return 1;
+                }
+                return 0;
+            }
+            return 1;
         }
     }
 }
