@@ -179,6 +179,34 @@ namespace SelbeFen.Clases
             return 1;
         }
 
+        public int GuardarDatosEmpresa()
+        {
+            //Textos de la empresa que se imprimen en las remisiones y reportes de la sucursal
+            string[] Parametros = new string[9];
+            Parametros[0] = "5";//Procedimiento almacenado que se ejecutará
+            Parametros[1] = this.idSucursal.ToString();
+            Parametros[2] = this.tituloEmpresa;
+            Parametros[3] = this.subTituloEmpresa;
+            Parametros[4] = this.direccionEmpresa;
+            Parametros[5] = this.municipioEmpresa;
+            Parametros[6] = this.rfcEmpresa;
+            Parametros[7] = "";
+            Parametros[8] = "";
+            Globales.oQuery.Limpiar();
+            try
+            {
+                if ((Globales.oQuery.EjecutarAccion("operacionesSucursales", Parametros) == 0) && (Globales.oQuery.Registros > 0))
+                {
+                    return 0;
+                }
+            }
+            catch
+            {
+                return 1;
+            }
+            return 1;
+        }
+
         public int CargarSucursalesInternet()
         {
             //En parámetros mandamos al procedimiento las validaciones necesarias para poder consultar
