@@ -8,16 +8,20 @@ CREATE PROCEDURE operacionesClientes(pOpcion INT, pIdCliente INT, pDescripcion V
   pDireccion VARCHAR(300), pRfcCliente VARCHAR(300), pTipoCliente INT, pReferencias VARCHAR(300), pRecibe VARCHAR(200),
   pIdMunicipio INT, pIdColonia INT, pIdCp INT, pAlerta VARCHAR(300), pIdSucursal VARCHAR(10), pIdSegmentoCliente INT)
 BEGIN
+  DECLARE vId INT;
   CASE pOpcion
-    WHEN 0 THEN -- alta (en la pantalla [6] lleva las entre calles)
+    WHEN 0 THEN -- alta (en la pantalla [6] lleva las entre calles); el id sigue al foliador que usa la sincronización (frmCambiosSucursales.cs:450)
       IF EXISTS (SELECT 1 FROM clientes WHERE telefono = pTelefono AND estatus <> 0) THEN
         SELECT '1' AS estatus, 0 AS idCliente;
       ELSE
-        INSERT INTO clientes (descripcion, telefono, celular, direccion, fechaRegistro, tipoCliente, rfcCliente, estatus, referencias, recibe,
+        SELECT GREATEST(IFNULL((SELECT MAX(Folio) FROM folios WHERE descripcion = 'Foliador para Clientes' AND idSucursal = pIdSucursal), 0),
+          IFNULL((SELECT MAX(idCliente) FROM clientes WHERE idSucursal = pIdSucursal), 0)) + 1 INTO vId;
+        UPDATE folios SET Folio = vId WHERE descripcion = 'Foliador para Clientes' AND idSucursal = pIdSucursal;
+        INSERT INTO clientes (idCliente, descripcion, telefono, celular, direccion, fechaRegistro, tipoCliente, rfcCliente, estatus, referencias, recibe,
           fecha2, idMunicipio, idColonia, idCp, alerta, entrecalles, estatusCliente, idSucursal, idSegmentoCliente)
-        VALUES (pDescripcion, pTelefono, pCelular, pDireccion, NOW(), IF(pTipoCliente < 0, 0, pTipoCliente), '', 1, pReferencias, pRecibe,
+        VALUES (vId, pDescripcion, pTelefono, pCelular, pDireccion, NOW(), IF(pTipoCliente < 0, 0, pTipoCliente), '', 1, pReferencias, pRecibe,
           NOW(), pIdMunicipio, pIdColonia, IF(pIdCp < 0, 0, pIdCp), pAlerta, pRfcCliente, 1, pIdSucursal, IF(pIdSegmentoCliente < 0, 0, pIdSegmentoCliente));
-        SELECT '0' AS estatus, LAST_INSERT_ID() AS idCliente;
+        SELECT '0' AS estatus, vId AS idCliente;
       END IF;
     WHEN 1 THEN
       SELECT C.idCliente, C.descripcion, C.telefono, C.celular, C.direccion, C.referencias, C.recibe, C.idMunicipio, C.idColonia, C.estatus,
@@ -56,18 +60,18 @@ BEGIN
     WHEN 1 THEN
       SELECT idDireccionFiscal, idCliente, rfc, calle, noExterior, noInterior, referencia, pais, estado, municipio, colonia, codigoPostal,
         nuevaColonia, telefono, fax, correoElectronico
-      FROM direccionFiscal WHERE idCliente = pIdCliente AND estatus = 1 ORDER BY idDireccionFiscal DESC LIMIT 1;
+      FROM direccionesFiscales WHERE idCliente = pIdCliente ORDER BY idDireccionFiscal DESC LIMIT 1;
     WHEN 2 THEN -- guarda la dirección fiscal del cliente (alta o cambio); afectados = 0 es correcto
-      IF EXISTS (SELECT 1 FROM direccionFiscal WHERE idCliente = pIdCliente AND estatus = 1) THEN
-        UPDATE direccionFiscal SET rfc = pRfc, calle = pCalle, noExterior = pNoExterior, noInterior = pNoInterior, referencia = pReferencia,
+      IF EXISTS (SELECT 1 FROM direccionesFiscales WHERE idCliente = pIdCliente) THEN
+        UPDATE direccionesFiscales SET rfc = pRfc, calle = pCalle, noExterior = pNoExterior, noInterior = pNoInterior, referencia = pReferencia,
           pais = pPais, estado = pEstado, municipio = pMunicipio, colonia = pColonia, codigoPostal = pCodigoPostal, nuevaColonia = pNuevaColonia,
           telefono = pTelefono, fax = pFax, correoElectronico = pCorreoElectronico, idUsuario = pIdUsuario
-        WHERE idCliente = pIdCliente AND estatus = 1;
+        WHERE idCliente = pIdCliente;
       ELSE
-        INSERT INTO direccionFiscal (idCliente, rfc, calle, noExterior, noInterior, referencia, pais, estado, municipio, colonia, codigoPostal,
-          nuevaColonia, telefono, fax, correoElectronico, fechaAlta, idSucursal, idUsuario, estatus)
+        INSERT INTO direccionesFiscales (idCliente, rfc, calle, noExterior, noInterior, referencia, pais, estado, municipio, colonia, codigoPostal,
+          nuevaColonia, telefono, fax, correoElectronico, idSucursal, idUsuario)
         VALUES (pIdCliente, pRfc, pCalle, pNoExterior, pNoInterior, pReferencia, pPais, pEstado, pMunicipio, pColonia, pCodigoPostal,
-          pNuevaColonia, pTelefono, pFax, pCorreoElectronico, NOW(), pIdSucursal, pIdUsuario, 1);
+          pNuevaColonia, pTelefono, pFax, pCorreoElectronico, pIdSucursal, pIdUsuario);
       END IF;
       SELECT 0 AS afectados;
   END CASE;
@@ -196,6 +200,7 @@ END$$
 DROP PROCEDURE IF EXISTS accionesProveedores$$
 CREATE PROCEDURE accionesProveedores(pOpcion INT, pId INT, pDescripcion VARCHAR(200), pIdSucursal VARCHAR(10))
 BEGIN
+  DECLARE vId INT;
   CASE pOpcion
     WHEN 0 THEN
       SELECT idProveedor, descripcion, nemonico FROM proveedores WHERE estatus = 1 AND descripcion LIKE CONCAT('%', IFNULL(pDescripcion, ''), '%') ORDER BY descripcion;
@@ -203,9 +208,12 @@ BEGIN
       IF EXISTS (SELECT 1 FROM proveedores WHERE estatus = 1 AND descripcion = pDescripcion) THEN
         SELECT '1' AS estatus, 0 AS idProveedor;
       ELSE
-        INSERT INTO proveedores (descripcion, estatus, idSucursal, estatusProveedor) VALUES (pDescripcion, 1, pIdSucursal, 1);
-        UPDATE proveedores SET nemonico = CONCAT(pIdSucursal, '-', LAST_INSERT_ID()) WHERE idProveedor = LAST_INSERT_ID();
-        SELECT '0' AS estatus, LAST_INSERT_ID() AS idProveedor, CONCAT(pIdSucursal, '-', LAST_INSERT_ID()) AS nemonico;
+        SELECT GREATEST(IFNULL((SELECT MAX(Folio) FROM folios WHERE descripcion = 'Foliador para Proveedores' AND idSucursal = pIdSucursal), 0),
+          IFNULL((SELECT MAX(idProveedor) FROM proveedores WHERE idSucursal = pIdSucursal), 0)) + 1 INTO vId;
+        UPDATE folios SET Folio = vId WHERE descripcion = 'Foliador para Proveedores' AND idSucursal = pIdSucursal;
+        INSERT INTO proveedores (idProveedor, descripcion, estatus, idSucursal, estatusProveedor, nemonico)
+        VALUES (vId, pDescripcion, 1, pIdSucursal, 1, CONCAT('PROV', pIdSucursal, '-', vId));
+        SELECT '0' AS estatus, vId AS idProveedor, CONCAT('PROV', pIdSucursal, '-', vId) AS nemonico;
       END IF;
     WHEN 2 THEN
       IF EXISTS (SELECT 1 FROM proveedores WHERE estatus = 1 AND descripcion = pDescripcion AND idProveedor <> pId)
@@ -255,11 +263,12 @@ BEGIN
       IF EXISTS (SELECT 1 FROM colonias WHERE estatus = 1 AND descripcion = pDescripcion AND idMunicipio = pIdMunicipio) THEN
         SELECT '1' AS estatus, 0 AS idColonia, '' AS nemonico;
       ELSE
-        INSERT INTO colonias (descripcion, idMunicipio, estatus, flete, parametro, cp, fleteDomingo, idSucursal, estatusColonia)
-        VALUES (pDescripcion, pIdMunicipio, 1, pFlete, pParametro, pCp, pFleteDomingo, pIdSucursal, 1);
-        SET vId = LAST_INSERT_ID();
-        UPDATE colonias SET nemonico = CONCAT(pIdSucursal, '-', vId) WHERE idColonia = vId;
-        SELECT '0' AS estatus, vId AS idColonia, CONCAT(pIdSucursal, '-', vId) AS nemonico;
+        SELECT GREATEST(IFNULL((SELECT MAX(Folio) FROM folios WHERE descripcion = 'Foliador para Colonias' AND idSucursal = pIdSucursal), 0),
+          IFNULL((SELECT MAX(idColonia) FROM colonias WHERE idSucursal = pIdSucursal), 0)) + 1 INTO vId;
+        UPDATE folios SET Folio = vId WHERE descripcion = 'Foliador para Colonias' AND idSucursal = pIdSucursal;
+        INSERT INTO colonias (idColonia, descripcion, idMunicipio, estatus, flete, parametro, cp, fleteDomingo, idSucursal, estatusColonia, nemonico)
+        VALUES (vId, pDescripcion, pIdMunicipio, 1, pFlete, pParametro, pCp, pFleteDomingo, pIdSucursal, 1, CONCAT('COL', pIdSucursal, '-', vId));
+        SELECT '0' AS estatus, vId AS idColonia, CONCAT('COL', pIdSucursal, '-', vId) AS nemonico;
       END IF;
     WHEN 6 THEN
       IF NOT EXISTS (SELECT 1 FROM colonias WHERE idColonia = pId AND estatus = 1) THEN
@@ -280,7 +289,7 @@ BEGIN
     WHEN 22 THEN
       SELECT idMunicipio, descripcion, idEstado FROM municipios WHERE idMunicipio = pId;
     WHEN 23 THEN
-      SELECT idEstado, descripcion FROM estados ORDER BY descripcion;
+      SELECT idEstado, descripcion FROM estados WHERE idPais = pId ORDER BY descripcion;
   END CASE;
 END$$
 
