@@ -137,7 +137,7 @@ namespace SelbeFen.Formularios
             this.groupBox1.Name = "groupBox1";
             this.groupBox1.Size = new System.Drawing.Size(368, 100);
             this.groupBox1.TabIndex = 1;
-            this.groupBox1.Text = "Información de el Gasto";
+            this.groupBox1.Text = "Información del Gasto";
             // 
             // lblInterno
             // 
