@@ -29,7 +29,12 @@ namespace SelbeFen.Tests
         System.Collections.Generic.List<string> Mensajes { get { return dialogos.Mensajes; } }
         static object Campo(object o, string nombre)
         {
-            return o.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo campo = t.GetField(nombre, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (campo != null) return campo.GetValue(o);
+            }
+            throw new ArgumentException(nombre);
         }
 
         static T C<T>(Form f, string nombre) { return (T)Campo(f, nombre); }
@@ -55,8 +60,7 @@ namespace SelbeFen.Tests
             T f = new T();
             f.Show();
             Application.DoEvents();
-            FieldInfo cargando = typeof(T).GetField("cargandoInicial", BindingFlags.NonPublic | BindingFlags.Instance);
-            if (cargando != null) Esperar(() => !(bool)cargando.GetValue(f));
+            if (typeof(T).GetField("cargandoInicial", BindingFlags.NonPublic | BindingFlags.Instance) != null) Esperar(() => !(bool)Campo(f, "cargandoInicial"));
             Application.DoEvents();
             return f;
         }
@@ -89,7 +93,7 @@ namespace SelbeFen.Tests
         }
 
         // Líneas, marcas, gastos y proveedores comparten la ventana de catálogo simple
-        void CatalogoSimple<T>(string lista, string tabla, string columnaId, string descripcion) where T : Form, new()
+        void CatalogoSimple<T>(string tabla, string columnaId, string descripcion) where T : Form, new()
         {
             T f = Abrir<T>();
             Clic(f, "toolStripButton1");
@@ -97,11 +101,11 @@ namespace SelbeFen.Tests
             Clic(f, "toolStripButton3");
             string id = Valor("select " + columnaId + " from " + tabla + " where estatus=1 and descripcion='" + descripcion + "'");
             Assert.NotNull(id);
-            Elegir(C<ListBox>(f, lista), descripcion);
+            Elegir(C<ListBox>(f, "lstCatalogo"), descripcion);
             Assert.Equal(id, C<TextBox>(f, "txtInterno").Text);
             Clic(f, "toolStripButton4");
             Assert.Equal("0", Valor("select estatus from " + tabla + " where " + columnaId + "=" + id));
-            Assert.Equal(-1, C<ListBox>(f, lista).FindStringExact(descripcion));
+            Assert.Equal(-1, C<ListBox>(f, "lstCatalogo").FindStringExact(descripcion));
             f.Close();
         }
 
@@ -109,7 +113,7 @@ namespace SelbeFen.Tests
         public void Lineas_guarda_en_local_y_central_busca_y_borra()
         {
             Parametro(8, 1);
-            CatalogoSimple<frmLineas>("lstLineas", "lineas", "idLinea", "LINEA PRUEBA");
+            CatalogoSimple<frmLineas>("lineas", "idLinea", "LINEA PRUEBA");
             Assert.NotNull(Valor("select idLinea from lineas where descripcion='LINEA PRUEBA'", true));
             Parametro(8, 0);
         }
@@ -118,7 +122,7 @@ namespace SelbeFen.Tests
         public void Marcas_guarda_en_local_y_central_busca_y_borra()
         {
             Parametro(9, 1);
-            CatalogoSimple<frmMarcas>("lstMarcas", "marcas", "idMarca", "MARCA PRUEBA");
+            CatalogoSimple<frmMarcas>("marcas", "idMarca", "MARCA PRUEBA");
             Assert.NotNull(Valor("select idMarca from marcas where descripcion='MARCA PRUEBA'", true));
             Parametro(9, 0);
         }
@@ -127,7 +131,7 @@ namespace SelbeFen.Tests
         public void Gastos_guarda_en_local_y_central_busca_y_borra()
         {
             Parametro(7, 1);
-            CatalogoSimple<frmGastos>("lstGastos", "catalogogastos", "idGasto", "GASTO PRUEBA");
+            CatalogoSimple<frmGastos>("catalogogastos", "idGasto", "GASTO PRUEBA");
             Assert.NotNull(Valor("select idGasto from catalogogastos where descripcion='GASTO PRUEBA'", true));
             Parametro(7, 0);
         }
@@ -136,7 +140,7 @@ namespace SelbeFen.Tests
         public void Proveedores_guarda_en_local_y_central_busca_y_borra()
         {
             Parametro(5, 1);
-            CatalogoSimple<frmProveedores>("lstProveedores", "proveedores", "idProveedor", "PROVEEDOR PRUEBA");
+            CatalogoSimple<frmProveedores>("proveedores", "idProveedor", "PROVEEDOR PRUEBA");
             Assert.NotNull(Valor("select idProveedor from proveedores where descripcion='PROVEEDOR PRUEBA'", true));
             Parametro(5, 0);
         }
