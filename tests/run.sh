@@ -19,8 +19,8 @@ else
 fi
 for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
 DB_SOCKET=$SOCK bash db/load.sh || exit 1
-dotnet build tests/SelbeFen.Tests -nologo -v q -clp:ErrorsOnly || exit 1
+dotnet build tests/SelbeFen.Tests -nologo -v q || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
-sed -i "s/port=3306/port=$PORT/g" $SALIDA/SelbeFen.Tests.dll.config $SALIDA/SelbeFen.exe.config
+sed -i "s/port=3306/port=$PORT/g" $SALIDA/*.config
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"
