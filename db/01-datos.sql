@@ -82,3 +82,11 @@ INSERT INTO folios (Folio, descripcion, idSucursal) VALUES
  (0, 'Foliador para Clientes', 1), (2, 'Foliador para Empleados', 1),
  (0, 'Foliador para Productos', 2), (0, 'Foliador para Proveedores', 2), (0, 'Foliador para Colonias', 2),
  (0, 'Foliador para Clientes', 2), (0, 'Foliador para Empleados', 2);
+
+-- Issue 3 (catálogos): líneas, marcas y conceptos de gasto de arranque (Marcas.GuardarMarca toma un id nuevo igual a 1 por error)
+INSERT IGNORE INTO lineas (idLinea, descripcion, estatus, idSucursal, estatusLinea) VALUES
+ (1, 'HERRAMIENTA MANUAL', 1, 1, 1), (2, 'PLOMERÍA', 1, 1, 1), (3, 'ELECTRICIDAD', 1, 1, 1);
+INSERT IGNORE INTO marcas (idMarca, descripcion, estatus, idSucursal, estatusMarca) VALUES
+ (1, 'GENÉRICA', 1, 1, 1), (2, 'TRUPER', 1, 1, 1), (3, 'URREA', 1, 1, 1);
+INSERT IGNORE INTO catalogogastos (idGasto, descripcion, estatus, idSucursal, estatusgasto) VALUES
+ (1, 'LUZ', 1, 1, 1), (2, 'AGUA', 1, 1, 1), (3, 'PAPELERÍA', 1, 1, 1);

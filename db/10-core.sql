@@ -68,7 +68,7 @@ END$$
 -- op 0 lista, 1 alta, 2 consulta, 3 modificación, 4 baja
 DROP PROCEDURE IF EXISTS operacionesSucursales$$
 CREATE PROCEDURE operacionesSucursales(pOpcion INT, pIdSucursal INT, pDescripcion VARCHAR(100), pPropietario VARCHAR(100),
-  pTelefono VARCHAR(50), pFax VARCHAR(50), pEmail VARCHAR(100), pDireccion VARCHAR(200), pCodigoPostal VARCHAR(10))
+  pTelefono VARCHAR(200), pFax VARCHAR(100), pEmail VARCHAR(100), pDireccion VARCHAR(200), pCodigoPostal VARCHAR(10))
 BEGIN
   CASE pOpcion
     WHEN 0 THEN
@@ -87,6 +87,10 @@ BEGIN
     WHEN 4 THEN
       UPDATE sucursal SET estatus = 0 WHERE idSucursal = pIdSucursal;
       SELECT '0' AS estatus;
+    WHEN 5 THEN -- issue 3: textos de la empresa de la sucursal (Sucursal.GuardarDatosEmpresa: [2] título, [3] subtítulo, [4] dirección, [5] municipio, [6] RFC)
+      UPDATE sucursal SET tituloEmpresa = pDescripcion, subTituloEmpresa = pPropietario, direccionEmpresa = pTelefono,
+             municipioEmpresa = pFax, rfcEmpresa = pEmail WHERE idSucursal = pIdSucursal;
+      SELECT '0' AS estatus, pIdSucursal AS idSucursal;
     ELSE
       SELECT '1' AS estatus;
   END CASE;
