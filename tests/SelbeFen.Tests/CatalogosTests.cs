@@ -283,8 +283,9 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void Municipios_guarda_y_busca()
+        public void Municipios_guarda_en_local_y_central_y_busca()
         {
+            Parametro(10, 1);
             frmMunicipios f = Abrir<frmMunicipios>();
             Clic(f, "toolStripButton1");
             Escribir(f, "txtDescripcion", "MUNICIPIO PRUEBA");
@@ -292,6 +293,8 @@ namespace SelbeFen.Tests
             Clic(f, "toolStripButton3");
             string id = Valor("select idMunicipio from municipios where descripcion='MUNICIPIO PRUEBA'");
             Assert.NotNull(id);
+            Assert.Equal(id, Valor("select idMunicipio from municipios where descripcion='MUNICIPIO PRUEBA'", true));
+            Parametro(10, 0);
             Escribir(f, "txtBuscar", "MUNICIPIO PRUEBA");
             Elegir(C<ListBox>(f, "lstMunicipios"), "MUNICIPIO PRUEBA");
             Assert.Equal(id, C<TextBox>(f, "txtInterno").Text);
@@ -332,8 +335,9 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void Sucursales_guarda_busca_y_borra()
+        public void Sucursales_guarda_en_local_y_central_busca_y_borra()
         {
+            Parametro(12, 1);
             frmSucursales f = Abrir<frmSucursales>();
             Clic(f, "toolStripButton1");
             Clic(f, "toolStripButton3");
@@ -345,6 +349,8 @@ namespace SelbeFen.Tests
             Clic(f, "toolStripButton3");
             string id = Valor("select idSucursal from sucursal where descripcion='SUCURSAL PRUEBA'");
             Assert.NotNull(id);
+            Assert.NotNull(Valor("select idSucursal from sucursal where descripcion='SUCURSAL PRUEBA'", true));
+            Parametro(12, 0);
             Elegir(C<ListBox>(f, "lstSucursales"), "SUCURSAL PRUEBA");
             Assert.Equal(id, C<TextBox>(f, "txtInterno").Text);
             Clic(f, "toolStripButton4");
@@ -353,8 +359,9 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void Usuarios_guarda_con_permisos_busca_y_borra()
+        public void Usuarios_guarda_en_local_y_central_con_permisos_busca_y_borra()
         {
+            Parametro(13, 1);
             frmUsuarios f = Abrir<frmUsuarios>();
             Clic(f, "toolStripButton1");
             Escribir(f, "txtUsuario", "admin");
@@ -365,6 +372,8 @@ namespace SelbeFen.Tests
             Clic(f, "toolStripButton3");
             string id = Valor("select idUsuario from usuarios where usuario='prueba' and estatus=1");
             Assert.NotNull(id);
+            Assert.Equal(id, Valor("select idUsuario from usuarios where usuario='prueba'", true));
+            Parametro(13, 0);
             Elegir(C<ListBox>(f, "lstUsuarios"), "prueba");
             Assert.Equal(id, C<TextBox>(f, "txtInterno").Text);
             CheckedListBox permisos = C<CheckedListBox>(f, "clbPermisos");
