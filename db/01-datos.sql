@@ -37,6 +37,21 @@ INSERT INTO permisos (idPermiso, descripcion) VALUES
  (99999, 'Reimprimir documentos'), (121212, 'Cancelar nota'), (211112, 'Generar formato CFDI'), (666777, 'Pagar envíos'),
  (911991, 'Calendario de conteo con cantidades'), (9111999, 'Cambiar colores de la pantalla');
 
+-- Códigos de los menús de la ventana principal (Tag de cada opción; issue 11)
+INSERT INTO permisos (idPermiso, descripcion) VALUES
+ (13, 'Menú Nuevo mayoreo'), (14, 'Menú Nuevo presupuesto'), (15, 'Menú Nueva nota interna'), (16, 'Menú Nueva nota sin envío'),
+ (17, 'Menú Cargar pedido'), (23, 'Menú Líneas'), (24, 'Menú Marcas'), (26, 'Menú Empleados'),
+ (27, 'Menú Usuarios'), (28, 'Menú Municipios'), (29, 'Menú Colonias'), (201, 'Menú Sucursales'),
+ (202, 'Menú Gastos'), (204, 'Menú Camiones'), (205, 'Menú Mantenimiento'), (206, 'Menú Gastos de transporte'),
+ (207, 'Menú Datos de la empresa'), (208, 'Menú Parámetros generales'), (31, 'Menú Pagos y liquidaciones'), (32, 'Menú Egresos'),
+ (33, 'Menú Estado de cuenta de créditos'), (34, 'Menú Sueldos y salarios'), (35, 'Menú Préstamos e incidencias'), (36, 'Menú Devoluciones y vales'),
+ (41, 'Menú Movimientos de almacén'), (42, 'Menú Recálculo de inventarios'), (43, 'Menú Actualización de precios'), (44, 'Menú Obtener cambios de sucursales'),
+ (45, 'Menú Actualización automática'), (46, 'Menú Orden de compra'), (47, 'Menú Orden de traspaso'), (48, 'Menú Calendario de compras'),
+ (49, 'Menú Calendario de conteo'), (401, 'Menú Clasificar productos A y B'), (402, 'Menú Faltantes'), (51, 'Menú Listado de productos'),
+ (52, 'Menú Ventas del día'), (53, 'Menú Pedidos del cliente'), (54, 'Menú Ventas por producto'), (55, 'Menú Cancelaciones y devoluciones'),
+ (56, 'Menú De movimientos'), (57, 'Menú De órdenes de compra'), (58, 'Menú Calendario de compras (zonas)'), (59, 'Menú Otros'),
+ (61, 'Menú Listado de facturas'), (62, 'Menú Facturas y productos');
+
 INSERT INTO usuariopermisos (idUsuario, idPermiso, idSucursal) SELECT 1, idPermiso, 1 FROM permisos;
 INSERT INTO usuariopermisos (idUsuario, idPermiso, idSucursal) VALUES (2, 11, 1), (2, 12, 1), (2, 21, 1);
 
