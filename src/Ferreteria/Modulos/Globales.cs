@@ -282,6 +282,17 @@ namespace SelbeFen.Modulos
             }
         }
 
+        //En Mono Process.Start(documento) lanza Win32Exception: se entrega el archivo al abridor del escritorio (xdg-open) si lo hay
+        public static void abrirArchivo(string ruta)
+        {
+            try { System.Diagnostics.Process.Start(ruta); }
+            catch (System.ComponentModel.Win32Exception)
+            {
+                try { System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + ruta + "\"") { UseShellExecute = false }); }
+                catch (System.ComponentModel.Win32Exception) { }
+            }
+        }
+
         public static void exportarExcel(DataTable dt, String nombreArchivo, String periodo)
         {
             //Exportar a excel
@@ -294,7 +305,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 ExportarAExcel(dt, Guardar.FileName, periodo);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -315,7 +326,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 ExportarAExcel(oQueryReportes.Resultado, Guardar.FileName, periodo);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -331,7 +342,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 ExportarAExcelBasico(dt, Guardar.FileName, nombreHoja, datosAdicionales, posicionDatosAdicionales, encabezadoGeneral);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -347,7 +358,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 ExportarAExcelEstadoCuentaCreditos(dt, Guardar.FileName, nombreHoja, encabezadoGeneral);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -363,7 +374,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 ExportarAExcelBasicoReporteGastos(dt, Guardar.FileName, nombreHoja, encabezadoGeneral);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -830,7 +841,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 exportarExcelClasificacionReporte(dt, Guardar.FileName, periodo);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -846,7 +857,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 exportarExcelCalculadorReporte(dt, Guardar.FileName, periodo);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
@@ -1196,7 +1207,7 @@ namespace SelbeFen.Modulos
             if (Guardar.ShowDialog() == DialogResult.OK)
             {
                 ExportarAExcelPrecios(dt, Guardar.FileName, periodo);
-                System.Diagnostics.Process.Start(Guardar.FileName);
+                abrirArchivo(Guardar.FileName);
             }
         }
 
