@@ -147,14 +147,15 @@ DROP PROCEDURE IF EXISTS accionesReporteMovimientos$$
 CREATE PROCEDURE accionesReporteMovimientos(pTipoKardex INT, pFechaInicio DATE, pFechaFin DATE, pTipo INT, pIdCatalogoMovimiento INT,
   pIdProducto INT)
 BEGIN
+  DECLARE vInicial DECIMAL(12,3) DEFAULT 0;
   IF pTipoKardex = 2 THEN
     -- la existencia parte de los movimientos anteriores al periodo
-    SELECT IFNULL(SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)), 0) INTO @existenciaInicial
+    SELECT IFNULL(SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)), 0) INTO vInicial
     FROM movimientos MV INNER JOIN productos P ON P.idProducto = MV.idProducto AND P.idSucursal = MV.idSucursal
     WHERE pIdProducto IN (P.productoReferencia, P.idProducto) AND DATE(MV.fecha) < pFechaInicio;
     SELECT DATE_FORMAT(MV.fecha, '%d/%m/%Y %H:%i') AS Fecha, P.codigoInterno AS Codigo, P.descripcion AS Descripcion,
       CM.descripcion AS Movimiento, IF(MV.tipo = 1, MV.cantidad, 0) AS Entrada, IF(MV.tipo = 2, MV.cantidad, 0) AS Salida,
-      @existenciaInicial + SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)) OVER (ORDER BY MV.fecha, MV.idMovimiento) AS Existencia
+      vInicial + SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)) OVER (ORDER BY MV.fecha, MV.idMovimiento) AS Existencia
     FROM movimientos MV
       INNER JOIN productos P ON P.idProducto = MV.idProducto AND P.idSucursal = MV.idSucursal
       LEFT JOIN catalogoMovimientos CM ON CM.idCatalogoMovimiento = MV.idCatalogoMovimiento
