@@ -9,7 +9,7 @@ DELIMITER $$
 -- 6 meses: Fecha, Cuantos), 48 seguimiento de pedidos, 49 seguimiento de envíos (frmReportesVarios; [3] 0 tickets, 1 notas).
 -- 50 tickets del día [4] (frmListaVenta), 51 pedidos del cliente con teléfono [7] (frmPedidoCliente), 52 ventas por producto
 -- (frmReporteProductos), 53 cancelaciones y devoluciones (frmReporteCancelacionesDevoluciones), 54 estado de cuenta de los créditos
--- de proveedores al [4] (frmEstadoCuentaCreditos), 100 listado de productos (Globales.exportarExcelResultadoSelect, frmListaProductos).
+-- de proveedores al [4] (frmEstadoCuentaCreditos), 100 listado de productos (Globales.exportarExcelResultadoSelect no pone [2]: 0 = todas).
 DROP PROCEDURE IF EXISTS accionesReportes$$
 CREATE PROCEDURE accionesReportes(pOperacion INT, pIdPedido INT, pIdSucursal INT, pIdLinea INT, pFechaInicio DATE, pFechaFin DATE,
   pUsuario VARCHAR(50), pCodigoBarra VARCHAR(100))
@@ -134,7 +134,7 @@ BEGIN
       FROM productos P
         LEFT JOIN lineas L ON L.idLinea = P.idLinea AND L.idSucursal = P.idSucursal
         LEFT JOIN marcas M ON M.idMarca = P.idMarca AND M.idSucursal = P.idSucursal
-      WHERE P.idSucursal = pIdSucursal AND P.estatus = 1
+      WHERE pIdSucursal IN (0, P.idSucursal) AND P.estatus = 1
       ORDER BY P.descripcion;
     ELSE
       SELECT '1' AS estatus FROM DUAL WHERE FALSE;
