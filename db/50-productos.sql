@@ -124,4 +124,245 @@ BEGIN
   END IF;
 END$$
 
+-- Órdenes de compra (orden, a un proveedor) y de traspaso (ordentraspaso, idProveedor = sucursal); los productos en productosorden.
+-- [0] opcion, [1] idOrden, [2] idProveedor, [3] idSucursal, [4] fecha, [5] estatus, [6] metodoSurtido, [7] comentarios,
+-- [8] usuarioCreacion, [9] maquina, [10] usuarioAutoriza, [11] usuarioEstatus, [12] cadenaInsert (insert de productosorden con
+-- el texto idOrdenNueva en lugar del folio), [13] tipoOrden, [14] referenciaOrden, [15] creador.
+-- Ops: 1 guardar (fila idOrden), 2 cambiar estatus (fila idOrden; 0 = no existe), 3 obtener (encabezado y sus productos).
+DROP PROCEDURE IF EXISTS ordenAcciones$$
+CREATE PROCEDURE ordenAcciones(pTraspaso INT, pOpcion INT, pIdOrden INT, pIdProveedor INT, pIdSucursal INT, pFecha VARCHAR(30),
+  pEstatus INT, pMetodoSurtido INT, pComentarios VARCHAR(500), pUsuarioCreacion INT, pMaquina VARCHAR(100), pUsuarioAutoriza INT,
+  pUsuarioEstatus INT, pCadenaInsert LONGTEXT, pTipoOrden INT, pReferenciaOrden VARCHAR(100), pCreador VARCHAR(100))
+BEGIN
+  DECLARE vId INT DEFAULT 0;
+  IF pOpcion = 1 THEN
+    IF pTraspaso = 0 THEN
+      INSERT INTO orden (idProveedor, idSucursal, comentarios, fecha, estatus, metodoSurtido, fechaEstatus, tipoOrden, referenciaOrden,
+        usuarioCreacion, usuarioAutoriza, usuarioEstatus, maquina, creador)
+      VALUES (pIdProveedor, pIdSucursal, IFNULL(pComentarios, ''), IFNULL(STR_TO_DATE(NULLIF(pFecha, ''), '%Y-%m-%d'), NOW()), 1,
+        pMetodoSurtido, NOW(), 0, IFNULL(pReferenciaOrden, ''), pUsuarioCreacion, pUsuarioAutoriza, pUsuarioEstatus, pMaquina, IFNULL(pCreador, ''));
+    ELSE
+      INSERT INTO ordentraspaso (idProveedor, idSucursal, comentarios, fecha, estatus, metodoSurtido, fechaEstatus, tipoOrden, referenciaOrden,
+        usuarioCreacion, usuarioAutoriza, usuarioEstatus, maquina, creador)
+      VALUES (pIdProveedor, pIdSucursal, IFNULL(pComentarios, ''), IFNULL(STR_TO_DATE(NULLIF(pFecha, ''), '%Y-%m-%d'), NOW()), 1,
+        pMetodoSurtido, NOW(), 1, IFNULL(pReferenciaOrden, ''), pUsuarioCreacion, pUsuarioAutoriza, pUsuarioEstatus, pMaquina, IFNULL(pCreador, ''));
+    END IF;
+    SET vId = LAST_INSERT_ID();
+    IF IFNULL(pCadenaInsert, '') <> '' THEN
+      SET @sqlOrden = TRIM(TRAILING ';' FROM REPLACE(pCadenaInsert, 'idOrdenNueva', vId));
+      PREPARE stmtOrden FROM @sqlOrden;
+      EXECUTE stmtOrden;
+      DEALLOCATE PREPARE stmtOrden;
+    END IF;
+    SELECT vId AS idOrden;
+  ELSEIF pOpcion = 2 THEN
+    IF pTraspaso = 0 THEN
+      UPDATE orden SET estatus = pEstatus, metodoSurtido = pMetodoSurtido, fechaEstatus = NOW(), usuarioEstatus = pUsuarioEstatus,
+        referenciaOrden = IF(IFNULL(pReferenciaOrden, '') <> '', pReferenciaOrden, referenciaOrden) WHERE idOrden = pIdOrden;
+    ELSE
+      UPDATE ordentraspaso SET estatus = pEstatus, metodoSurtido = pMetodoSurtido, fechaEstatus = NOW(), usuarioEstatus = pUsuarioEstatus,
+        referenciaOrden = IF(IFNULL(pReferenciaOrden, '') <> '', pReferenciaOrden, referenciaOrden) WHERE idOrden = pIdOrden;
+    END IF;
+    SELECT IF(ROW_COUNT() > 0, pIdOrden, 0) AS idOrden;
+  ELSEIF pOpcion = 3 THEN
+    SELECT O.idOrden, O.idProveedor, O.fecha, O.estatus, O.metodoSurtido, O.comentarios, O.creador, O.referenciaOrden,
+      P.codigoInterno, P.descripcion, D.cantidad, D.precio
+    FROM (SELECT idOrden, idProveedor, fecha, estatus, metodoSurtido, comentarios, creador, referenciaOrden FROM orden
+          WHERE pTraspaso = 0 AND idOrden = pIdOrden
+          UNION ALL
+          SELECT idOrden, idProveedor, fecha, estatus, metodoSurtido, comentarios, creador, referenciaOrden FROM ordentraspaso
+          WHERE pTraspaso = 1 AND idOrden = pIdOrden) O
+    LEFT JOIN productosorden D ON D.idOrden = O.idOrden AND D.tipoOrden = pTraspaso
+    LEFT JOIN productos P ON P.idProducto = D.idProducto AND P.idSucursal = D.idSucursal
+    ORDER BY D.renglon;
+  END IF;
+END$$
+
+DROP PROCEDURE IF EXISTS accionesOrden$$
+CREATE PROCEDURE accionesOrden(pOpcion INT, pIdOrden INT, pIdProveedor INT, pIdSucursal INT, pFecha VARCHAR(30), pEstatus INT,
+  pMetodoSurtido INT, pComentarios VARCHAR(500), pUsuarioCreacion INT, pMaquina VARCHAR(100), pUsuarioAutoriza INT, pUsuarioEstatus INT,
+  pCadenaInsert LONGTEXT, pTipoOrden INT, pReferenciaOrden VARCHAR(100), pCreador VARCHAR(100))
+BEGIN
+  CALL ordenAcciones(0, pOpcion, pIdOrden, pIdProveedor, pIdSucursal, pFecha, pEstatus, pMetodoSurtido, pComentarios, pUsuarioCreacion,
+    pMaquina, pUsuarioAutoriza, pUsuarioEstatus, pCadenaInsert, pTipoOrden, pReferenciaOrden, pCreador);
+END$$
+
+DROP PROCEDURE IF EXISTS accionesOrdenTraspaso$$
+CREATE PROCEDURE accionesOrdenTraspaso(pOpcion INT, pIdOrden INT, pIdProveedor INT, pIdSucursal INT, pFecha VARCHAR(30), pEstatus INT,
+  pMetodoSurtido INT, pComentarios VARCHAR(500), pUsuarioCreacion INT, pMaquina VARCHAR(100), pUsuarioAutoriza INT, pUsuarioEstatus INT,
+  pCadenaInsert LONGTEXT, pTipoOrden INT, pReferenciaOrden VARCHAR(100), pCreador VARCHAR(100))
+BEGIN
+  CALL ordenAcciones(1, pOpcion, pIdOrden, pIdProveedor, pIdSucursal, pFecha, pEstatus, pMetodoSurtido, pComentarios, pUsuarioCreacion,
+    pMaquina, pUsuarioAutoriza, pUsuarioEstatus, pCadenaInsert, pTipoOrden, pReferenciaOrden, pCreador);
+END$$
+
+-- Facturas de proveedores. [0] operacion, [1] idFactura, [2] idProveedor, [3] factura, [4] importe, [5] condicionesPago,
+-- [6] fechaFactura, [7] fechaRevision, [8] fechaVencimiento, [9] Observaciones, [10] estatus (0 todas, 1 pagada, 2 pendiente,
+-- 3 cancelada), [11] origen, [12] fechaPago, [13] idSucursal.
+-- Ops: 1 alta, 2 cambios/pago (fila: 0 ok / 1 ya existe, idFactura), 3 buscar por id, 4 consultar por estatus y proveedor (0 = todos).
+DROP PROCEDURE IF EXISTS accionesFacturas$$
+CREATE PROCEDURE accionesFacturas(pOperacion INT, pIdFactura INT, pIdProveedor INT, pFactura VARCHAR(50), pImporte DOUBLE,
+  pCondicionesPago VARCHAR(100), pFechaFactura VARCHAR(30), pFechaRevision VARCHAR(30), pFechaVencimiento VARCHAR(30),
+  pObservaciones VARCHAR(500), pEstatus INT, pOrigen INT, pFechaPago VARCHAR(30), pIdSucursal INT)
+BEGIN
+  IF pOperacion IN (1, 2) THEN
+    IF EXISTS (SELECT 1 FROM facturas WHERE idProveedor = pIdProveedor AND factura = pFactura AND idSucursal = pIdSucursal
+               AND idFactura <> IF(pOperacion = 2, pIdFactura, 0)) THEN
+      SELECT '1' AS error, 0 AS idFactura;
+    ELSEIF pOperacion = 1 THEN
+      INSERT INTO facturas (idProveedor, factura, importe, condicionesPago, fechaFactura, fechaRevision, fechaVencimiento, Observaciones,
+        estatus, origen, fechaPago, idSucursal)
+      VALUES (pIdProveedor, pFactura, pImporte, IFNULL(pCondicionesPago, ''), NULLIF(pFechaFactura, ''), NULLIF(pFechaRevision, ''),
+        NULLIF(pFechaVencimiento, ''), IFNULL(pObservaciones, ''), IF(pEstatus > 0, pEstatus, 2), pOrigen, NULLIF(pFechaPago, ''), pIdSucursal);
+      SELECT '0' AS error, LAST_INSERT_ID() AS idFactura;
+    ELSE
+      UPDATE facturas SET idProveedor = pIdProveedor, factura = pFactura, importe = pImporte, condicionesPago = IFNULL(pCondicionesPago, ''),
+        fechaFactura = NULLIF(pFechaFactura, ''), fechaRevision = NULLIF(pFechaRevision, ''), fechaVencimiento = NULLIF(pFechaVencimiento, ''),
+        Observaciones = IFNULL(pObservaciones, ''), estatus = pEstatus, origen = pOrigen, fechaPago = NULLIF(pFechaPago, '')
+      WHERE idFactura = pIdFactura AND idSucursal = pIdSucursal;
+      SELECT IF(ROW_COUNT() >= 0 AND EXISTS (SELECT 1 FROM facturas WHERE idFactura = pIdFactura), '0', '2') AS error, pIdFactura AS idFactura;
+    END IF;
+  ELSEIF pOperacion = 3 THEN
+    SELECT F.idFactura, F.idProveedor, F.factura, F.importe, F.condicionesPago, DATE_FORMAT(F.fechaFactura, '%Y-%m-%d') AS fechaFactura,
+      DATE_FORMAT(F.fechaRevision, '%Y-%m-%d') AS fechaRevision, DATE_FORMAT(F.fechaVencimiento, '%Y-%m-%d') AS fechaVencimiento,
+      F.Observaciones, F.estatus, F.origen, IFNULL(P.descripcion, '') AS Descripcion, IFNULL(DATE_FORMAT(F.fechaPago, '%Y-%m-%d'), '') AS fechaPago
+    FROM facturas F LEFT JOIN proveedores P ON P.idProveedor = F.idProveedor AND P.idSucursal = F.idSucursal
+    WHERE F.idFactura = pIdFactura AND F.idSucursal = pIdSucursal;
+  ELSEIF pOperacion = 4 THEN
+    SELECT F.idFactura AS Folio, IFNULL(P.descripcion, '') AS Proveedor, F.factura AS Factura, F.importe AS Importe,
+      DATE_FORMAT(F.fechaFactura, '%Y-%m-%d') AS Fecha, DATE_FORMAT(F.fechaVencimiento, '%Y-%m-%d') AS Vencimiento,
+      CASE F.estatus WHEN 1 THEN 'Pagada' WHEN 2 THEN 'Pendiente' WHEN 3 THEN 'Cancelada' ELSE '' END AS Estatus,
+      IFNULL(DATE_FORMAT(F.fechaPago, '%Y-%m-%d'), '') AS Pago
+    FROM facturas F LEFT JOIN proveedores P ON P.idProveedor = F.idProveedor AND P.idSucursal = F.idSucursal
+    WHERE F.idSucursal = pIdSucursal AND (pEstatus <= 0 OR F.estatus = pEstatus) AND (pIdProveedor <= 0 OR F.idProveedor = pIdProveedor)
+    ORDER BY F.fechaVencimiento, F.idFactura;
+  END IF;
+END$$
+
+-- Productos de una factura de proveedor. [0] op, [1] idFactura, [2] cadenaInsertar (insert into productosfactura values ...), [3] idSucursal.
+-- Ops: 0 productos de la factura, 1 guardar (ejecuta la cadena), 2 eliminar todos (fila 0 = ok).
+DROP PROCEDURE IF EXISTS accionesProductosFactura$$
+CREATE PROCEDURE accionesProductosFactura(pOpcion INT, pIdFactura INT, pCadenaInsertar LONGTEXT, pIdSucursal INT)
+BEGIN
+  IF pOpcion = 0 THEN
+    SELECT P.codigoInterno AS Codigo, P.descripcion AS Producto, D.cantidad AS Cantidad, D.precio AS Precio,
+      D.cantidad * D.precio AS Importe, D.idProducto
+    FROM productosfactura D LEFT JOIN productos P ON P.idProducto = D.idProducto AND P.idSucursal = D.idSucursal
+    WHERE D.idFactura = pIdFactura ORDER BY D.renglon;
+  ELSEIF pOpcion = 1 THEN
+    SET @sqlFactura = TRIM(TRAILING ';' FROM pCadenaInsertar);
+    PREPARE stmtFactura FROM @sqlFactura;
+    EXECUTE stmtFactura;
+    DEALLOCATE PREPARE stmtFactura;
+    SELECT '0' AS error;
+  ELSEIF pOpcion = 2 THEN
+    DELETE FROM productosfactura WHERE idFactura = pIdFactura;
+    SELECT '0' AS error;
+  END IF;
+END$$
+
+-- Movimientos de almacén. [0] op, [1] idMovimiento, [2] idProducto, [3] cantidad, [4] descripcion, [5] idSucursal,
+-- [6] tipo (1 entrada, 2 salida), [7] fecha, [8] origen, [9] usuario, [10] fechaFin, [11] idCatalogoMovimiento.
+-- Ops: 0 registrar (mueve la existencia; fila 0 ok / 1 sin producto), 1 movimientos entre [7] y [10] (tipo 0 = todos),
+-- 2 un movimiento, 3 recalcular la existencia desde los movimientos (producto [2], 0 = todos) (frmRecalculo).
+DROP PROCEDURE IF EXISTS accionesMovimientos$$
+CREATE PROCEDURE accionesMovimientos(pOpcion INT, pIdMovimiento INT, pIdProducto INT, pCantidad DOUBLE, pDescripcion VARCHAR(250),
+  pIdSucursal INT, pTipo INT, pFecha VARCHAR(30), pOrigen VARCHAR(50), pUsuario INT, pFechaFin VARCHAR(30), pIdCatalogoMovimiento INT)
+BEGIN
+  IF pOpcion = 0 THEN
+    IF NOT EXISTS (SELECT 1 FROM productos WHERE idProducto = pIdProducto AND idSucursal = pIdSucursal AND estatus = 1) THEN
+      SELECT '1' AS error, 0 AS idMovimiento;
+    ELSE
+      INSERT INTO movimientos (idProducto, cantidad, descripcion, idSucursal, tipo, fecha, origen, usuario, idCatalogoMovimiento)
+      VALUES (pIdProducto, pCantidad, IFNULL(pDescripcion, ''), pIdSucursal, pTipo, NOW(), IFNULL(pOrigen, ''), pUsuario, pIdCatalogoMovimiento);
+      UPDATE productos SET existencia = existencia + IF(pTipo = 1, pCantidad, -pCantidad)
+      WHERE idProducto = pIdProducto AND idSucursal = pIdSucursal;
+      SELECT '0' AS error, LAST_INSERT_ID() AS idMovimiento;
+    END IF;
+  ELSEIF pOpcion IN (1, 2) THEN
+    SELECT M.idMovimiento AS Folio, DATE_FORMAT(M.fecha, '%Y-%m-%d %H:%i') AS Fecha, P.codigoInterno AS Codigo, P.descripcion AS Producto,
+      IF(M.tipo = 1, 'Entrada', 'Salida') AS Tipo, IFNULL(C.descripcion, '') AS Motivo, M.cantidad AS Cantidad,
+      M.descripcion AS Descripcion, IFNULL(U.usuario, '') AS Usuario
+    FROM movimientos M
+    LEFT JOIN productos P ON P.idProducto = M.idProducto AND P.idSucursal = M.idSucursal
+    LEFT JOIN catalogoMovimientos C ON C.idCatalogoMovimiento = M.idCatalogoMovimiento
+    LEFT JOIN usuarios U ON U.idUsuario = M.usuario
+    WHERE M.idSucursal = pIdSucursal
+      AND IF(pOpcion = 2, M.idMovimiento = pIdMovimiento,
+             DATE(M.fecha) BETWEEN pFecha AND pFechaFin AND (pTipo <= 0 OR M.tipo = pTipo) AND (pIdProducto <= 0 OR M.idProducto = pIdProducto))
+    ORDER BY M.fecha, M.idMovimiento;
+  ELSEIF pOpcion = 3 THEN
+    DROP TEMPORARY TABLE IF EXISTS tmpRecalculo;
+    CREATE TEMPORARY TABLE tmpRecalculo AS
+    SELECT P.idProducto, P.codigoInterno, P.descripcion, P.existencia AS anterior,
+      IFNULL((SELECT SUM(IF(M.tipo = 1, M.cantidad, -M.cantidad)) FROM movimientos M
+              WHERE M.idProducto = P.idProducto AND M.idSucursal = P.idSucursal), 0) AS recalculada
+    FROM productos P WHERE P.idSucursal = pIdSucursal AND P.estatus = 1 AND (pIdProducto <= 0 OR P.idProducto = pIdProducto);
+    UPDATE productos P JOIN tmpRecalculo R ON R.idProducto = P.idProducto SET P.existencia = R.recalculada WHERE P.idSucursal = pIdSucursal;
+    SELECT codigoInterno AS Codigo, descripcion AS Producto, anterior AS Anterior, recalculada AS Recalculada
+    FROM tmpRecalculo ORDER BY anterior <> recalculada DESC, descripcion;
+    DROP TEMPORARY TABLE tmpRecalculo;
+  END IF;
+END$$
+
+-- Faltantes. [0] op, [1] idFaltantes, [2] codigoInterno, [3] usuarioCreacion, [4] idUsuarioCreacion, [5] estatus (0 creado,
+-- 1 atendido, 2 cancelado, 3 todos), [6] idUsuarioAtencion, [7] idSucursal.
+-- Ops: 0 lista por estatus, 1 por id, 2 cambiar estatus (atender/cancelar), 3 eliminar, 4 registrar (fila 0 = ok).
+DROP PROCEDURE IF EXISTS accionesFaltantes$$
+CREATE PROCEDURE accionesFaltantes(pOpcion INT, pIdFaltantes INT, pCodigoInterno VARCHAR(30), pUsuarioCreacion VARCHAR(50),
+  pIdUsuarioCreacion INT, pEstatus INT, pIdUsuarioAtencion INT, pIdSucursal INT)
+BEGIN
+  IF pOpcion = 0 THEN
+    SELECT F.idFaltantes, F.codigoInterno, IFNULL(P.descripcion, '') AS descripcion, F.usuarioCreacion,
+      DATE_FORMAT(F.fechaCreacion, '%Y-%m-%d %H:%i') AS fechaCreacion, F.usuarioAtencion,
+      IFNULL(DATE_FORMAT(F.fechaAtencion, '%Y-%m-%d %H:%i'), '') AS fechaAtencion,
+      CASE F.estatus WHEN 0 THEN 'Creado' WHEN 1 THEN 'Atendido' WHEN 2 THEN 'Cancelado' ELSE '' END AS estatus
+    FROM Faltantes F LEFT JOIN productos P ON P.codigoInterno = F.codigoInterno AND P.idSucursal = F.idSucursal AND P.estatus = 1
+    WHERE F.idSucursal = pIdSucursal AND (pEstatus = 3 OR F.estatus = pEstatus)
+    ORDER BY F.fechaCreacion, F.idFaltantes;
+  ELSEIF pOpcion = 1 THEN
+    SELECT idFaltantes, codigoInterno, usuarioCreacion, idUsuarioCreacion, estatus, idUsuarioAtencion, idSucursal
+    FROM Faltantes WHERE idFaltantes = pIdFaltantes;
+  ELSEIF pOpcion = 2 THEN
+    UPDATE Faltantes SET estatus = pEstatus, idUsuarioAtencion = pIdUsuarioAtencion, fechaAtencion = NOW(),
+      usuarioAtencion = IFNULL((SELECT usuario FROM usuarios WHERE idUsuario = pIdUsuarioAtencion LIMIT 1), '')
+    WHERE idFaltantes = pIdFaltantes;
+    SELECT '0' AS error;
+  ELSEIF pOpcion = 3 THEN
+    DELETE FROM Faltantes WHERE idFaltantes = pIdFaltantes;
+    SELECT '0' AS error;
+  ELSEIF pOpcion = 4 THEN
+    INSERT INTO Faltantes (codigoInterno, usuarioCreacion, idUsuarioCreacion, fechaCreacion, estatus, idSucursal)
+    VALUES (pCodigoInterno, IFNULL(pUsuarioCreacion, ''), pIdUsuarioCreacion, NOW(), pEstatus, pIdSucursal);
+    SELECT '0' AS error, LAST_INSERT_ID() AS idFaltantes;
+  END IF;
+END$$
+
+-- Calendario de conteo / de compras. [0] opcion, [1] idCalendarioConteo, [2] descripcion, [3] clave (zona: las dos primeras letras
+-- de la ubicación; A y B: productos por clasificación), [4] fecha (yyyy-MM-dd), [5] parametro (días), [6] -, [7] idSucursal, [8] -.
+-- Ops: 0 zonas y productos a contar (zona, clave), 1 guardar la fecha de la clave, 2 fecha (dd/MM/yyyy) y parámetro de la clave.
+DROP PROCEDURE IF EXISTS operacionesCalendarioConteo$$
+CREATE PROCEDURE operacionesCalendarioConteo(pOpcion INT, pIdCalendarioConteo INT, pDescripcion VARCHAR(100), pClave VARCHAR(50),
+  pFecha VARCHAR(30), pParametro INT, pAux1 VARCHAR(50), pIdSucursal INT, pAux2 VARCHAR(50))
+BEGIN
+  IF pOpcion = 0 THEN
+    SELECT zona, clave FROM (
+      SELECT DISTINCT CONCAT('ZONA ', UPPER(LEFT(ubicacion, 2))) AS zona, UPPER(LEFT(ubicacion, 2)) AS clave, 0 AS orden
+      FROM productos WHERE idSucursal = pIdSucursal AND estatus = 1 AND LENGTH(TRIM(ubicacion)) >= 2
+      UNION ALL SELECT 'PRODUCTOS A', 'A', 1 UNION ALL SELECT 'PRODUCTOS B', 'B', 1) Z
+    ORDER BY orden, clave;
+  ELSEIF pOpcion = 1 THEN
+    IF EXISTS (SELECT 1 FROM calendarioconteo WHERE clave = pClave AND idSucursal = pIdSucursal) THEN
+      UPDATE calendarioconteo SET fecha = pFecha, parametro = pParametro, descripcion = IFNULL(pDescripcion, '')
+      WHERE clave = pClave AND idSucursal = pIdSucursal;
+    ELSE
+      INSERT INTO calendarioconteo (descripcion, clave, fecha, parametro, idSucursal)
+      VALUES (IFNULL(pDescripcion, ''), pClave, pFecha, pParametro, pIdSucursal);
+    END IF;
+    SELECT '0' AS error;
+  ELSEIF pOpcion = 2 THEN
+    SELECT DATE_FORMAT(fecha, '%d/%m/%Y') AS fecha, parametro FROM calendarioconteo WHERE clave = pClave AND idSucursal = pIdSucursal;
+  END IF;
+END$$
+
 DELIMITER ;
