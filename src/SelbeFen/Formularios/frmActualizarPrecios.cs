@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using System.Data.OleDb;
+using Jet.OleDb; //Mono no trae OleDb: la misma lectura del libro con el sustituto de stubs/Jet
 using Excel = Microsoft.Office.Interop.Excel;
 using SelbeFen.Modulos;
 using System.Collections.Generic;
