@@ -203,7 +203,7 @@ namespace SelbeFen.Formularios
                 Globales.oQuery.Limpiar();
                 try
                 {
-                    Globales.oQuery.EjecutarSelect(sql);
+                    if (sql.Length > 0) Globales.oQuery.EjecutarSelect(sql); //con menos filas que bloques quedan bloques vacíos
 
 
                 }
