@@ -68,14 +68,17 @@ BEGIN
       END IF;
     END IF;
   ELSEIF pOpcion IN (4, 6) THEN
-    SELECT idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, iva, idLinea, idMarca, IFNULL(fechaAlta, NOW()) AS fechaAlta,
-      idProveedor, precioCompra, descripcion2, reorden, ubicacion, existencia, existencia AS cantidad, productoReferencia, esPropio,
-      esEstacionario, codigoCompuesto, cantidadVenta, diasEntregaProveedor, diasSeguridad, cicloRevision, minimo, maximo, clasificacion,
-      promedioVentaDiario, unidadCompra, restriccionCompra, disponibilidad, disponibleEnSucursal, codigoFiscal, claveUnidad, porcentajePrecio
-    FROM productos
-    WHERE idSucursal = pIdSucursal AND estatus = 1
-      AND IF(pOpcion = 6, idProducto = pIdProducto, codigoInterno = pCodigoInterno OR (IFNULL(pCodigoBarra, '') <> '' AND codigoBarra = pCodigoBarra))
-    ORDER BY codigoInterno = pCodigoInterno DESC LIMIT 1;
+    -- La existencia es la del producto de referencia, como la descuenta Globales.descargarInventario
+    SELECT P.idProducto, P.codigoInterno, P.codigoBarra, P.descripcion, P.precioVenta, P.iva, P.idLinea, P.idMarca,
+      IFNULL(P.fechaAlta, NOW()) AS fechaAlta, P.idProveedor, P.precioCompra, P.descripcion2, P.reorden, P.ubicacion,
+      IFNULL(R.existencia, P.existencia) AS existencia, IFNULL(R.existencia, P.existencia) AS cantidad, P.productoReferencia, P.esPropio,
+      P.esEstacionario, P.codigoCompuesto, P.cantidadVenta, P.diasEntregaProveedor, P.diasSeguridad, P.cicloRevision, P.minimo, P.maximo,
+      P.clasificacion, P.promedioVentaDiario, P.unidadCompra, P.restriccionCompra, P.disponibilidad, P.disponibleEnSucursal, P.codigoFiscal,
+      P.claveUnidad, P.porcentajePrecio
+    FROM productos P LEFT JOIN productos R ON R.idProducto = P.productoReferencia AND R.idSucursal = P.idSucursal
+    WHERE P.idSucursal = pIdSucursal AND P.estatus = 1
+      AND IF(pOpcion = 6, P.idProducto = pIdProducto, P.codigoInterno = pCodigoInterno OR (IFNULL(pCodigoBarra, '') <> '' AND P.codigoBarra = pCodigoBarra))
+    ORDER BY P.codigoInterno = pCodigoInterno DESC LIMIT 1;
   ELSEIF pOpcion = 5 THEN
     SELECT idProducto, codigoInterno, descripcion, precioVenta FROM productos
     WHERE idSucursal = pIdSucursal AND estatus = 1 AND descripcion LIKE CONCAT(IFNULL(pDescripcion, ''), '%')
@@ -265,19 +268,26 @@ END$$
 -- [6] tipo (1 entrada, 2 salida), [7] fecha, [8] origen, [9] usuario, [10] fechaFin, [11] idCatalogoMovimiento.
 -- Ops: 0 registrar (mueve la existencia; fila 0 ok / 1 sin producto), 1 movimientos entre [7] y [10] (tipo 0 = todos),
 -- 2 un movimiento, 3 recalcular la existencia desde los movimientos (producto [2], 0 = todos) (frmRecalculo).
+-- La existencia vive en el producto de referencia (productoReferencia), como la descuenta Globales.descargarInventario.
 DROP PROCEDURE IF EXISTS accionesMovimientos$$
 CREATE PROCEDURE accionesMovimientos(pOpcion INT, pIdMovimiento INT, pIdProducto INT, pCantidad DOUBLE, pDescripcion VARCHAR(250),
   pIdSucursal INT, pTipo INT, pFecha VARCHAR(30), pOrigen VARCHAR(50), pUsuario INT, pFechaFin VARCHAR(30), pIdCatalogoMovimiento INT)
 BEGIN
+  DECLARE vId INT DEFAULT 0;
+  DECLARE vReferencia INT DEFAULT 0;
   IF pOpcion = 0 THEN
     IF NOT EXISTS (SELECT 1 FROM productos WHERE idProducto = pIdProducto AND idSucursal = pIdSucursal AND estatus = 1) THEN
       SELECT '1' AS error, 0 AS idMovimiento;
     ELSE
       INSERT INTO movimientos (idProducto, cantidad, descripcion, idSucursal, tipo, fecha, origen, usuario, idCatalogoMovimiento)
       VALUES (pIdProducto, pCantidad, IFNULL(pDescripcion, ''), pIdSucursal, pTipo, NOW(), IFNULL(pOrigen, ''), pUsuario, pIdCatalogoMovimiento);
-      UPDATE productos SET existencia = existencia + IF(pTipo = 1, pCantidad, -pCantidad)
+      -- Mueve la existencia del producto de referencia, como Globales.descargarInventario
+      SET vId = LAST_INSERT_ID();
+      SELECT IF(productoReferencia > 0, productoReferencia, idProducto) INTO vReferencia FROM productos
       WHERE idProducto = pIdProducto AND idSucursal = pIdSucursal;
-      SELECT '0' AS error, LAST_INSERT_ID() AS idMovimiento;
+      UPDATE productos SET existencia = existencia + IF(pTipo = 1, pCantidad, -pCantidad)
+      WHERE idProducto = vReferencia AND idSucursal = pIdSucursal;
+      SELECT '0' AS error, vId AS idMovimiento;
     END IF;
   ELSEIF pOpcion IN (1, 2) THEN
     SELECT M.idMovimiento AS Folio, DATE_FORMAT(M.fecha, '%Y-%m-%d %H:%i') AS Fecha, P.codigoInterno AS Codigo, P.descripcion AS Producto,
@@ -296,7 +306,8 @@ BEGIN
     CREATE TEMPORARY TABLE tmpRecalculo AS
     SELECT P.idProducto, P.codigoInterno, P.descripcion, P.existencia AS anterior,
       IFNULL((SELECT SUM(IF(M.tipo = 1, M.cantidad, -M.cantidad)) FROM movimientos M
-              WHERE M.idProducto = P.idProducto AND M.idSucursal = P.idSucursal), 0) AS recalculada
+              JOIN productos Q ON Q.idProducto = M.idProducto AND Q.idSucursal = M.idSucursal
+              WHERE IF(Q.productoReferencia > 0, Q.productoReferencia, Q.idProducto) = P.idProducto AND M.idSucursal = P.idSucursal), 0) AS recalculada
     FROM productos P WHERE P.idSucursal = pIdSucursal AND P.estatus = 1 AND (pIdProducto <= 0 OR P.idProducto = pIdProducto);
     UPDATE productos P JOIN tmpRecalculo R ON R.idProducto = P.idProducto SET P.existencia = R.recalculada WHERE P.idSucursal = pIdSucursal;
     SELECT codigoInterno AS Codigo, descripcion AS Producto, anterior AS Anterior, recalculada AS Recalculada
