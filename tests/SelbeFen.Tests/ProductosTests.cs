@@ -216,10 +216,12 @@ namespace SelbeFen.Tests
         public void Faltante_se_registra_y_se_atiende()
         {
             Alta("T-600", 0);
-            using (new Dialogos())
+            using (Dialogos dialogos = new Dialogos())
             {
                 frmFaltantes alta = new frmFaltantes { codigoInterno = "T-600" };
                 alta.Show();
+                Invocar(alta, "btnGuardar_Click", null, EventArgs.Empty);
+                Assert.Contains("Favor de especificar quién reporta el faltante", dialogos.Mensajes);
                 Campo<TextBox>(alta, "txtUsuarioCreacion").Text = "MOSTRADOR";
                 Invocar(alta, "btnGuardar_Click", null, EventArgs.Empty);
 
