@@ -1,5 +1,4 @@
-// Sustituto del proveedor Jet OLEDB para libros de Excel (Mono no trae OleDb): carga cada hoja del .xlsx con EPPlus en un SQLite en memoria
-// como la tabla "[hoja$]" (la primera fila da los nombres de columna) y corre ahí la consulta tal cual; solo lo que usa frmActualizarPrecios.
+// Sustituto del proveedor Jet OLEDB de Excel (Mono no trae OleDb): cada hoja del .xlsx, leída con EPPlus, es la tabla "[hoja$]" de un SQLite en memoria donde corre la consulta tal cual.
 using System;
 using System.Data;
 using System.IO;
