@@ -3,14 +3,14 @@ using System.Diagnostics;
 
 namespace SelbeFen.Clases
 {
-    //Envía texto sin formato (comandos de la impresora de tickets) directo a la cola de impresión, por medio de CUPS (lp -o raw)
+    //Envía el texto del ticket a la cola de impresión por medio de CUPS (lp): una cola sin controlador lo pasa tal cual a la impresora de tickets
     public class RawPrinterHelper
     {
         public static bool SendStringToPrinter(string szPrinterName, string szString)
         {
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo("lp", "-d \"" + szPrinterName + "\" -o raw") { UseShellExecute = false, RedirectStandardInput = true };
+                ProcessStartInfo info = new ProcessStartInfo("lp", "-d \"" + szPrinterName + "\"") { UseShellExecute = false, RedirectStandardInput = true };
                 using (Process proceso = Process.Start(info))
                 {
                     proceso.StandardInput.Write(szString);
