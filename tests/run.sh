@@ -5,7 +5,7 @@ set -u
 cd "$(dirname "$0")/.."
 PORT=${DB_PORT:-3306}
 falta=""
-for p in mono-complete xvfb xauth mariadb-server mariadb-client; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
+for p in mono-complete xvfb xauth mariadb-server mariadb-client cups cups-client printer-driver-cups-pdf; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
 if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
 if [ "$PORT" = 3306 ]; then
   SOCK=/run/mysqld/mysqld.sock
@@ -18,6 +18,9 @@ else
   fi
 fi
 for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
+# Impresora: cola PDF de CUPS "SelbeFenPDF"; lo impreso queda en ~/PDF (issue 4)
+lpstat -r 2>/dev/null | grep -q "scheduler is running" || cupsd
+lpstat -p SelbeFenPDF >/dev/null 2>&1 || lpadmin -p SelbeFenPDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 DB_SOCKET=$SOCK bash db/load.sh || exit 1
 dotnet build tests/SelbeFen.Tests -nologo -v q -clp:ErrorsOnly || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
