@@ -170,7 +170,7 @@ namespace SelbeFen.Formularios
 			// lblProductos
 			// 
 			this.lblProductos.AutoSize = true;
-			this.lblProductos.Location = new System.Drawing.Point(620, 493);
+			this.lblProductos.Location = new System.Drawing.Point(700, 298);
 			this.lblProductos.Name = "lblProductos";
 			this.lblProductos.Text = "Productos:";
 			// 
@@ -436,7 +436,7 @@ namespace SelbeFen.Formularios
 			this.lblEstatusTicket.Size = new System.Drawing.Size(220, 20);
 			this.lblEstatusTicket.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 			this.cuantosProductos.AutoSize = true;
-			this.cuantosProductos.Location = new System.Drawing.Point(690, 493);
+			this.cuantosProductos.Location = new System.Drawing.Point(770, 298);
 			this.cuantosProductos.Name = "cuantosProductos";
 			this.cuantosProductos.Text = "0";
 			this.lblParametro.AutoSize = true;

@@ -46,7 +46,7 @@ namespace SelbeFen.Formularios
 			// 
 			this.rdbTicket.Location = new System.Drawing.Point(12, 12);
 			this.rdbTicket.Name = "rdbTicket";
-			this.rdbTicket.AutoSize = true;
+			this.rdbTicket.Size = new System.Drawing.Size(70, 20);
 			this.rdbTicket.Text = "Ticket";
 			this.rdbTicket.Checked = true;
 			// 
@@ -54,7 +54,7 @@ namespace SelbeFen.Formularios
 			// 
 			this.rdbNota.Location = new System.Drawing.Point(90, 12);
 			this.rdbNota.Name = "rdbNota";
-			this.rdbNota.AutoSize = true;
+			this.rdbNota.Size = new System.Drawing.Size(70, 20);
 			this.rdbNota.Text = "Nota";
 			// 
 			// lblDocumento
@@ -135,7 +135,7 @@ namespace SelbeFen.Formularios
 			// 
 			this.rdbEfectivo.Location = new System.Drawing.Point(10, 20);
 			this.rdbEfectivo.Name = "rdbEfectivo";
-			this.rdbEfectivo.AutoSize = true;
+			this.rdbEfectivo.Size = new System.Drawing.Size(80, 20);
 			this.rdbEfectivo.Text = "Efectivo";
 			this.rdbEfectivo.Checked = true;
 			// 
@@ -143,7 +143,7 @@ namespace SelbeFen.Formularios
 			// 
 			this.rdbVale.Location = new System.Drawing.Point(100, 20);
 			this.rdbVale.Name = "rdbVale";
-			this.rdbVale.AutoSize = true;
+			this.rdbVale.Size = new System.Drawing.Size(60, 20);
 			this.rdbVale.Text = "Vale";
 			this.rdbVale.CheckedChanged += new System.EventHandler(this.rdbVale_CheckedChanged);
 			// 
