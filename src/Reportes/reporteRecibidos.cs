@@ -13,7 +13,7 @@ namespace SelbeFen
 
 		private static readonly string[] titulos = { "Fecha", "Pedido", "Chofer", "Importe", "Abonado", "Origen", "Tipo", "Restante", "Fecha pago", "Estatus" };
 
-		private static readonly float[] x = { 18f, 88f, 128f, 208f, 258f, 308f, 378f, 413f, 463f, 533f, 594f };
+		private static readonly float[] x = { 18f, 100f, 135f, 208f, 258f, 308f, 373f, 403f, 453f, 530f, 594f };
 
 		private static float AnchoColumna(int c)
 		{
