@@ -647,7 +647,7 @@ namespace SelbeFen.Formularios
 		{
 			this.totalAbonado = totalAbonado;
 			this.totalCobrar = totalCobrar;
-			Text += " [Recepción]";
+			Text = (tipo == 3 ? "Mayoreo" : Text) + " [Recepción]";
 			groupCliente.Enabled = false;
 			groupDocumento.Enabled = false;
 			oEnvio.idPedido = idPedido;
