@@ -214,7 +214,8 @@ CREATE TABLE tipospago (
 CREATE TABLE tickets (
   idTicket INT NOT NULL, idSucursal INT NOT NULL DEFAULT 1, idUsuario INT NOT NULL DEFAULT 0, fecha DATETIME,
   total DECIMAL(12,2) NOT NULL DEFAULT 0, estatus INT NOT NULL DEFAULT 1, pagado INT NOT NULL DEFAULT 0, idTipoPago INT DEFAULT 1,
-  idUsuarioCancela INT DEFAULT 0, motivoCancelacion VARCHAR(250) DEFAULT '', PRIMARY KEY (idTicket, idSucursal)
+  idUsuarioCancela INT DEFAULT 0, motivoCancelacion VARCHAR(250) DEFAULT '', nombreUsuario VARCHAR(100) DEFAULT '',
+  descuento DECIMAL(12,2) NOT NULL DEFAULT 0, PRIMARY KEY (idTicket, idSucursal)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE ventas (
@@ -227,7 +228,7 @@ CREATE TABLE devoluciones (
   idDevolucion INT NOT NULL AUTO_INCREMENT, idDocumento INT NOT NULL DEFAULT 0, fecha DATETIME, idSucursal INT NOT NULL DEFAULT 1,
   idUsuario INT DEFAULT 0, motivoCancelacion VARCHAR(250) DEFAULT '', documentoDevolver INT NOT NULL DEFAULT 0, fechaMovimiento DATETIME,
   vigencia DATE, motivoDevolucion VARCHAR(250) DEFAULT '', disposicion INT NOT NULL DEFAULT 0, monto DECIMAL(12,2) NOT NULL DEFAULT 0,
-  PRIMARY KEY (idDevolucion, idSucursal)
+  estatus INT NOT NULL DEFAULT 1, PRIMARY KEY (idDevolucion, idSucursal)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE productosDevolucion (
@@ -239,6 +240,18 @@ CREATE TABLE productosDevolucion (
 CREATE TABLE vales (
   idVale INT NOT NULL AUTO_INCREMENT PRIMARY KEY, idDevolucion INT NOT NULL, idSucursal INT NOT NULL DEFAULT 1,
   monto DECIMAL(12,2) NOT NULL DEFAULT 0, fecha DATETIME, vigencia DATE, estatus INT NOT NULL DEFAULT 1
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- pagos de tickets (tipoDocumento 1) y notas (2) por forma de pago (frmPagar); documentos marcados como atípicos
+CREATE TABLE pagos (
+  idPago INT NOT NULL AUTO_INCREMENT PRIMARY KEY, tipoDocumento INT NOT NULL, folio INT NOT NULL, idSucursal INT NOT NULL DEFAULT 1,
+  idTipoPago INT NOT NULL DEFAULT 1, monto DECIMAL(12,2) NOT NULL DEFAULT 0, fecha DATETIME, idUsuario INT DEFAULT 0,
+  KEY (tipoDocumento, folio, idSucursal)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+CREATE TABLE ventasAtipicas (
+  tipoDocumento INT NOT NULL, folio INT NOT NULL, idSucursal INT NOT NULL DEFAULT 1, fecha DATETIME, motivo VARCHAR(250) DEFAULT '',
+  idUsuario INT DEFAULT 0, PRIMARY KEY (tipoDocumento, folio, idSucursal)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 -- Pedidos, créditos, presupuestos, traspasos y envíos
@@ -264,7 +277,7 @@ CREATE TABLE presupuestos (
   idUsuario INT NOT NULL DEFAULT 0, fecha DATETIME, idSucursal INT NOT NULL DEFAULT 1, recibe VARCHAR(150) DEFAULT '',
   telefono VARCHAR(30) DEFAULT '', estatus INT NOT NULL DEFAULT 1, monto DECIMAL(12,2) NOT NULL DEFAULT 0,
   descuento DECIMAL(12,2) NOT NULL DEFAULT 0, nombreUsuario VARCHAR(100) DEFAULT '', entrega VARCHAR(50) DEFAULT '',
-  motivoCancelacion VARCHAR(250) DEFAULT '', PRIMARY KEY (idPresupuesto, idSucursal)
+  motivoCancelacion VARCHAR(250) DEFAULT '', impreso INT NOT NULL DEFAULT 0, PRIMARY KEY (idPresupuesto, idSucursal)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE productospresupuesto (
@@ -278,7 +291,7 @@ CREATE TABLE traspasos (
   telefono VARCHAR(30) DEFAULT '', estatus INT NOT NULL DEFAULT 1, monto DECIMAL(12,2) NOT NULL DEFAULT 0,
   descuento DECIMAL(12,2) NOT NULL DEFAULT 0, nombreUsuario VARCHAR(100) DEFAULT '', entrega VARCHAR(50) DEFAULT '',
   entrecalles VARCHAR(250) DEFAULT '', ordenTraspaso INT DEFAULT 0, motivoCancelacion VARCHAR(250) DEFAULT '',
-  PRIMARY KEY (idTraspaso, idSucursal)
+  impreso INT NOT NULL DEFAULT 0, PRIMARY KEY (idTraspaso, idSucursal)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE productostraspaso (

@@ -1,0 +1,202 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using SelbeFen.Clases;
+using SelbeFen.Formularios;
+using SelbeFen.Modulos;
+using Xunit;
+
+namespace SelbeFen.Tests
+{
+    //Documentos de venta (issue 4): cada forma guarda un documento con dos productos que MariaDB conserva, y se imprime, paga y cancela
+    public class DocumentosTests
+    {
+        private const string Telefono = "8184440040";
+
+        public DocumentosTests()
+        {
+            Base.Sesion();
+            //Cliente y productos propios de estas pruebas (los productos llegan a la forma como desde el ticket: inicializarTranformacion)
+            Base.Escalar("insert ignore into clientes (idCliente, descripcion, telefono, celular, direccion, fechaRegistro, estatus, referencias, recibe, idColonia, entrecalles, idSucursal) " +
+                "values (40, 'Cliente Documentos', '" + Telefono + "', '8110000040', 'Hidalgo 40', now(), 1, 'Junto al parque', 'Ana', 1, 'Juárez y Morelos', 1);" +
+                "insert ignore into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal) values " +
+                "(40, 'DOC40', '7500000000040', 'Martillo de uña', 150, 100, 1), (41, 'DOC41', '7500000000041', 'Clavo 2 pulgadas kg', 45.5, 100, 1); select 1;");
+            Globales.esRecepcion = 0;
+            Globales.listaImpresoras["impresoraRemision"] = "SelbeFenPDF";
+            Globales.listaImpresoras["impresoraPresupuesto"] = "SelbeFenPDF";
+        }
+
+        private static T Control<T>(Form f, string nombre) where T : Control
+        {
+            return (T)f.Controls.Find(nombre, true).First();
+        }
+
+        private static void Llamar(Form f, string metodo)
+        {
+            typeof(frmDocumentoVenta).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+        }
+
+        //Abre la forma con los dos productos, busca al cliente por teléfono y la guarda; regresa el folio
+        private static DataGridView Ticket()
+        {
+            DataGridView ticket = new DataGridView { AllowUserToAddRows = false };
+            for (int i = 0; i < 7; i++) ticket.Columns.Add("c" + i, "c" + i);
+            ticket.Rows.Add("DOC40", "2", "Martillo de uña", "150.00", "0", "300.00", "40");
+            ticket.Rows.Add("DOC41", "1", "Clavo 2 pulgadas kg", "45.50", "0", "45.50", "41");
+            ticket.Rows[0].Cells[0].Tag = "7500000000040";
+            ticket.Rows[1].Cells[0].Tag = "7500000000041";
+            return ticket;
+        }
+
+        private static int Guardar(frmDocumentoVenta f)
+        {
+            f.inicializarTranformacion(Ticket(), null);
+            Control<TextBox>(f, "txtNumero").Text = Telefono;
+            Llamar(f, "buscarTelefono");
+            Control<TextBox>(f, "txtEntrega").Text = "14:00";
+            Control<TextBox>(f, "txtAtendio").Text = "admin";
+            Control<Button>(f, "btnGuardar").PerformClick();
+            return int.Parse(Control<TextBox>(f, "txtTicket").Text);
+        }
+
+        private static void Buscar(frmDocumentoVenta f, int folio)
+        {
+            Control<TextBox>(f, "txtBuscarTicket").Text = folio.ToString();
+            Llamar(f, "buscarPedido");
+        }
+
+        private static void Autorizar(frmAuntenticar f)
+        {
+            f.Controls["txtUsuario"].Text = "admin";
+            f.Controls["txtPassword"].Text = "admin";
+            f.Controls["txtMotivo"].Text = "prueba";
+            ((Button)f.Controls["btnAceptar"]).PerformClick();
+        }
+
+        [Fact]
+        public void Pedido_se_guarda_se_lee_se_imprime_en_pdf_se_paga_y_se_cancela()
+        {
+            Globales.TipoNota = 1;
+            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            int pdfs = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta, "*.pdf").Length : 0;
+            using (Dialogos dialogos = new Dialogos().Responder<frmAuntenticar>(Autorizar).Responder<frmPagar>(p => ((Button)p.Controls["btnAceptar"]).PerformClick()))
+            using (frmPedido f = new frmPedido())
+            {
+                int folio = Guardar(f);
+                Assert.True(folio > 0);
+                Assert.Equal("2", Base.Escalar($"select count(*) from productospedido where idPedido={folio} and idSucursal=1").ToString());
+                Assert.Equal("1", Base.Escalar($"select tipo from pedidos where idPedido={folio} and idSucursal=1").ToString());
+
+                Control<Button>(f, "btnNuevo").PerformClick();
+                Buscar(f, folio);
+                Assert.Equal(2, Control<DataGridView>(f, "productos").Rows.Count);
+                Assert.Equal("Cliente Documentos", Control<TextBox>(f, "txtCliente").Text);
+                Assert.Equal("345.50", Control<TextBox>(f, "txtTotal").Text);
+
+                Control<Button>(f, "btnImprimir").PerformClick();
+                Assert.Equal("1", Base.Escalar($"select impreso from pedidos where idPedido={folio} and idSucursal=1").ToString());
+                for (int i = 0; i < 60 && (!Directory.Exists(carpeta) || Directory.GetFiles(carpeta, "*.pdf").Length == pdfs); i++) Thread.Sleep(500);
+                Assert.True(Directory.GetFiles(carpeta, "*.pdf").Length > pdfs, "la remisión no llegó a la cola PDF");
+
+                Control<Button>(f, "btnPagar").PerformClick();
+                Assert.Equal("3", Base.Escalar($"select estatus from pedidos where idPedido={folio} and idSucursal=1").ToString());
+                Assert.Equal("345.50", Base.Escalar($"select monto from pagos where tipoDocumento=2 and folio={folio}").ToString());
+
+                Control<Button>(f, "btnCancelar").PerformClick();
+                Assert.Equal("2", Base.Escalar($"select estatus from pedidos where idPedido={folio} and idSucursal=1").ToString());
+                Assert.Equal("prueba", Base.Escalar($"select motivoCancelacion from pedidos where idPedido={folio} and idSucursal=1").ToString());
+                Assert.Equal("Cancelado", Control<Label>(f, "lblEstatusTicket").Text);
+            }
+        }
+
+        [Fact]
+        public void Mayoreo_se_guarda_como_credito_tipo_3_y_se_lee()
+        {
+            using (frmCredito f = new frmCredito { Text = "Mayoreo" })
+            {
+                Globales.TipoNota = 3;
+                int folio = Guardar(f);
+                Assert.Equal("3", Base.Escalar($"select tipo from pedidos where idPedido={folio} and idSucursal=1").ToString());
+                Control<Button>(f, "btnNuevo").PerformClick();
+                Buscar(f, folio);
+                Assert.Equal(2, Control<DataGridView>(f, "productos").Rows.Count);
+                Assert.Equal("Guardado", Control<Label>(f, "lblEstatusTicket").Text);
+            }
+        }
+
+        [Fact]
+        public void Presupuesto_se_guarda_sin_mover_inventario_y_se_lee()
+        {
+            object existencia = Base.Escalar("select existencia from productos where idProducto=40 and idSucursal=1");
+            using (frmPresupuesto f = new frmPresupuesto())
+            {
+                int folio = Guardar(f);
+                Assert.Equal("2", Base.Escalar($"select count(*) from productospresupuesto where idPresupuesto={folio} and idSucursal=1").ToString());
+                Assert.Equal(existencia, Base.Escalar("select existencia from productos where idProducto=40 and idSucursal=1"));
+                Control<Button>(f, "btnNuevo").PerformClick();
+                Buscar(f, folio);
+                Assert.Equal(2, Control<DataGridView>(f, "productos").Rows.Count);
+                Assert.False(Control<Button>(f, "btnPagar").Visible);
+            }
+        }
+
+        [Fact]
+        public void Nota_interna_saca_la_mercancia_y_al_cancelarla_la_regresa()
+        {
+            decimal existencia = (decimal)Base.Escalar("select existencia from productos where idProducto=40 and idSucursal=1");
+            using (new Dialogos().Responder<frmAuntenticar>(Autorizar))
+            using (frmNotaInterna f = new frmNotaInterna())
+            {
+                int folio = Guardar(f);
+                Assert.Equal(existencia - 2, (decimal)Base.Escalar("select existencia from productos where idProducto=40 and idSucursal=1"));
+                Control<Button>(f, "btnCancelar").PerformClick();
+                Assert.Equal("2", Base.Escalar($"select estatus from traspasos where idTraspaso={folio} and idSucursal=1").ToString());
+                Assert.Equal(existencia, (decimal)Base.Escalar("select existencia from productos where idProducto=40 and idSucursal=1"));
+            }
+        }
+
+        [Fact]
+        public void Sin_cliente_o_sin_productos_no_se_guarda()
+        {
+            using (frmCredito f = new frmCredito())
+            {
+                f.Show();
+                Control<Button>(f, "btnGuardar").PerformClick();
+                Assert.Equal("Favor de especificar un Cliente para la venta.", Control<Label>(f, "lblMensaje").Text);
+                Control<TextBox>(f, "txtNumero").Text = Telefono;
+                Llamar(f, "buscarTelefono");
+                Control<Button>(f, "btnGuardar").PerformClick();
+                Assert.Equal("No hay productos para realizar la venta", Control<Label>(f, "lblMensaje").Text);
+                Assert.Equal("0", Control<TextBox>(f, "txtTicket").Text);
+            }
+        }
+
+        [Fact]
+        public void Devolucion_de_un_ticket_se_paga_con_un_vale()
+        {
+            Venta venta = new Venta { Operacion = 10, idUsuario = Globales.Usuario, idTipoPago = 1, monto = 300, nombreUsuario = "admin", fechaInicio = DateTime.Now.ToString("yyyy-MM-dd"), fechaFin = DateTime.Now.ToString("yyyy-MM-dd") };
+            int ticket = venta.ObtenerTicket();
+            venta.Operacion = 1;
+            venta.cadenaInsert = $"insert into ventas(idProducto,cantidad,monto,idTicket,origen,fecha,idSucursal,precioProducto)values(40,2,300,{ticket},1,now(),1,150);";
+            Assert.Equal(0, venta.GuardarVenta());
+            using (Dialogos dialogos = new Dialogos().Responder<frmAuntenticar>(Autorizar))
+            using (frmValesDevoluciones f = new frmValesDevoluciones())
+            {
+                f.Show();
+                Control<TextBox>(f, "txtDocumento").Text = ticket.ToString();
+                Control<Button>(f, "btnBuscar").PerformClick();
+                DataGridView productos = Control<DataGridView>(f, "productos");
+                Assert.Equal(1, productos.Rows.Count);
+                productos.Rows[0].Cells[5].Value = "1";
+                Control<TextBox>(f, "txtMotivo").Text = "Defecto de fábrica";
+                Control<RadioButton>(f, "rdbVale").Checked = true;
+                Control<Button>(f, "btnGuardar").PerformClick();
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Vale número"));
+            }
+            Assert.Equal("150.00", Base.Escalar($"select v.monto from vales v inner join devoluciones d on d.idDevolucion=v.idDevolucion where d.idDocumento={ticket} and d.documentoDevolver=0").ToString());
+        }
+    }
+}
