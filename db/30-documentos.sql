@@ -15,6 +15,23 @@ BEGIN
   END IF;
 END$$
 
+-- Suma (1) o resta (-1) a la existencia lo que dice la consulta (idProducto, cantidad); la existencia vive en el producto de referencia
+DROP PROCEDURE IF EXISTS moverExistencia$$
+CREATE PROCEDURE moverExistencia(pConsulta TEXT, pIdSucursal INT, pSigno INT)
+BEGIN
+  DROP TEMPORARY TABLE IF EXISTS movimientoDocumento;
+  SET @movimientoDocumento = CONCAT('CREATE TEMPORARY TABLE movimientoDocumento AS ', pConsulta);
+  PREPARE sentencia FROM @movimientoDocumento;
+  EXECUTE sentencia;
+  DEALLOCATE PREPARE sentencia;
+  UPDATE productos p INNER JOIN (SELECT IF(x.productoReferencia > 0, x.productoReferencia, x.idProducto) AS idReferencia, SUM(m.cantidad) AS cantidad
+                                   FROM movimientoDocumento m INNER JOIN productos x ON x.idProducto = m.idProducto AND x.idSucursal = pIdSucursal
+                                  GROUP BY idReferencia) r ON r.idReferencia = p.idProducto
+     SET p.existencia = p.existencia + pSigno * r.cantidad
+   WHERE p.idSucursal = pIdSucursal;
+  DROP TEMPORARY TABLE movimientoDocumento;
+END$$
+
 -- Cliente por teléfono con el flete y el parámetro de su colonia (op 0 de pedidos, presupuestos y traspasos)
 DROP PROCEDURE IF EXISTS informacionClienteDocumento$$
 CREATE PROCEDURE informacionClienteDocumento(pTelefono VARCHAR(30), pIdSucursal INT)
@@ -56,9 +73,7 @@ BEGIN
     UPDATE pedidos SET tipo = vTipo, estatus = 1, monto = pMonto
      WHERE idPedido = pIdPedido AND idSucursal = pIdSucursal AND tipo IN (0, vTipo);
     CALL ejecutarCadenaDocumento(pCadenaInsert);
-    UPDATE productos p INNER JOIN productospedido pp ON pp.idProducto = p.idProducto AND pp.idSucursal = p.idSucursal
-       SET p.existencia = p.existencia - pp.cantidad
-     WHERE pp.idPedido = pIdPedido AND pp.idSucursal = pIdSucursal;
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productospedido WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOpcion IN (2, 16, 18, 20) THEN
@@ -89,9 +104,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      UPDATE productos p INNER JOIN productospedido pp ON pp.idProducto = p.idProducto AND pp.idSucursal = p.idSucursal
-         SET p.existencia = p.existencia + pp.cantidad
-       WHERE pp.idPedido = pIdPedido AND pp.idSucursal = pIdSucursal;
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productospedido WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -110,11 +123,8 @@ BEGIN
     SELECT '0' AS estatus;
   WHEN pOpcion IN (31, 32, 33) THEN
     -- envío cancelado o reenviado: la sucursal de origen recupera lo que había enviado
-    UPDATE productos p INNER JOIN (SELECT idProducto, SUM(cantidad) AS cantidad FROM productosenvio
-                                    WHERE idPedido = pIdPedido AND idSucursal = pIdSucursal AND idSucursalDestino = pIdCliente
-                                    GROUP BY idProducto) e ON e.idProducto = p.idProducto
-       SET p.existencia = p.existencia + e.cantidad
-     WHERE p.idSucursal = pIdSucursal;
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal,
+      ' AND idSucursalDestino = ', pIdCliente), pIdSucursal, 1);
     SELECT '0' AS estatus;
   ELSE
     SELECT '1' AS estatus;
@@ -199,9 +209,7 @@ BEGIN
     START TRANSACTION;
     UPDATE traspasos SET estatus = 1, monto = pMonto WHERE idTraspaso = pIdTraspaso AND idSucursal = pIdSucursal;
     CALL ejecutarCadenaDocumento(pCadenaInsert);
-    UPDATE productos p INNER JOIN productostraspaso pt ON pt.idProducto = p.idProducto AND pt.idSucursal = p.idSucursal
-       SET p.existencia = p.existencia - pt.cantidad
-     WHERE pt.idTraspaso = pIdTraspaso AND pt.idSucursal = pIdSucursal;
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productostraspaso WHERE idTraspaso = ', pIdTraspaso, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOpcion = 2 THEN
@@ -228,9 +236,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      UPDATE productos p INNER JOIN productostraspaso pt ON pt.idProducto = p.idProducto AND pt.idSucursal = p.idSucursal
-         SET p.existencia = p.existencia + pt.cantidad
-       WHERE pt.idTraspaso = pIdTraspaso AND pt.idSucursal = pIdSucursal;
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productostraspaso WHERE idTraspaso = ', pIdTraspaso, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -268,18 +274,14 @@ BEGIN
     START TRANSACTION;
     CALL ejecutarCadenaDocumento(pCadenaInsert);
     UPDATE tickets SET estatus = 1 WHERE idTicket = pIdTicket AND idSucursal = pIdSucursal;
-    UPDATE productos p INNER JOIN ventas v ON v.idProducto = p.idProducto AND v.idSucursal = p.idSucursal
-       SET p.existencia = p.existencia - v.cantidad
-     WHERE v.idTicket = pIdTicket AND v.idSucursal = pIdSucursal;
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM ventas WHERE idTicket = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOperacion = 21 THEN
     START TRANSACTION;
     CALL ejecutarCadenaDocumento(pCadenaInsert);
     UPDATE devoluciones SET estatus = 1 WHERE idDevolucion = pIdTicket AND idSucursal = pIdSucursal;
-    UPDATE productos p INNER JOIN productosDevolucion d ON d.idProducto = p.idProducto AND d.idSucursal = p.idSucursal
-       SET p.existencia = p.existencia + d.cantidad
-     WHERE d.idDevolucion = pIdTicket AND d.idSucursal = pIdSucursal;
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOperacion = 11 THEN
@@ -303,9 +305,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      UPDATE productos p INNER JOIN ventas v ON v.idProducto = p.idProducto AND v.idSucursal = p.idSucursal
-         SET p.existencia = p.existencia + v.cantidad
-       WHERE v.idTicket = pIdTicket AND v.idSucursal = pIdSucursal;
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM ventas WHERE idTicket = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -317,9 +317,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      UPDATE productos p INNER JOIN productosDevolucion d ON d.idProducto = p.idProducto AND d.idSucursal = p.idSucursal
-         SET p.existencia = p.existencia - d.cantidad
-       WHERE d.idDevolucion = pIdTicket AND d.idSucursal = pIdSucursal;
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -384,9 +382,7 @@ BEGIN
            disposicion = pDisposicion, monto = pMonto, vigencia = IF(pDisposicion = 1, STR_TO_DATE(pVigencia, '%Y-%m-%d'), NULL),
            motivoCancelacion = pMotivoCancelacion, estatus = 1
      WHERE idDevolucion = pIdDevolucion AND idSucursal = pIdSucursal;
-    UPDATE productos p INNER JOIN productosDevolucion d ON d.idProducto = p.idProducto AND d.idSucursal = p.idSucursal
-       SET p.existencia = p.existencia + d.cantidad
-     WHERE d.idDevolucion = pIdDevolucion AND d.idSucursal = pIdSucursal;
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdDevolucion, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
     IF pDisposicion = 1 THEN
       INSERT INTO vales (idDevolucion, idSucursal, monto, fecha, vigencia, estatus)
       VALUES (pIdDevolucion, pIdSucursal, pMonto, NOW(), STR_TO_DATE(pVigencia, '%Y-%m-%d'), 1);
