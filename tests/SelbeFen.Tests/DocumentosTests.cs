@@ -25,6 +25,7 @@ namespace SelbeFen.Tests
                 "insert ignore into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal) values " +
                 "(40, 'DOC40', '7500000000040', 'Martillo de uña', 150, 100, 1), (41, 'DOC41', '7500000000041', 'Clavo 2 pulgadas kg', 45.5, 100, 1); select 1;");
             Globales.esRecepcion = 0;
+            Globales.cargarMensajesConfiguracion();
             Globales.listaImpresoras["impresoraRemision"] = "SelbeFenPDF";
             Globales.listaImpresoras["impresoraPresupuesto"] = "SelbeFenPDF";
         }
