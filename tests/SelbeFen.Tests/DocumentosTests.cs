@@ -69,6 +69,26 @@ namespace SelbeFen.Tests
             Llamar(f, "buscarPedido");
         }
 
+        private static readonly string CarpetaPdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+
+        private static int Pdfs()
+        {
+            return Directory.Exists(CarpetaPdf) ? Directory.GetFiles(CarpetaPdf, "*.pdf").Length : 0;
+        }
+
+        //Espera (atendiendo la ventana) a que la cola de CUPS deje un PDF más
+        private static bool EsperarPdf(int antes)
+        {
+            for (int i = 0; i < 60 && Pdfs() == antes; i++) Esperar(500);
+            return Pdfs() > antes;
+        }
+
+        private static void Esperar(int ms)
+        {
+            Application.DoEvents();
+            Thread.Sleep(ms);
+        }
+
         private static void Autorizar(frmAuntenticar f)
         {
             f.Controls["txtUsuario"].Text = "admin";
@@ -81,8 +101,7 @@ namespace SelbeFen.Tests
         public void Pedido_se_guarda_se_lee_se_imprime_en_pdf_se_paga_y_se_cancela()
         {
             Globales.TipoNota = 1;
-            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
-            int pdfs = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta, "*.pdf").Length : 0;
+            int pdfs = Pdfs();
             using (Dialogos dialogos = new Dialogos().Responder<frmAuntenticar>(Autorizar).Responder<frmPagar>(p => ((Button)p.Controls["btnAceptar"]).PerformClick()))
             using (frmPedido f = new frmPedido())
             {
@@ -99,8 +118,7 @@ namespace SelbeFen.Tests
 
                 Control<Button>(f, "btnImprimir").PerformClick();
                 Assert.Equal("1", Base.Escalar($"select impreso from pedidos where idPedido={folio} and idSucursal=1").ToString());
-                for (int i = 0; i < 60 && (!Directory.Exists(carpeta) || Directory.GetFiles(carpeta, "*.pdf").Length == pdfs); i++) Thread.Sleep(500);
-                Assert.True(Directory.GetFiles(carpeta, "*.pdf").Length > pdfs, "la remisión no llegó a la cola PDF");
+                Assert.True(EsperarPdf(pdfs), "la remisión no llegó a la cola PDF");
 
                 Control<Button>(f, "btnPagar").PerformClick();
                 Assert.Equal("3", Base.Escalar($"select estatus from pedidos where idPedido={folio} and idSucursal=1").ToString());
@@ -110,6 +128,45 @@ namespace SelbeFen.Tests
                 Assert.Equal("2", Base.Escalar($"select estatus from pedidos where idPedido={folio} and idSucursal=1").ToString());
                 Assert.Equal("prueba", Base.Escalar($"select motivoCancelacion from pedidos where idPedido={folio} and idSucursal=1").ToString());
                 Assert.Equal("Cancelado", Control<Label>(f, "lblEstatusTicket").Text);
+            }
+        }
+
+        [Fact]
+        public void Nota_sin_envio_se_guarda_se_imprime_en_pdf_y_se_lee()
+        {
+            //frmNotaSinEnvio escribe y lee sus fechas como dd/MM/yyyy: la cultura de la sucursal
+            System.Globalization.CultureInfo cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-MX");
+            int pdfs = Pdfs();
+            try
+            {
+                using (new Dialogos())
+                using (frmNotaSinEnvio f = new frmNotaSinEnvio())
+                {
+                    Globales.TipoNota = 4;
+                    f.inicializarTranformacion(Ticket(), null);
+                    Control<TextBox>(f, "txtNumero").Text = Telefono;
+                    typeof(frmNotaSinEnvio).GetMethod("buscarTelefono", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                    Control<TextBox>(f, "txtEntrega").Text = "14:00";
+                    Control<TextBox>(f, "txtAtendio").Text = "admin";
+                    Control<Button>(f, "button3").PerformClick();
+                    int folio = int.Parse(Control<TextBox>(f, "txtTicket").Text);
+                    Assert.Equal("4", Base.Escalar($"select tipo from pedidos where idPedido={folio} and idSucursal=1").ToString());
+
+                    f.btnImprimir.PerformClick();
+                    for (int i = 0; i < 60 && Base.Escalar($"select impreso from pedidos where idPedido={folio} and idSucursal=1").ToString() == "0"; i++) Esperar(500);
+                    Assert.True(EsperarPdf(pdfs), "la remisión no llegó a la cola PDF");
+
+                    Control<TextBox>(f, "txtBuscarTicket").Text = folio.ToString();
+                    typeof(frmNotaSinEnvio).GetMethod("buscarPedido", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+                    Assert.Equal(2, Control<DataGridView>(f, "productos").Rows.Count);
+                    Assert.Equal("Cliente Documentos", Control<TextBox>(f, "txtCliente").Text);
+                    Assert.Equal("Impreso", Control<Label>(f, "lblEstatusTicket").Text);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
             }
         }
 
