@@ -1619,7 +1619,7 @@ namespace SelbeFen.Formularios
 			marcaAgua.Dispose();
 			marcaAgua = null;
 			MessageBox.Show("Archivo creado correctamente", base.Text);
-			Process.Start("C:\\Remisiones\\");
+			Globales.abrirArchivo("C:\\Remisiones\\");
 		}
 
 		private void enviarCorreo()
