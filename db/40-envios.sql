@@ -143,23 +143,25 @@ BEGIN
                       WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursalOrigen AND idSucursalDestino = pIdSucursalDestino
                       ORDER BY fecha DESC LIMIT 1), '0') AS resultado;
 
-    -- local: regresa al inventario lo enviado del pedido; 1 si alguna existencia queda negativa
+    -- local: regresa al inventario (moverExistencia, db/30-documentos.sql) lo enviado del pedido; 1 si alguna existencia queda negativa
     WHEN 100 THEN
-      UPDATE productos p JOIN productosenvio pe ON pe.idProducto = p.idProducto AND pe.idSucursal = p.idSucursal
-         SET p.existencia = p.existencia + pe.cantidad
-       WHERE pe.idPedido = pIdPedido AND pe.idSucursal = pIdSucursalOrigen;
-      SELECT IF(EXISTS (SELECT 1 FROM productos p JOIN productosenvio pe ON pe.idProducto = p.idProducto AND pe.idSucursal = p.idSucursal
-                         WHERE pe.idPedido = pIdPedido AND pe.idSucursal = pIdSucursalOrigen AND p.existencia < 0), '1', '0') AS resultado;
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido,
+        ' AND idSucursal = ', pIdSucursalOrigen, ' AND estatusRenglon <> 5'), pIdSucursalOrigen, 1);
+      SELECT IF(EXISTS (SELECT 1 FROM productosenvio pe
+                          JOIN productos x ON x.idProducto = pe.idProducto AND x.idSucursal = pIdSucursalOrigen
+                          JOIN productos r ON r.idProducto = IF(x.productoReferencia > 0, x.productoReferencia, x.idProducto) AND r.idSucursal = x.idSucursal
+                         WHERE pe.idPedido = pIdPedido AND pe.idSucursal = pIdSucursalOrigen AND pe.estatusRenglon <> 5 AND r.existencia < 0),
+                '1', '0') AS resultado;
 
-    -- local: descarga del inventario de la sucursal destino los productos del envío recibido
+    -- local: descarga del inventario de la sucursal destino los renglones recibidos (estatusRenglon 5, los inserta frmNotaSinEnvio al imprimir)
     WHEN 101 THEN
-      UPDATE productos p JOIN productosenvio pe ON pe.idProducto = p.idProducto
-         SET p.existencia = p.existencia - pe.cantidad
-       WHERE pe.idPedido = pIdPedido AND pe.idSucursal = pIdSucursalOrigen AND pe.idSucursalDestino = pIdSucursalDestino
-         AND pe.estatusRenglon = 5;
-      SELECT IF(EXISTS (SELECT 1 FROM productos p JOIN productosenvio pe ON pe.idProducto = p.idProducto
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido,
+        ' AND idSucursal = ', pIdSucursalOrigen, ' AND idSucursalDestino = ', pIdSucursalDestino, ' AND estatusRenglon = 5'), pIdSucursalDestino, -1);
+      SELECT IF(EXISTS (SELECT 1 FROM productosenvio pe
+                          JOIN productos x ON x.idProducto = pe.idProducto AND x.idSucursal = pIdSucursalDestino
+                          JOIN productos r ON r.idProducto = IF(x.productoReferencia > 0, x.productoReferencia, x.idProducto) AND r.idSucursal = x.idSucursal
                          WHERE pe.idPedido = pIdPedido AND pe.idSucursal = pIdSucursalOrigen AND pe.idSucursalDestino = pIdSucursalDestino
-                           AND pe.estatusRenglon = 5 AND p.existencia < 0), '1', '0') AS resultado;
+                           AND pe.estatusRenglon = 5 AND r.existencia < 0), '1', '0') AS resultado;
 
     ELSE
       SELECT '1' AS resultado;
