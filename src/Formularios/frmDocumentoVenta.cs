@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
 using SelbeFen.Clases;
@@ -26,6 +27,8 @@ namespace SelbeFen.Formularios
 		private frmAuntenticar autenticar;
 
 		private int idUsuarioCancela;
+
+		private bool esRegistro;
 
 		private int estatus;
 
@@ -104,6 +107,46 @@ namespace SelbeFen.Formularios
 			{
 				Close();
 			}
+			if (e.KeyData == Keys.F7)
+			{
+				obtenerClientes();
+			}
+			if (e.KeyData == Keys.F9 && txtCodigo.Enabled)
+			{
+				buscarProductos();
+			}
+		}
+
+		//Catálogos que regresan lo elegido por establecerNumeroBuscado / establecerCodigoBuscado
+		private void obtenerClientes()
+		{
+			frmClientes clientes = OwnedForms.OfType<frmClientes>().FirstOrDefault();
+			if (clientes != null)
+			{
+				clientes.Show();
+				clientes.Focus();
+				return;
+			}
+			clientes = new frmClientes();
+			clientes.Opener = this;
+			clientes.permiteRegreso = true;
+			clientes.esRegistro = esRegistro;
+			clientes.Show(this);
+			esRegistro = false;
+		}
+
+		private void buscarProductos()
+		{
+			frmProductos catalogo = OwnedForms.OfType<frmProductos>().FirstOrDefault();
+			if (catalogo != null)
+			{
+				catalogo.Show();
+				catalogo.Focus();
+				return;
+			}
+			catalogo = new frmProductos();
+			catalogo.Opener = this;
+			catalogo.Show(this);
 		}
 
 		private void txtNumero_KeyDown(object sender, KeyEventArgs e)
@@ -129,7 +172,12 @@ namespace SelbeFen.Formularios
 			}
 			if (InformacionCliente() != 0)
 			{
-				Globales.establecerMensaje(lblMensaje, "El número teléfonico especificado no se encontró.", txtNumero);
+				if (MessageBox.Show("El número teléfonico especificado no se encontró.\n¿Desea Registrarlo?", Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+				{
+					Globales.numeroTelefonico = txtNumero.Text;
+					esRegistro = true;
+					obtenerClientes();
+				}
 				return;
 			}
 			if (oPedido.estatus == 2)
