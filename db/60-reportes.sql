@@ -153,12 +153,15 @@ BEGIN
     SELECT IFNULL(SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)), 0) INTO vInicial
     FROM movimientos MV INNER JOIN productos P ON P.idProducto = MV.idProducto AND P.idSucursal = MV.idSucursal
     WHERE pIdProducto IN (P.productoReferencia, P.idProducto) AND DATE(MV.fecha) < pFechaInicio;
-    SELECT DATE_FORMAT(MV.fecha, '%d/%m/%Y %H:%i') AS Fecha, P.codigoInterno AS Codigo, P.descripcion AS Descripcion,
-      CM.descripcion AS Movimiento, IF(MV.tipo = 1, MV.cantidad, 0) AS Entrada, IF(MV.tipo = 2, MV.cantidad, 0) AS Salida,
-      vInicial + SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)) OVER (ORDER BY MV.fecha, MV.idMovimiento) AS Existencia
+    -- 11 columnas, las que acomoda Delegados.cambiarTamanioColumnsGrid (REPORTE_MOVIMIENTOS_KARDEX)
+    SELECT DATE_FORMAT(MV.fecha, '%d/%m/%Y %H:%i') AS Fecha, CM.descripcion AS Movimiento, P.descripcion AS Descripcion,
+      MV.origen AS Origen, IF(MV.tipo = 1, MV.cantidad, 0) AS Entrada, IF(MV.tipo = 2, MV.cantidad, 0) AS Salida,
+      vInicial + SUM(IF(MV.tipo = 1, MV.cantidad, -MV.cantidad)) OVER (ORDER BY MV.fecha, MV.idMovimiento) AS Existencia,
+      MV.idMovimiento AS Folio, MV.descripcion AS Observaciones, U.usuario AS Usuario, P.codigoInterno AS Codigo
     FROM movimientos MV
       INNER JOIN productos P ON P.idProducto = MV.idProducto AND P.idSucursal = MV.idSucursal
       LEFT JOIN catalogoMovimientos CM ON CM.idCatalogoMovimiento = MV.idCatalogoMovimiento
+      LEFT JOIN usuarios U ON U.idUsuario = MV.usuario AND U.idSucursal = MV.idSucursal
     WHERE pIdProducto IN (P.productoReferencia, P.idProducto) AND DATE(MV.fecha) BETWEEN pFechaInicio AND pFechaFin
     ORDER BY MV.fecha, MV.idMovimiento;
   ELSEIF pTipoKardex = 1 THEN
@@ -170,8 +173,10 @@ BEGIN
     GROUP BY CM.idCatalogoMovimiento, CM.descripcion
     ORDER BY SUM(MV.cantidad) DESC;
   ELSE
-    SELECT DATE_FORMAT(MV.fecha, '%d/%m/%Y %H:%i') AS Fecha, P.codigoInterno AS Codigo, P.descripcion AS Descripcion,
-      CM.descripcion AS Motivo, MV.cantidad AS Cantidad, MV.descripcion AS Observaciones, MV.origen AS Origen, U.usuario AS Usuario
+    -- 12 columnas, las que acomoda Delegados.cambiarTamanioColumnsGrid (REPORTE_MOVIMIENTOS_NORMAL)
+    SELECT MV.idMovimiento AS Folio, CM.descripcion AS Motivo, DATE_FORMAT(MV.fecha, '%d/%m/%Y %H:%i') AS Fecha,
+      P.descripcion AS Descripcion, P.codigoInterno AS Codigo, MV.origen AS Origen, MV.cantidad AS Cantidad, P.precioCompra AS Costo,
+      MV.cantidad * P.precioCompra AS Importe, IF(MV.tipo = 1, 'E', 'S') AS Tipo, U.usuario AS Usuario, MV.descripcion AS Observaciones
     FROM movimientos MV
       INNER JOIN productos P ON P.idProducto = MV.idProducto AND P.idSucursal = MV.idSucursal
       LEFT JOIN catalogoMovimientos CM ON CM.idCatalogoMovimiento = MV.idCatalogoMovimiento

@@ -327,5 +327,46 @@ namespace SelbeFen.Tests
                 Assert.Equal("Revisar el acomodo", Base.Escalar("select accion from accionCorrectiva where rangoFechas = '" + titulo.Substring(0, 25) + "'"));
             }
         }
+
+        [Fact]
+        public void Kardex_muestra_los_movimientos_con_su_existencia_y_se_exporta()
+        {
+            Base.Sesion();
+            using (new Dialogos())
+            {
+                int producto = Producto("RP-KDX", "Producto del kardex");
+                Ejecutar(string.Format("insert into movimientos (idProducto, cantidad, idSucursal, tipo, fecha, idCatalogoMovimiento, usuario) values " +
+                    "({0}, 10, 1, 1, '2001-12-03 10:00', 1, 1), ({0}, 4, 1, 2, '2001-12-04 10:00', 7, 1)", producto));
+                string ruta = Archivo();
+                using (GuardarComo(ruta))
+                using (frmReporteDeMovimientos f = new frmReporteDeMovimientos())
+                {
+                    f.Show();
+                    Control<CheckBox>(f, "chkCardex").Checked = true;
+                    f.establecerCodigoBuscado("RP-KDX");
+                    Control<DateTimePicker>(f, "txtFechaInicio").Value = new DateTime(2001, 12, 1);
+                    Control<DateTimePicker>(f, "txtFechaFin").Value = new DateTime(2001, 12, 31);
+                    Control<Button>(f, "btnConsultar").PerformClick();
+                    Button excel = Control<Button>(f, "btnExcel");
+                    for (int i = 0; i < 200 && !(excel.Enabled && Control<GroupBox>(f, "groupBox3").Enabled); i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(25);
+                    }
+                    DataGridView movimientos = Control<DataGridView>(f, "tickets");
+                    Assert.Equal("2", Control<TextBox>(f, "txtRegistros").Text);
+                    Assert.Equal("Merma", movimientos.Rows[1].Cells["Movimiento"].Value);
+                    Assert.Equal(6m, movimientos.Rows[1].Cells["Existencia"].Value);
+                    excel.PerformClick();
+                }
+                using (ExcelPackage libro = new ExcelPackage(new FileInfo(ruta)))
+                {
+                    ExcelWorksheet hoja = libro.Workbook.Worksheets[1];
+                    Assert.Equal("Producto del kardex", hoja.Cells[4, 2].Value);
+                    Assert.Equal("Existencia", hoja.Cells[5, 7].Value);
+                    Assert.Equal(6m, Convert.ToDecimal(hoja.Cells[7, 7].Value));
+                }
+            }
+        }
     }
 }
