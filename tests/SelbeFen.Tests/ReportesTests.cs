@@ -368,5 +368,23 @@ namespace SelbeFen.Tests
                 }
             }
         }
+
+        [Fact]
+        public void FormatoDePedidos_imprime_la_remision_en_blanco_en_la_cola_pdf()
+        {
+            Base.Sesion();
+            SelbeFen.Modulos.Globales.cargarMensajesConfiguracion();
+            SelbeFen.Modulos.Globales.listaImpresoras["impresoraRemision"] = "SelbeFenPDF";
+            string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            int pdfs = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta, "*.pdf").Length : 0;
+            using (new Dialogos())
+            using (frmReportesVarios f = new frmReportesVarios())
+            {
+                f.Show();
+                Control<Button>(f, "btnFormatoPedido").PerformClick();
+            }
+            for (int i = 0; i < 60 && (!Directory.Exists(carpeta) || Directory.GetFiles(carpeta, "*.pdf").Length == pdfs); i++) System.Threading.Thread.Sleep(500);
+            Assert.True(Directory.GetFiles(carpeta, "*.pdf").Length > pdfs, "el formato no llegó a la cola PDF");
+        }
     }
 }
