@@ -26,20 +26,25 @@ BEGIN
     WHEN pOperacion = 39 AND pIdLinea = 0 THEN
       SELECT T.idTicket AS Ticket, DATE_FORMAT(T.fecha, '%d/%m/%Y %H:%i') AS Fecha, TP.descripcion AS `Forma de Pago`, T.total AS Total
       FROM tickets T INNER JOIN tipospago TP ON TP.idTipoPago = T.idTipoPago
-      WHERE T.idSucursal = pIdSucursal AND T.estatus <> 2 AND T.idTipoPago = pIdPedido AND DATE(T.fecha) BETWEEN pFechaInicio AND pFechaFin
+      WHERE T.idSucursal = pIdSucursal AND T.estatus IN (1, 3) AND T.idTipoPago = pIdPedido AND DATE(T.fecha) BETWEEN pFechaInicio AND pFechaFin
       ORDER BY T.fecha;
     WHEN pOperacion = 39 THEN
-      -- las notas no guardan la forma de pago: se listan las pagadas
-      SELECT P.idPedido AS Nota, DATE_FORMAT(P.fecha, '%d/%m/%Y %H:%i') AS Fecha, C.descripcion AS Cliente, P.monto AS Total
-      FROM pedidos P LEFT JOIN clientes C ON C.idCliente = P.idCliente AND C.idSucursal = P.idSucursal
-      WHERE P.idSucursal = pIdSucursal AND P.estatus = 3 AND DATE(P.fecha) BETWEEN pFechaInicio AND pFechaFin
-      ORDER BY P.fecha;
+      -- las notas guardan su forma de pago en pagos (frmPagar, tipoDocumento 2)
+      SELECT P.idPedido AS Nota, DATE_FORMAT(PG.fecha, '%d/%m/%Y %H:%i') AS Fecha, C.descripcion AS Cliente, TP.descripcion AS `Forma de Pago`,
+        PG.monto AS Total
+      FROM pagos PG
+        INNER JOIN pedidos P ON P.idPedido = PG.folio AND P.idSucursal = PG.idSucursal
+        INNER JOIN tipospago TP ON TP.idTipoPago = PG.idTipoPago
+        LEFT JOIN clientes C ON C.idCliente = P.idCliente AND C.idSucursal = P.idSucursal
+      WHERE PG.tipoDocumento = 2 AND PG.idSucursal = pIdSucursal AND PG.idTipoPago = pIdPedido AND P.estatus <> 2
+        AND DATE(PG.fecha) BETWEEN pFechaInicio AND pFechaFin
+      ORDER BY PG.fecha;
     WHEN pOperacion = 40 THEN
       SELECT C.descripcion AS Cliente, C.telefono AS Telefono, DATE_FORMAT(MAX(P.fecha), '%d/%m/%Y') AS `Ultima Compra`,
         COUNT(*) AS Notas, SUM(P.monto) AS Importe
       FROM pedidos P INNER JOIN clientes C ON C.idCliente = P.idCliente AND C.idSucursal = P.idSucursal
-      WHERE P.idSucursal = pIdSucursal AND P.estatus <> 2 AND DATE(P.fecha) < pFechaInicio
-        AND NOT EXISTS (SELECT 1 FROM pedidos N WHERE N.idCliente = P.idCliente AND N.idSucursal = P.idSucursal AND N.estatus <> 2
+      WHERE P.idSucursal = pIdSucursal AND P.estatus IN (1, 3) AND DATE(P.fecha) < pFechaInicio
+        AND NOT EXISTS (SELECT 1 FROM pedidos N WHERE N.idCliente = P.idCliente AND N.idSucursal = P.idSucursal AND N.estatus IN (1, 3)
                         AND DATE(N.fecha) BETWEEN pFechaInicio AND pFechaFin)
       GROUP BY C.idCliente, C.descripcion, C.telefono
       ORDER BY SUM(P.monto) DESC;
@@ -47,7 +52,7 @@ BEGIN
       SELECT CASE pOperacion WHEN 41 THEN DATE_FORMAT(T.fecha, '%d/%m/%Y') WHEN 42 THEN DATE_FORMAT(T.fecha, 'Semana %u/%Y')
                ELSE DATE_FORMAT(T.fecha, '%m/%Y') END AS Fecha, SUM(T.total) AS Cuantos
       FROM tickets T
-      WHERE T.idSucursal = pIdSucursal AND T.estatus <> 2
+      WHERE T.idSucursal = pIdSucursal AND T.estatus IN (1, 3)
         AND DATE(T.fecha) > CASE pOperacion WHEN 41 THEN CURDATE() - INTERVAL 7 DAY WHEN 42 THEN CURDATE() - INTERVAL 4 WEEK
                               ELSE CURDATE() - INTERVAL 6 MONTH END
       GROUP BY 1 ORDER BY MIN(T.fecha);
@@ -55,7 +60,7 @@ BEGIN
       SELECT CASE pOperacion WHEN 45 THEN DATE_FORMAT(P.fecha, '%d/%m/%Y') WHEN 46 THEN DATE_FORMAT(P.fecha, 'Semana %u/%Y')
                ELSE DATE_FORMAT(P.fecha, '%m/%Y') END AS Fecha, SUM(P.monto) AS Cuantos
       FROM pedidos P
-      WHERE P.idSucursal = pIdSucursal AND P.estatus <> 2
+      WHERE P.idSucursal = pIdSucursal AND P.estatus IN (1, 3)
         AND DATE(P.fecha) > CASE pOperacion WHEN 45 THEN CURDATE() - INTERVAL 7 DAY WHEN 46 THEN CURDATE() - INTERVAL 4 WEEK
                               ELSE CURDATE() - INTERVAL 6 MONTH END
       GROUP BY 1 ORDER BY MIN(P.fecha);
@@ -80,11 +85,11 @@ BEGIN
       ORDER BY E.fecha;
     WHEN pOperacion = 50 THEN
       SELECT T.idTicket AS Ticket, DATE_FORMAT(T.fecha, '%H:%i') AS Hora, U.usuario AS Usuario, TP.descripcion AS `Forma de Pago`,
-        T.total AS Total, IF(T.estatus = 2, 'Cancelado', 'Vendido') AS Estatus
+        T.total AS Total, CASE T.estatus WHEN 2 THEN 'Cancelado' WHEN 3 THEN 'Pagado' ELSE 'Vendido' END AS Estatus
       FROM tickets T
         LEFT JOIN usuarios U ON U.idUsuario = T.idUsuario AND U.idSucursal = T.idSucursal
         LEFT JOIN tipospago TP ON TP.idTipoPago = T.idTipoPago
-      WHERE T.idSucursal = pIdSucursal AND DATE(T.fecha) = pFechaInicio
+      WHERE T.idSucursal = pIdSucursal AND T.estatus > 0 AND DATE(T.fecha) = pFechaInicio
       ORDER BY T.idTicket;
     WHEN pOperacion = 51 THEN
       SELECT P.idPedido AS Folio, CASE P.tipo WHEN 1 THEN 'Pedido' WHEN 2 THEN 'Crédito' WHEN 3 THEN 'Mayoreo' ELSE 'Nota sin envío' END AS Tipo,
@@ -98,7 +103,7 @@ BEGIN
       FROM ventas V
         INNER JOIN tickets T ON T.idTicket = V.idTicket AND T.idSucursal = V.idSucursal
         INNER JOIN productos PR ON PR.idProducto = V.idProducto AND PR.idSucursal = V.idSucursal
-      WHERE V.idSucursal = pIdSucursal AND T.estatus <> 2 AND DATE(T.fecha) BETWEEN pFechaInicio AND pFechaFin
+      WHERE V.idSucursal = pIdSucursal AND T.estatus IN (1, 3) AND DATE(T.fecha) BETWEEN pFechaInicio AND pFechaFin
       GROUP BY PR.idProducto, PR.codigoInterno, PR.descripcion
       ORDER BY SUM(V.monto) DESC;
     WHEN pOperacion = 53 THEN
@@ -114,7 +119,7 @@ BEGIN
         UNION ALL
         SELECT 'Devolución', D.idDocumento, DATE_FORMAT(D.fecha, '%d/%m/%Y %H:%i'), D.monto, D.motivoDevolucion, U.usuario
         FROM devoluciones D LEFT JOIN usuarios U ON U.idUsuario = D.idUsuario AND U.idSucursal = D.idSucursal
-        WHERE D.documentoDevolver = pIdLinea AND D.idSucursal = pIdSucursal AND DATE(D.fecha) BETWEEN pFechaInicio AND pFechaFin
+        WHERE D.documentoDevolver = pIdLinea AND D.idDocumento > 0 AND D.idSucursal = pIdSucursal AND DATE(D.fecha) BETWEEN pFechaInicio AND pFechaFin
       ) R ORDER BY STR_TO_DATE(Fecha, '%d/%m/%Y %H:%i');
     WHEN pOperacion = 54 THEN
       -- la marca 'n' se ve como un cuadro con la letra Webdings que pone Globales.ExportarAExcelEstadoCuentaCreditos
