@@ -13,14 +13,17 @@ namespace SelbeFen.Tests
 {
     public class ProductosTests
     {
+        private static int idProveedor;
+
         //Alta por Productos.GuardarProducto, como la hace frmProductos
         private static Productos Alta(string codigo, double existencia)
         {
             Base.Sesion();
-            Base.Escalar("insert ignore into lineas (idLinea, descripcion) values (1, 'HERRAMIENTA'); insert ignore into marcas (idMarca, descripcion) values (1, 'TRUPER');" +
-                " insert ignore into proveedores (idProveedor, descripcion, nemonico) values (1, 'TRUPER SA', 'TRU'); select 1");
+            idProveedor = Convert.ToInt32(Base.Escalar("insert ignore into lineas (idLinea, descripcion) values (1, 'HERRAMIENTA'); insert ignore into marcas (idMarca, descripcion) values (1, 'TRUPER');" +
+                " insert into proveedores (descripcion, nemonico) select 'TRUPER SA', 'TRU' from dual where not exists (select 1 from proveedores where descripcion = 'TRUPER SA');" +
+                " select idProveedor from proveedores where descripcion = 'TRUPER SA'"));
             Productos p = new Productos { codigoInterno = codigo, codigoBarra = "B" + codigo, descripcion = "PRODUCTO " + codigo, precioCompra = 50, precioVenta = 80,
-                idLinea = 1, idMarca = 1, idProveedor = 1, fechaAlta = DateTime.Now.ToString("yyyy-MM-dd"), cantidad = existencia, ubicacion = "A1-01",
+                idLinea = 1, idMarca = 1, idProveedor = idProveedor, fechaAlta = DateTime.Now.ToString("yyyy-MM-dd"), cantidad = existencia, ubicacion = "A1-01",
                 cantidadVenta = 1, diasEntregaProveedor = 3, cicloRevision = 7, restriccionCompra = 1, minimo = 2, maximo = 20, codigoFiscal = "27111", claveUnidad = "H87" };
             Globales.Accion = Globales.Nuevo;
             Assert.Equal(0, p.GuardarProducto());
@@ -77,12 +80,27 @@ namespace SelbeFen.Tests
         [Fact]
         public void Orden_de_compra_con_dos_productos_se_guarda_y_sale_en_el_reporte()
         {
-            Productos a = Alta("T-200", 0), b = Alta("T-201", 0);
+            Alta("T-200", 0);
+            Alta("T-201", 0);
             Globales.TipoOrden = 0;
-            Orden orden = new Orden { opcion = 1, idProveedor = 1, fecha = DateTime.Now.ToString("yyyy-MM-dd"), metodoSurtido = 2, comentarios = "SURTIR PRONTO", creador = "admin",
-                cadenaInsert = string.Format("insert into productosorden values(idOrdenNueva,{0},5,50,1,1,0),(idOrdenNueva,{1},3,40,1,2,0);", a.idProducto, b.idProducto) };
-            Assert.Equal(0, orden.guardarOrden());
-            Orden leida = new Orden { opcion = 3, idOrden = orden.idOrden };
+            string folio;
+            using (Dialogos dialogos = new Dialogos())
+            using (frmOrdenCompra f = new frmOrdenCompra())
+            {
+                f.Show();
+                ComboBox proveedores = Campo<ComboBox>(f, "cboProveedor");
+                proveedores.SelectedIndex = proveedores.Items.IndexOf("TRUPER SA");
+                Campo<TextBox>(f, "txtComentarios").Text = "SURTIR PRONTO";
+                foreach (string codigo in new[] { "T-200", "T-201" })
+                {
+                    Campo<TextBox>(f, "txtCodigo").Text = codigo;
+                    Invocar(f, "btnAgregar_Click", null, EventArgs.Empty);
+                }
+                Invocar(f, "btnGuardar_Click", null, EventArgs.Empty);
+                folio = Campo<TextBox>(f, "txtOrden").Text;
+                Assert.Contains("Se guardó la orden con el folio " + folio, dialogos.Mensajes);
+            }
+            Orden leida = new Orden { opcion = 3, idOrden = int.Parse(folio) };
             Assert.Equal(0, leida.obtenerOrden());
             Assert.Equal("SURTIR PRONTO", leida.comentarios);
             Assert.Equal(new[] { "T-200", "T-201" }, Globales.oQuery.Resultado.Rows.Cast<System.Data.DataRow>().Select(r => r["codigoInterno"].ToString()));
@@ -91,7 +109,7 @@ namespace SelbeFen.Tests
             using (frmReporteOrdenCompra f = new frmReporteOrdenCompra())
             {
                 f.Show();
-                Campo<TextBox>(f, "txtOrden").Text = orden.idOrden.ToString();
+                Campo<TextBox>(f, "txtOrden").Text = folio;
                 Invocar(f, "generaReporte");
                 DataGridView grid = Campo<DataGridView>(f, "gridReporte");
                 Assert.Equal(1, grid.Rows.Count);
@@ -116,7 +134,7 @@ namespace SelbeFen.Tests
         public void Factura_de_proveedor_con_sus_productos_y_factura_repetida()
         {
             Productos a = Alta("T-300", 0), b = Alta("T-301", 0);
-            Factura factura = new Factura { operacion = 1, idProveedor = 1, factura = "F-300", importe = 330, condicionesPago = "30 DIAS", fechaFactura = "2026-12-01",
+            Factura factura = new Factura { operacion = 1, idProveedor = idProveedor, factura = "F-300", importe = 330, condicionesPago = "30 DIAS", fechaFactura = "2026-12-01",
                 fechaRevision = "2026-12-05", fechaVencimiento = "2026-12-31", Observaciones = "", estatus = Factura.EstatusFactura.ESTATUS_FACTURA_PENDIENTE, fechaPago = "" };
             Assert.Equal(0, factura.GuardarFactura());
             ProductosFactura productos = new ProductosFactura { idFactura = factura.idFactura,
