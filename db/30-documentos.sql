@@ -15,15 +15,18 @@ BEGIN
   END IF;
 END$$
 
--- Suma (1) o resta (-1) a la existencia lo que dice la consulta (idProducto, cantidad); la existencia vive en el producto de referencia
+-- Suma (1) o resta (-1) a la existencia lo que dice la consulta (idProducto, cantidad); la existencia vive en el producto de referencia.
+-- Cada renglón queda también en movimientos con su motivo (catalogoMovimientos), para que el recálculo (accionesMovimientos op 3) lo conserve.
 DROP PROCEDURE IF EXISTS moverExistencia$$
-CREATE PROCEDURE moverExistencia(pConsulta TEXT, pIdSucursal INT, pSigno INT)
+CREATE PROCEDURE moverExistencia(pConsulta TEXT, pIdSucursal INT, pSigno INT, pIdCatalogoMovimiento INT)
 BEGIN
   DROP TEMPORARY TABLE IF EXISTS movimientoDocumento;
   SET @movimientoDocumento = CONCAT('CREATE TEMPORARY TABLE movimientoDocumento AS ', pConsulta);
   PREPARE sentencia FROM @movimientoDocumento;
   EXECUTE sentencia;
   DEALLOCATE PREPARE sentencia;
+  INSERT INTO movimientos (idProducto, cantidad, idSucursal, tipo, fecha, idCatalogoMovimiento)
+    SELECT idProducto, cantidad, pIdSucursal, IF(pSigno = 1, 1, 2), NOW(), pIdCatalogoMovimiento FROM movimientoDocumento;
   UPDATE productos p INNER JOIN (SELECT IF(x.productoReferencia > 0, x.productoReferencia, x.idProducto) AS idReferencia, SUM(m.cantidad) AS cantidad
                                    FROM movimientoDocumento m INNER JOIN productos x ON x.idProducto = m.idProducto AND x.idSucursal = pIdSucursal
                                   GROUP BY idReferencia) r ON r.idReferencia = p.idProducto
@@ -73,7 +76,7 @@ BEGIN
     UPDATE pedidos SET tipo = vTipo, estatus = 1, monto = pMonto
      WHERE idPedido = pIdPedido AND idSucursal = pIdSucursal AND tipo IN (0, vTipo);
     CALL ejecutarCadenaDocumento(pCadenaInsert);
-    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productospedido WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productospedido WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1, 5);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOpcion IN (2, 16, 18, 20) THEN
@@ -104,7 +107,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productospedido WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productospedido WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1, 2);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -124,7 +127,7 @@ BEGIN
   WHEN pOpcion IN (31, 32, 33) THEN
     -- envío cancelado o reenviado: la sucursal de origen recupera lo que había enviado
     CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal,
-      ' AND idSucursalDestino = ', pIdCliente), pIdSucursal, 1);
+      ' AND idSucursalDestino = ', pIdCliente), pIdSucursal, 1, 4);
     SELECT '0' AS estatus;
   ELSE
     SELECT '1' AS estatus;
@@ -209,7 +212,7 @@ BEGIN
     START TRANSACTION;
     UPDATE traspasos SET estatus = 1, monto = pMonto WHERE idTraspaso = pIdTraspaso AND idSucursal = pIdSucursal;
     CALL ejecutarCadenaDocumento(pCadenaInsert);
-    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productostraspaso WHERE idTraspaso = ', pIdTraspaso, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productostraspaso WHERE idTraspaso = ', pIdTraspaso, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1, 8);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOpcion = 2 THEN
@@ -236,7 +239,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productostraspaso WHERE idTraspaso = ', pIdTraspaso, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productostraspaso WHERE idTraspaso = ', pIdTraspaso, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1, 4);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -274,14 +277,14 @@ BEGIN
     START TRANSACTION;
     CALL ejecutarCadenaDocumento(pCadenaInsert);
     UPDATE tickets SET estatus = 1 WHERE idTicket = pIdTicket AND idSucursal = pIdSucursal;
-    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM ventas WHERE idTicket = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM ventas WHERE idTicket = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1, 5);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOperacion = 21 THEN
     START TRANSACTION;
     CALL ejecutarCadenaDocumento(pCadenaInsert);
     UPDATE devoluciones SET estatus = 1 WHERE idDevolucion = pIdTicket AND idSucursal = pIdSucursal;
-    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1, 2);
     COMMIT;
     SELECT '0' AS estatus;
   WHEN pOperacion = 11 THEN
@@ -305,7 +308,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM ventas WHERE idTicket = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM ventas WHERE idTicket = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1, 2);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -317,7 +320,7 @@ BEGIN
       ROLLBACK;
       SELECT '1' AS estatus;
     ELSE
-      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1);
+      CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdTicket, ' AND idSucursal = ', pIdSucursal), pIdSucursal, -1, 5);
       COMMIT;
       SELECT '0' AS estatus;
     END IF;
@@ -382,7 +385,7 @@ BEGIN
            disposicion = pDisposicion, monto = pMonto, vigencia = IF(pDisposicion = 1, STR_TO_DATE(pVigencia, '%Y-%m-%d'), NULL),
            motivoCancelacion = pMotivoCancelacion, estatus = 1
      WHERE idDevolucion = pIdDevolucion AND idSucursal = pIdSucursal;
-    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdDevolucion, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1);
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosDevolucion WHERE idDevolucion = ', pIdDevolucion, ' AND idSucursal = ', pIdSucursal), pIdSucursal, 1, 2);
     IF pDisposicion = 1 THEN
       INSERT INTO vales (idDevolucion, idSucursal, monto, fecha, vigencia, estatus)
       VALUES (pIdDevolucion, pIdSucursal, pMonto, NOW(), STR_TO_DATE(pVigencia, '%Y-%m-%d'), 1);

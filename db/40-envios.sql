@@ -146,7 +146,7 @@ BEGIN
     -- local: regresa al inventario (moverExistencia, db/30-documentos.sql) lo enviado del pedido; 1 si alguna existencia queda negativa
     WHEN 100 THEN
       CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido,
-        ' AND idSucursal = ', pIdSucursalOrigen, ' AND estatusRenglon <> 5'), pIdSucursalOrigen, 1);
+        ' AND idSucursal = ', pIdSucursalOrigen, ' AND estatusRenglon <> 5'), pIdSucursalOrigen, 1, 4);
       SELECT IF(EXISTS (SELECT 1 FROM productosenvio pe
                           JOIN productos x ON x.idProducto = pe.idProducto AND x.idSucursal = pIdSucursalOrigen
                           JOIN productos r ON r.idProducto = IF(x.productoReferencia > 0, x.productoReferencia, x.idProducto) AND r.idSucursal = x.idSucursal
@@ -156,7 +156,7 @@ BEGIN
     -- local: descarga del inventario de la sucursal destino los renglones recibidos (estatusRenglon 5, los inserta frmNotaSinEnvio al imprimir)
     WHEN 101 THEN
       CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido,
-        ' AND idSucursal = ', pIdSucursalOrigen, ' AND idSucursalDestino = ', pIdSucursalDestino, ' AND estatusRenglon = 5'), pIdSucursalDestino, -1);
+        ' AND idSucursal = ', pIdSucursalOrigen, ' AND idSucursalDestino = ', pIdSucursalDestino, ' AND estatusRenglon = 5'), pIdSucursalDestino, -1, 8);
       SELECT IF(EXISTS (SELECT 1 FROM productosenvio pe
                           JOIN productos x ON x.idProducto = pe.idProducto AND x.idSucursal = pIdSucursalDestino
                           JOIN productos r ON r.idProducto = IF(x.productoReferencia > 0, x.productoReferencia, x.idProducto) AND r.idSucursal = x.idSucursal

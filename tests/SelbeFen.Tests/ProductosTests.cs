@@ -173,17 +173,33 @@ namespace SelbeFen.Tests
             Productos p = new Productos { codigoInterno = "T-400", codigoBarra = "T-400" };
             Assert.Equal(0, p.BuscarProductoVenta());
             Assert.Equal(6, p.existencia);
+            Assert.Equal("6|6", Recalcular("T-400"));
+        }
 
+        //Existencia anterior y recalculada (frmRecalculo) del producto
+        private static string Recalcular(string codigo)
+        {
             using (new Dialogos())
             using (frmRecalculo f = new frmRecalculo())
             {
                 f.Show();
-                Campo<TextBox>(f, "txtCodigo").Text = "T-400";
+                Campo<TextBox>(f, "txtCodigo").Text = codigo;
                 Invocar(f, "btnRecalcular_Click", null, EventArgs.Empty);
                 DataGridViewRow fila = Campo<DataGridView>(f, "resultado").Rows[0];
-                Assert.Equal(6, Convert.ToDouble(fila.Cells["Anterior"].Value));
-                Assert.Equal(6, Convert.ToDouble(fila.Cells["Recalculada"].Value));
+                return Convert.ToDouble(fila.Cells["Anterior"].Value) + "|" + Convert.ToDouble(fila.Cells["Recalculada"].Value);
             }
+        }
+
+        [Fact]
+        public void Venta_de_ticket_queda_en_la_existencia_recalculada()
+        {
+            Productos p = Alta("T-410", 10);
+            Venta venta = new Venta { Operacion = 10, idUsuario = Globales.Usuario, idTipoPago = 1, monto = 240, nombreUsuario = "admin" };
+            int ticket = venta.ObtenerTicket();
+            venta.Operacion = 1;
+            venta.cadenaInsert = $"insert into ventas(idProducto,cantidad,monto,idTicket,origen,fecha,idSucursal,precioProducto)values({p.idProducto},3,240,{ticket},1,now(),1,80);";
+            Assert.Equal(0, venta.GuardarVenta());
+            Assert.Equal("7|7", Recalcular("T-410"));
         }
 
         [Fact]
