@@ -124,10 +124,21 @@ BEGIN
     UPDATE envios SET monto = pMonto WHERE idPedido = pIdPedido AND idSucursal = pIdSucursal AND idSucursalDestino = pIdCliente;
     COMMIT;
     SELECT '0' AS estatus;
-  WHEN pOpcion IN (31, 32, 33) THEN
-    -- envío cancelado o reenviado: la sucursal de origen recupera lo que había enviado
+  WHEN pOpcion = 31 AND NOT EXISTS (SELECT 1 FROM pedidosenviados WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursal
+                                       AND idSucursalDestino = pIdCliente AND estatusEnvio <> 6) THEN
+    -- el timer de la ventana principal ya lo regresó (o no hay envío local)
+    SELECT '0' AS estatus;
+  WHEN pOpcion IN (31, 33) THEN
+    -- envío cancelado (31, una vez: el envío local queda cancelado y accionesEnvios op 20 contesta 6) o reenviado (33):
+    -- la sucursal de origen recupera lo que había enviado
     CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal,
-      ' AND idSucursalDestino = ', pIdCliente), pIdSucursal, 1, 4);
+      ' AND idSucursalDestino = ', pIdCliente, ' AND estatusRenglon <> 5'), pIdSucursal, 1, 4);
+    UPDATE pedidosenviados SET estatusEnvio = 6 WHERE idPedido = pIdPedido AND idSucursalOrigen = pIdSucursal AND idSucursalDestino = pIdCliente;
+    SELECT '0' AS estatus;
+  WHEN pOpcion = 32 THEN
+    -- envío recibido que se cancela: la sucursal destino recupera lo que le quitó accionesEnvios op 101
+    CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido, ' AND idSucursal = ', pIdSucursal,
+      ' AND idSucursalDestino = ', pIdCliente, ' AND estatusRenglon = 5'), pIdCliente, 1, 4);
     SELECT '0' AS estatus;
   ELSE
     SELECT '1' AS estatus;

@@ -51,6 +51,19 @@ namespace SelbeFen.Tests
             Enviar(9003, DialogResult.No, null, null);
             Recibir(9003, f => ((Button)f.Controls.Find("btnCancelarenvio", true)[0]).PerformClick());
             Assert.Equal("6|NO LO QUIEREN", Texto("select concat(estatusEnvio,'|',motivoCancelacion) from pedidosenviados where idPedido=9003 and idSucursalOrigen=1", true));
+
+            //La sucursal 1 ve el envío cancelado en cada vuelta del timer de su ventana principal (frmPuntoDeVenta): lo enviado regresa una sola vez
+            decimal existencia = Existencia(9502, 1);
+            Pedido pedido = new Pedido { idPedido = 9003, idSucursal = 1, idCliente = 2 };
+            Assert.Equal(0, pedido.RegresarInventarioFrenteCancelado(31));
+            Assert.Equal(0, pedido.RegresarInventarioFrenteCancelado(31));
+            Assert.Equal(existencia + 2, Existencia(9502, 1));
+            Assert.Equal(6, new Envio { idPedido = 9003, idSucursalOrigen = 1, idSucursalDestino = 2 }.ValidaEnvioExistente());
+        }
+
+        private static decimal Existencia(int idProducto, int idSucursal)
+        {
+            return (decimal)Base.Escalar($"select existencia from productos where idProducto={idProducto} and idSucursal={idSucursal}");
         }
 
         //Nota sin envío de la sucursal 1 con dos productos; el cliente y su colonia ya están en el central
