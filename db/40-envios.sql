@@ -153,7 +153,7 @@ BEGIN
                          WHERE pe.idPedido = pIdPedido AND pe.idSucursal = pIdSucursalOrigen AND pe.estatusRenglon <> 5 AND r.existencia < 0),
                 '1', '0') AS resultado;
 
-    -- local: descarga del inventario de la sucursal destino los renglones recibidos (estatusRenglon 5, los inserta frmNotaSinEnvio al imprimir)
+    -- local: descarga del inventario de la sucursal destino los renglones recibidos (estatusRenglon 5, los insertan frmNotaSinEnvio y frmDocumentoVenta al imprimir)
     WHEN 101 THEN
       CALL moverExistencia(CONCAT('SELECT idProducto, cantidad FROM productosenvio WHERE idPedido = ', pIdPedido,
         ' AND idSucursal = ', pIdSucursalOrigen, ' AND idSucursalDestino = ', pIdSucursalDestino, ' AND estatusRenglon = 5'), pIdSucursalDestino, -1, 8);

@@ -439,16 +439,19 @@ namespace SelbeFen.Formularios
 		}
 
 		//insert into <tabla de productos> values(idDocumento, idProducto, precio, cantidad, idSucursal, renglon, estatusRenglon),...
-		private string obtenerCadena()
+		//Recibido de otra sucursal, como frmNotaSinEnvio: en productosenvio, con el producto local del mismo código, la sucursal de origen,
+		//estatusRenglon 5 y la sucursal destino
+		private string obtenerCadena(bool recibido = false)
 		{
 			List<string> valores = new List<string>();
 			int renglon = 0;
 			foreach (DataGridViewRow row in productos.Rows)
 			{
 				renglon++;
-				valores.Add("(" + txtTicket.Text + "," + row.Cells[6].Value + "," + double.Parse(row.Cells[3].Value.ToString()) + "," + double.Parse(row.Cells[1].Value.ToString()) + "," + ConfigurationManager.AppSettings["sucursal"] + "," + renglon + ",1)");
+				string idProducto = recibido ? "ifnull((select idProducto from productos where codigoInterno='" + row.Cells[0].Value.ToString().Replace("\\", "\\\\").Replace("'", "''") + "' limit 1),0)" : row.Cells[6].Value.ToString();
+				valores.Add("(" + txtTicket.Text + "," + idProducto + "," + double.Parse(row.Cells[3].Value.ToString()) + "," + double.Parse(row.Cells[1].Value.ToString()) + "," + (recibido ? oEnvio.idSucursalOrigen + "," + renglon + ",5," + oEnvio.idSucursalDestino : ConfigurationManager.AppSettings["sucursal"] + "," + renglon + ",1") + ")");
 			}
-			return "insert into " + TablaProductos + " values" + string.Join(",", valores) + ";";
+			return "insert into " + (recibido ? "productosenvio" : TablaProductos) + " values" + string.Join(",", valores) + ";";
 		}
 
 		private void txtBuscarTicket_KeyDown(object sender, KeyEventArgs e)
@@ -734,9 +737,18 @@ namespace SelbeFen.Formularios
 		{
 			Cursor.Current = Cursors.WaitCursor;
 			imprimir(true);
+			//La primera impresión deja los productos recibidos en la base local, los descarga del inventario y marca el envío como impreso
 			if (Globales.esImpreso == 0)
 			{
 				Globales.esImpreso = Globales.registrarInformacionPedido(oEnvio);
+				Globales.oQuery.Limpiar();
+				if (Globales.esImpreso == 0 && Globales.oQuery.EjecutarSelect(obtenerCadena(true)) == 0)
+				{
+					oEnvio.DescargarInventarioPedidoRecibido();
+				}
+				oEnvio.opcion = 11;
+				oEnvio.estatus = 2;
+				oEnvio.CambiarEstatusInternet();
 			}
 			oEnvio.opcion = 14;
 			oEnvio.estatus = 2;

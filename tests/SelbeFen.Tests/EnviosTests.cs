@@ -61,32 +61,49 @@ namespace SelbeFen.Tests
             Assert.Equal(6, new Envio { idPedido = 9003, idSucursalOrigen = 1, idSucursalDestino = 2 }.ValidaEnvioExistente());
         }
 
+        [Fact]
+        public void frmPedido_recibe_el_pedido_lo_descarga_en_la_sucursal_destino_y_el_envio_pasa_a_cargado()
+        {
+            Preparar(9004, 1);
+            Enviar(9004, DialogResult.No, null, null, 1);
+            decimal existencia = Existencia(9501, 2);
+            Globales.listaImpresoras["impresoraRemision"] = "SelbeFenPDF";
+            Recibir(9004, f => f.btnVisualizar.PerformClick(), 1);
+            Assert.Equal("9501|1.000,9502|2.000", Texto("select group_concat(concat(idProducto,'|',cantidad) order by renglon) from productosenvio where idPedido=9004 and estatusRenglon=5", false));
+            Assert.Equal(existencia - 1, Existencia(9501, 2));
+            Assert.Equal("2", Texto("select estatusEnvio from pedidosenviados where idPedido=9004 and idSucursalDestino=2", true));
+            Recibir(9004, f => f.btnAceptar.PerformClick(), 1);
+            Assert.Equal("3", Texto("select estatusEnvio from pedidosenviados where idPedido=9004 and idSucursalDestino=2", true));
+        }
+
+        private static readonly string[] Tipos = { "", "Pedido", "Credito", "Mayoreo", "Sin Envio" };
+
         private static decimal Existencia(int idProducto, int idSucursal)
         {
             return (decimal)Base.Escalar($"select existencia from productos where idProducto={idProducto} and idSucursal={idSucursal}");
         }
 
-        //Nota sin envío de la sucursal 1 con dos productos; el cliente y su colonia ya están en el central
-        private static void Preparar(int idPedido)
+        //Nota sin envío (o el tipo dado) de la sucursal 1 con dos productos, que también maneja la 2; el cliente y su colonia ya están en el central
+        private static void Preparar(int idPedido, int tipo = 4)
         {
             Base.Sesion();
             string limpiar = string.Format("delete from pedidos where idPedido={0}; delete from productospedido where idPedido={0}; " +
                 "delete from envios where idPedido={0}; delete from productosenvio where idPedido={0}; delete from pedidosenviados where idPedido={0}; " +
                 "delete from informacionpedido where idPedido={0}; " +
                 "insert ignore into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values " +
-                "(9501,'P9501','759501','MARTILLO 16 OZ',150,10,1,now()), (9502,'P9502','759502','PINZAS 8 PULG',80,10,1,now()); " +
+                "(9501,'P9501','759501','MARTILLO 16 OZ',150,10,1,now()), (9502,'P9502','759502','PINZAS 8 PULG',80,10,1,now()), (9501,'P9501','759501','MARTILLO 16 OZ',150,10,2,now()); " +
                 "insert ignore into clientes (idCliente, descripcion, telefono, idColonia, idSucursal, fechaRegistro) values (9501,'CLIENTE ENVIOS','8180009501',1,1,now());", idPedido);
             Assert.Equal(0, new QueryInternet().EjecutarSelect(limpiar));
             Assert.Equal(0, new Query().EjecutarSelect(limpiar + string.Format(
                 "insert into pedidos (idPedido, idCliente, idUsuario, fecha, idSucursal, telefono, estatus, monto, nombeUsuario, entrega, tipo) values " +
-                "({0},9501,1,now(),1,'8180009501',1,310,'ADMIN','2026-12-11 10:00',4); " +
-                "insert into productospedido values ({0},9501,150,1,1,1,1), ({0},9502,80,2,1,2,1);", idPedido)));
+                "({0},9501,1,now(),1,'8180009501',1,310,'ADMIN','2026-12-11 10:00',{1}); " +
+                "insert into productospedido values ({0},9501,150,1,1,1,1), ({0},9502,80,2,1,2,1);", idPedido, tipo)));
         }
 
         //Envía la nota desde la sucursal 1 a la 2 (usuario guadalupe), como la abre frmNotaSinEnvio al pulsar Enviar
-        private static List<string> Enviar(int idPedido, DialogResult respuesta, Action<frmEnviar> antes, Action<frmSeleccionaProductos> seleccion)
+        private static List<string> Enviar(int idPedido, DialogResult respuesta, Action<frmEnviar> antes, Action<frmSeleccionaProductos> seleccion, int tipo = 4)
         {
-            Globales.TipoNota = 4;
+            Globales.TipoNota = tipo;
             using (Dialogos dialogos = new Dialogos { Respuesta = respuesta })
             {
                 dialogos.Responder<frmEnviar>(f =>
@@ -99,14 +116,14 @@ namespace SelbeFen.Tests
                     Despues(f, () => f.btnAceptar.PerformClick());
                 });
                 if (seleccion != null) dialogos.Responder<frmSeleccionaProductos>(f => Despues(f, () => seleccion(f)));
-                Assert.Equal(0, new frmEnviar().Inicializar(idPedido.ToString(), "CLIENTE ENVIOS", "2026-12-11 10:00", "310.00", 2, 0, 0, 0, 0, "Sin Envio", 0));
+                Assert.Equal(0, new frmEnviar().Inicializar(idPedido.ToString(), "CLIENTE ENVIOS", "2026-12-11 10:00", "310.00", 2, 0, 0, 0, 0, Tipos[tipo], 0));
                 return dialogos.Mensajes;
             }
         }
 
         //La sucursal 2 (su sesión) abre el envío desde su lista de pedidos recibidos (origen 0), aplica la acción y cierra;
-        //en la nota recibida pulsa Imprimir y espera a que termine la impresión
-        private static void Recibir(int idPedido, Action<frmEnviar> accion)
+        //en la nota (o el pedido) recibida pulsa Imprimir y espera a que termine la impresión
+        private static void Recibir(int idPedido, Action<frmEnviar> accion, int tipo = 4)
         {
             Globales.Sucursal = 2;
             try
@@ -126,10 +143,11 @@ namespace SelbeFen.Tests
                         for (int i = 0; i < 300 && !f.btnImprimir.Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                         f.Close();
                     }));
+                    dialogos.Responder<frmPedido>(f => Despues(f, () => { ((Button)f.Controls.Find("btnImprimir", true)[0]).PerformClick(); f.Close(); }));
                     dialogos.Responder<frmEnviar>(f => Despues(f, () => { accion(f); f.Close(); }));
                     frmEnviar enviar = new frmEnviar();
                     enviar.origen = 0;
-                    Assert.Equal(0, enviar.Inicializar(idPedido.ToString(), "", "", "", 3, 1, 1, 3, 2, "Sin Envio", 1));
+                    Assert.Equal(0, enviar.Inicializar(idPedido.ToString(), "", "", "", 3, 1, 1, 3, 2, Tipos[tipo], 1));
                 }
             }
             finally
