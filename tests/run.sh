@@ -5,7 +5,7 @@ set -u
 cd "$(dirname "$0")/.."
 PORT=${DB_PORT:-3306}
 falta=""
-for p in mono-complete xvfb xauth mariadb-server mariadb-client; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
+for p in mono-complete xvfb xauth mariadb-server mariadb-client python3-pyftpdlib; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
 if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
 if [ "$PORT" = 3306 ]; then
   SOCK=/run/mysqld/mysqld.sock
@@ -19,8 +19,14 @@ else
 fi
 for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
 DB_SOCKET=$SOCK bash db/load.sh || exit 1
+# Servidor FTP sustituto (servidorFtp del App.config, issue 9): pyftpdlib sobre run/ftp en 127.0.0.1:2121
+mkdir -p run/ftp/BD run/ftp/images/empleados
+if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
+  (/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$PWD/run/ftp" -u selbefen -P selbefen >run/ftp.log 2>&1 &)
+fi
 dotnet build tests/SelbeFen.Tests -nologo -v q || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
 sed -i "s/port=3306/port=$PORT/g" $SALIDA/*.config
+mkdir -p $SALIDA/run/sistema
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"

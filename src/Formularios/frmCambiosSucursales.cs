@@ -98,7 +98,7 @@ namespace SelbeFen.Formularios {
 
 			string validacionesProducto = "";
 			string nombreProducto = "";
-			int idAccion = 0;
+			long idAccion = 0;
 			string error_exc = "";
 			string CONTINTERNO = "";
 
@@ -117,7 +117,7 @@ namespace SelbeFen.Formularios {
 						SqlProducto = "insert into productos(idProducto,codigoInterno,codigoBarra,descripcion,precioVenta,iva,idLinea,idMarca,idProveedor,precioCompra,fechaAlta,descripcion2,reorden,ubicacion,existencia,estatus,idSucursal,estatusProducto,productoReferencia,cantidadVenta,codigoCompuesto)values";
 						foreach (DataRow accionProducto in dtAcciones) {
 							objListaAcciones = new Clases.Acciones();
-							idAccion = int.Parse(accionProducto["idAccion"].ToString());
+							idAccion = long.Parse(accionProducto["idAccion"].ToString());
 							PRODUCTOREFERENCIAORIGINAL = "";
 							registrosEncontrados++;
 							try {
@@ -182,7 +182,7 @@ namespace SelbeFen.Formularios {
 					if (dtAccionesUpdate.Count() > 0) {//Si hay alguna, ejecutamos el siguiente ciclo
 						foreach (DataRow accionUpdate in dtAccionesUpdate) {
 							objListaAcciones = new Clases.Acciones();
-							idAccion = int.Parse(accionUpdate["idAccion"].ToString());
+							idAccion = long.Parse(accionUpdate["idAccion"].ToString());
 							objListaAcciones.secuencia = idAccion.ToString();
 							error_exc = "";
 							query = "";

@@ -1,0 +1,205 @@
+using System;
+using System.Configuration;
+using System.Data;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using SelbeFen.Clases;
+using SelbeFen.Formularios;
+using SelbeFen.Modulos;
+using Xunit;
+
+namespace SelbeFen.Tests
+{
+    //Issue 9: los cambios de una sucursal pasan por el central (ferreteriacentral) a otra; la base ferreteriasucursal2 hace de la sucursal 2
+    public class SincronizacionTests
+    {
+        private static bool sucursal2Creada;
+
+        [Fact]
+        public void frmActualizacionAutomatica_migra_la_colonia_de_la_sucursal_2_y_la_aplica_en_esta()
+        {
+            Preparar();
+            string nemonico = "S2A" + DateTime.Now.ToString("HHmmssff");
+            ComoSucursal2(() =>
+            {
+                new Colonia { descripcion = "Colonia de la Dos", idMunicipio = 1, flete = 55, parametro = 1, cp = "64100", fleteDomingo = 85 }
+                    .GuardarColoniaInternet(new[] { "5", "9", "Colonia de la Dos", "1", "55", "1", "64100", "85", "2" }, nemonico, true);
+                Procesar();
+                Assert.Equal(2L, Convert.ToInt64(Base.Escalar("select estatus from movimientosSucursal where identificador='" + nemonico + "'")));
+            });
+            Assert.Equal("2/1/2", Base.Escalar("select concat(estatus, '/', tipo, '/', idSucursal) from movimientosSucursal where identificador='" + nemonico + "'", true));
+            Assert.Equal(2L, Convert.ToInt64(Base.Escalar("select idSucursal from colonias where nemonico='" + nemonico + "'", true)));
+
+            Procesar();
+            Assert.Equal("Colonia de la Dos", Base.Escalar("select descripcion from colonias where nemonico='" + nemonico + "' and idSucursal=1"));
+            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from accionesSucursal a join movimientosSucursal m on m.idAccion=a.idAccion where a.idSucursal=1 and m.identificador='" + nemonico + "'", true)));
+            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from colonias where nemonico='" + nemonico + "' and idSucursal=1", true)));
+            Assert.Equal("Exito", Base.Escalar("select estatus from accionesBitacora where movimiento='Agregar Colonia' order by fecha desc limit 1"));
+        }
+
+        [Fact]
+        public void frmCambiosSucursales_aplica_la_colonia_que_la_sucursal_2_subio_al_central()
+        {
+            Preparar();
+            string nemonico = "S2B" + DateTime.Now.ToString("HHmmssff");
+            using (new Dialogos())
+            {
+                ComoSucursal2(() => new Colonia().GuardarColoniaInternet(
+                    new Colonia { descripcion = "Colonia Manual", idMunicipio = 2, flete = 40, parametro = 1, cp = "67100", fleteDomingo = 60, nemonico = nemonico }, true));
+            }
+            using (Dialogos dialogos = new Dialogos())
+            using (frmCambiosSucursales forma = new frmCambiosSucursales())
+            {
+                forma.Show();
+                ((Button)forma.Controls["btnActualizaColonias"]).PerformClick();
+                Assert.Contains("Intento de actualización terminado correctamente.", dialogos.Mensajes);
+            }
+            Assert.Equal("Colonia Manual", Base.Escalar("select descripcion from colonias where nemonico='" + nemonico + "' and idSucursal=1"));
+            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from accionesSucursal a join movimientosSucursal m on m.idAccion=a.idAccion where a.idSucursal=1 and m.identificador='" + nemonico + "'", true)));
+        }
+
+        [Fact]
+        public void Sin_servidor_central_el_movimiento_queda_en_error_y_no_hay_cambios()
+        {
+            Preparar();
+            string nemonico = "S1C" + DateTime.Now.ToString("HHmmssff");
+            new Colonia { descripcion = "Colonia Sin Red", idMunicipio = 1, flete = 30, parametro = 1, cp = "64200", fleteDomingo = 50 }
+                .GuardarColoniaInternet(new[] { "5", "8", "Colonia Sin Red", "1", "30", "1", "64200", "30", "1" }, nemonico, true);
+            string central = ConfigurationManager.AppSettings["conexion2"];
+            Ajustar("conexion2", "server=127.0.0.1;port=1;database=ferreteriacentral;uid=selbefen;pwd=selbefen;Connection Timeout=3");
+            try
+            {
+                Procesar();
+                Assert.Equal(4L, Convert.ToInt64(Base.Escalar("select estatus from movimientosSucursal where identificador='" + nemonico + "'")));
+                using (Dialogos dialogos = new Dialogos())
+                using (frmCambiosSucursales forma = new frmCambiosSucursales())
+                {
+                    forma.Show();
+                    ((Button)forma.Controls["btnActualizaColonias"]).PerformClick();
+                    Assert.Contains("No se encotraron cambios en el catálogo de Colonias en las demás Sucursales.", dialogos.Mensajes);
+                }
+            }
+            finally
+            {
+                Ajustar("conexion2", central);
+            }
+            Procesar();
+            Assert.Equal(2L, Convert.ToInt64(Base.Escalar("select estatus from movimientosSucursal where identificador='" + nemonico + "'")));
+        }
+
+        [Fact]
+        public void Actualizacion_del_sistema_baja_el_archivo_sql_por_ftp_y_lo_ejecuta()
+        {
+            Preparar();
+            string archivo = "actualiza" + DateTime.Now.ToString("HHmmssff") + ".sql";
+            Subir(archivo, "DROP TABLE IF EXISTS pruebaActualizacion;\nCREATE TABLE pruebaActualizacion (id INT);\nINSERT INTO pruebaActualizacion VALUES (9);\n");
+            Base.Escalar("insert into actualizacionessistema (idAccion, accion, descripcion, mensaje, estatus, idSucursal, tipo, fecha) values ('" + archivo +
+                "', '" + archivo + "', 'Script', '', 1, 1, 3, now()); select 1", true);
+
+            //Los pasos de frmPuntoDeVenta.buscarActualizacionesSistema al iniciar sesión
+            Type tipo = typeof(Query).Assembly.GetType("SelbeFen.Clases.ActualizacionesSistema");
+            object actualizacion = Activator.CreateInstance(tipo);
+            Func<string, object[], int> llamar = (metodo, valores) => (int)tipo.GetMethod(metodo).Invoke(actualizacion, valores);
+            Action<string, object> poner = (campo, valor) =>
+            {
+                FieldInfo f = tipo.GetField(campo);
+                f.SetValue(actualizacion, f.FieldType.IsEnum ? Enum.ToObject(f.FieldType, valor) : valor);
+            };
+            Query local = new Query();
+            poner("opcion", 0);
+            poner("fecha", DateTime.Now.ToString("yyyy-MM-dd"));
+            object[] argumentos = { new QueryInternet(), new DataTable() };
+            Assert.Equal(0, llamar("obtenerActualizacionesInternet", argumentos));
+            DataRow dr = ((DataTable)argumentos[1]).Select("idAccion='" + archivo + "'")[0];
+            poner("opcion", 1);
+            foreach (string campo in new[] { "idAccion", "accion", "descripcion", "mensaje", "mensajeEjecucion", "vigenciaMensaje", "fecha" })
+                poner(campo, dr[campo].ToString());
+            poner("estatus", int.Parse(dr["estatus"].ToString()));
+            poner("tipo", int.Parse(dr["tipo"].ToString()));
+            Assert.Equal(0, llamar("registrarActualizacionesLocal", new object[] { local }));
+            Assert.Equal(0, Globales.obtenerArchivoSqlFtp(archivo));
+            Assert.Equal(0, llamar("ejecutarScriptFtp", new object[] { local, archivo }));
+            poner("opcion", 2);
+            poner("estatus", 2);
+            Assert.Equal(0, llamar("actualizarEstatusAccion", new object[] { local }));
+
+            Assert.Equal(9, Convert.ToInt32(Base.Escalar("select id from pruebaActualizacion")));
+            Assert.Equal(2L, Convert.ToInt64(Base.Escalar("select estatus from actualizacionessistema where idAccion='" + archivo + "' and idSucursal=1")));
+            Base.Escalar("drop table pruebaActualizacion; select 1");
+        }
+
+        private static void Preparar()
+        {
+            Base.Sesion();
+            Globales.seActualizanPedidos = false;
+            Base.Escalar("delete from movimientosSucursal; delete from accionesSucursal; select 1", true);
+            Base.Escalar("delete from movimientosSucursal; select 1");
+            if (sucursal2Creada) return;
+            Base.Escalar("drop database if exists ferreteriasucursal2; create database ferreteriasucursal2; select 1");
+            string db = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(db, "db", "load.sh"))) db = Path.GetDirectoryName(db.TrimEnd('/'));
+            ComoSucursal2(() =>
+            {
+                foreach (string archivo in new[] { "00-tablas.sql", "01-datos.sql", "80-sincronizacion.sql" })
+                {
+                    string error;
+                    Assert.True(new Query().EjecutarArchivoSql(Path.Combine(db, "db", archivo), out error) == 0, error);
+                }
+            });
+            sucursal2Creada = true;
+        }
+
+        //Corre la actualización automática como el botón de la ventana: migra y luego aplica lo recibido
+        private static void Procesar()
+        {
+            using (frmActualizacionAutomática forma = new frmActualizacionAutomática())
+            {
+                forma.Show();
+                Button boton = (Button)forma.Controls["btnObtenerCambios"];
+                boton.PerformClick();
+                DateTime limite = DateTime.Now.AddSeconds(60);
+                while (!boton.Enabled && DateTime.Now < limite)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(20);
+                }
+                Assert.True(boton.Enabled, "La actualización automática no terminó");
+            }
+        }
+
+        private static void ComoSucursal2(Action accion)
+        {
+            string local = ConfigurationManager.AppSettings["conexion1"];
+            Ajustar("conexion1", local.Replace("database=ferreteria3", "database=ferreteriasucursal2"));
+            Ajustar("sucursal", "2");
+            try
+            {
+                accion();
+            }
+            finally
+            {
+                Ajustar("conexion1", local);
+                Ajustar("sucursal", "1");
+            }
+        }
+
+        //Cambia un valor del App.config en memoria (Mono arma AppSettings en cada lectura desde la configuración que guarda su ConfigurationSystem)
+        private static void Ajustar(string clave, string valor)
+        {
+            object sistema = typeof(ConfigurationManager).GetProperty("ConfigurationSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Configuration configuracion = (Configuration)sistema.GetType().GetProperty("Configuration", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sistema);
+            configuracion.AppSettings.Settings[clave].Value = valor;
+        }
+
+        private static void Subir(string archivo, string contenido)
+        {
+            System.Net.FtpWebRequest peticion = (System.Net.FtpWebRequest)System.Net.WebRequest.Create(Globales.SERVIDOR_FTP_ARCHIVOS_BD_SQL + archivo);
+            peticion.Method = System.Net.WebRequestMethods.Ftp.UploadFile;
+            peticion.Credentials = new System.Net.NetworkCredential(Globales.SERVIDOR_FTP_USER, Globales.SERVIDOR_FTP_PASSWORD);
+            byte[] datos = System.Text.Encoding.UTF8.GetBytes(contenido);
+            using (Stream flujo = peticion.GetRequestStream()) flujo.Write(datos, 0, datos.Length);
+            peticion.GetResponse().Close();
+        }
+    }
+}
