@@ -64,10 +64,10 @@ BEGIN
       INSERT INTO accionesSucursal (idSucursal, idAccion, fecha, maquina) VALUES (pIdSucursal, pIdAccion, NOW(), '');
       SELECT '0' AS error;
     WHEN 13 THEN
+      INSERT INTO accionesSucursal (idSucursal, idAccion, fecha, maquina) VALUES (pIdSucursal, pIdAccion, NOW(), IFNULL(pMaquina, ''));
       IF TRIM(IFNULL(pAccionInsertar, '')) <> '' THEN
         CALL ejecutarSentenciaSincronizacion(pAccionInsertar);
       END IF;
-      INSERT INTO accionesSucursal (idSucursal, idAccion, fecha, maquina) VALUES (pIdSucursal, pIdAccion, NOW(), IFNULL(pMaquina, ''));
       SELECT '0' AS error;
   END CASE;
 END$$

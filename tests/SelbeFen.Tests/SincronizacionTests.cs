@@ -24,7 +24,7 @@ namespace SelbeFen.Tests
             ComoSucursal2(() =>
             {
                 new Colonia { descripcion = "Colonia de la Dos", idMunicipio = 1, flete = 55, parametro = 1, cp = "64100", fleteDomingo = 85 }
-                    .GuardarColoniaInternet(new[] { "5", "9", "Colonia de la Dos", "1", "55", "1", "64100", "85", "2" }, nemonico, true);
+                    .GuardarColoniaInternet(new[] { "5", Id(), "Colonia de la Dos", "1", "55", "1", "64100", "85", "2" }, nemonico, true);
                 Procesar();
                 Assert.Equal(2L, Convert.ToInt64(Base.Escalar("select estatus from movimientosSucursal where identificador='" + nemonico + "'")));
             });
@@ -45,8 +45,8 @@ namespace SelbeFen.Tests
             string nemonico = "S2B" + DateTime.Now.ToString("HHmmssff");
             using (new Dialogos())
             {
-                ComoSucursal2(() => new Colonia().GuardarColoniaInternet(
-                    new Colonia { descripcion = "Colonia Manual", idMunicipio = 2, flete = 40, parametro = 1, cp = "67100", fleteDomingo = 60, nemonico = nemonico }, true));
+                Colonia colonia = new Colonia { descripcion = "Colonia Manual", idMunicipio = 2, flete = 40, parametro = 1, cp = "67100", fleteDomingo = 60, nemonico = nemonico };
+                ComoSucursal2(() => colonia.GuardarColoniaInternet(colonia, true));
             }
             using (Dialogos dialogos = new Dialogos())
             using (frmCambiosSucursales forma = new frmCambiosSucursales())
@@ -65,7 +65,7 @@ namespace SelbeFen.Tests
             Preparar();
             string nemonico = "S1C" + DateTime.Now.ToString("HHmmssff");
             new Colonia { descripcion = "Colonia Sin Red", idMunicipio = 1, flete = 30, parametro = 1, cp = "64200", fleteDomingo = 50 }
-                .GuardarColoniaInternet(new[] { "5", "8", "Colonia Sin Red", "1", "30", "1", "64200", "30", "1" }, nemonico, true);
+                .GuardarColoniaInternet(new[] { "5", Id(), "Colonia Sin Red", "1", "30", "1", "64200", "30", "1" }, nemonico, true);
             string central = ConfigurationManager.AppSettings["conexion2"];
             Ajustar("conexion2", "server=127.0.0.1;port=1;database=ferreteriacentral;uid=selbefen;pwd=selbefen;Connection Timeout=3");
             try
@@ -127,6 +127,12 @@ namespace SelbeFen.Tests
             Assert.Equal(9, Convert.ToInt32(Base.Escalar("select id from pruebaActualizacion")));
             Assert.Equal(2L, Convert.ToInt64(Base.Escalar("select estatus from actualizacionessistema where idAccion='" + archivo + "' and idSucursal=1")));
             Base.Escalar("drop table pruebaActualizacion; select 1");
+        }
+
+        //Id de la colonia en la sucursal que la crea, distinto en cada corrida (el central guarda la copia de cada sucursal)
+        private static string Id()
+        {
+            return (100000 + DateTime.Now.Ticks / 10000 % 100000).ToString();
         }
 
         private static void Preparar()
