@@ -60,6 +60,40 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void frmCambiosSucursales_da_de_baja_el_producto_que_elimino_la_sucursal_2_y_muestra_lo_realizado()
+        {
+            Preparar();
+            string codigo = "S2P" + DateTime.Now.ToString("HHmmssff");
+            Base.Escalar("insert into productos (codigoInterno, descripcion, idSucursal, fechaAlta) values ('" + codigo + "', 'MARTILLO', 1, now()); select 1");
+            string[] parametros = new string[21];
+            parametros[0] = "7";
+            parametros[2] = codigo;
+            parametros[12] = "MARTILLO";
+            parametros[14] = "2";
+            ComoSucursal2(() =>
+            {
+                new Productos { codigoInterno = codigo }.GuardarProductoInternet(parametros, "", true);
+                Procesar();
+            });
+            string realizado = "";
+            using (new Dialogos().Responder<frmCambiosRealizados>(f =>
+            {
+                DataGridViewRow renglon = ((DataGridView)f.Controls["dgvCambios"]).Rows[0];
+                realizado = renglon.Cells[2].Value + " " + renglon.Cells[3].Value;
+                f.Close();
+            }))
+            using (frmCambiosSucursales forma = new frmCambiosSucursales())
+            {
+                forma.Show();
+                Button salir = (Button)forma.Controls["btnSalir"];
+                ((Button)forma.Controls["btnActualizaProductos"]).PerformClick();
+                Esperar(() => salir.Enabled);
+            }
+            Assert.Equal("Eliminar Exito", realizado);
+            Assert.Equal(0, Convert.ToInt32(Base.Escalar("select estatus from productos where codigoInterno='" + codigo + "-EL'")));
+        }
+
+        [Fact]
         public void Sin_servidor_central_el_movimiento_queda_en_error_y_no_hay_cambios()
         {
             Preparar();
@@ -164,14 +198,20 @@ namespace SelbeFen.Tests
                 forma.Show();
                 Button boton = (Button)forma.Controls["btnObtenerCambios"];
                 boton.PerformClick();
-                DateTime limite = DateTime.Now.AddSeconds(60);
-                while (!boton.Enabled && DateTime.Now < limite)
-                {
-                    Application.DoEvents();
-                    System.Threading.Thread.Sleep(20);
-                }
-                Assert.True(boton.Enabled, "La actualización automática no terminó");
+                Esperar(() => boton.Enabled);
             }
+        }
+
+        //Deja correr los mensajes de la ventana mientras trabaja el proceso en segundo plano
+        private static void Esperar(Func<bool> terminado)
+        {
+            DateTime limite = DateTime.Now.AddSeconds(60);
+            while (!terminado() && DateTime.Now < limite)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            Assert.True(terminado(), "El proceso en segundo plano no terminó");
         }
 
         private static void ComoSucursal2(Action accion)
