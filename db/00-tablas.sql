@@ -105,7 +105,7 @@ CREATE TABLE clientes (
   idCliente INT NOT NULL AUTO_INCREMENT, descripcion VARCHAR(150) NOT NULL DEFAULT '', telefono VARCHAR(30) DEFAULT '',
   celular VARCHAR(30) DEFAULT '', direccion VARCHAR(250) DEFAULT '', fechaRegistro DATETIME, tipoCliente INT DEFAULT 0,
   rfcCliente VARCHAR(20) DEFAULT '', estatus INT NOT NULL DEFAULT 1, referencias VARCHAR(250) DEFAULT '', recibe VARCHAR(150) DEFAULT '',
-  fecha2 DATETIME, idMunicipio INT DEFAULT 0, idColonia INT DEFAULT 0, idCp INT DEFAULT 0, alerta VARCHAR(250) DEFAULT '',
+  fecha2 VARCHAR(20) DEFAULT '', idMunicipio INT DEFAULT 0, idColonia INT DEFAULT 0, idCp INT DEFAULT 0, alerta VARCHAR(250) DEFAULT '',
   entrecalles VARCHAR(250) DEFAULT '', estatusCliente INT NOT NULL DEFAULT 1, idSucursal INT NOT NULL DEFAULT 1,
   idSegmentoCliente INT NOT NULL DEFAULT 0,
   PRIMARY KEY (idCliente, idSucursal)

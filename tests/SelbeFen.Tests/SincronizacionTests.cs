@@ -60,6 +60,31 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void frmCambiosSucursales_da_de_alta_el_cliente_que_registro_la_sucursal_2()
+        {
+            Preparar();
+            string telefono = "81" + DateTime.Now.ToString("HHmmssff");
+            string[] parametros = new string[16];
+            parametros[0] = "0";
+            parametros[14] = "2";
+            ComoSucursal2(() =>
+            {
+                new Cliente { descripcion = "Cliente de la Dos", telefono = telefono, direccion = "Hidalgo 10", rfcCliente = "Entre Juárez y Morelos", idMunicipio = 1, idColonia = 1 }
+                    .GuardarDatosInternet(parametros, Id(), true);
+                Procesar();
+            });
+            using (Dialogos dialogos = new Dialogos())
+            using (frmCambiosSucursales forma = new frmCambiosSucursales())
+            {
+                forma.Show();
+                ((Button)forma.Controls["btnActualizaClientes"]).PerformClick();
+                Assert.Contains("Intento de actualización terminado.", dialogos.Mensajes);
+            }
+            Assert.Equal("Entre Juárez y Morelos", Base.Escalar("select entrecalles from clientes where telefono='" + telefono + "' and idSucursal=1"));
+            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from accionesSucursal a join movimientosSucursal m on m.idAccion=a.idAccion where a.idSucursal=1 and m.identificador='" + telefono + "'", true)));
+        }
+
+        [Fact]
         public void frmCambiosSucursales_da_de_baja_el_producto_que_elimino_la_sucursal_2_y_muestra_lo_realizado()
         {
             Preparar();
