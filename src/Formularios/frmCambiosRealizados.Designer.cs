@@ -53,7 +53,7 @@ namespace SelbeFen.Formularios
             this.colEstatus.Width = 70;
             this.colMensaje.HeaderText = "Mensaje";
             this.colMensaje.Name = "colMensaje";
-            this.colMensaje.Width = 285;
+            this.colMensaje.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
             // 
             // btnCerrar
             // 
