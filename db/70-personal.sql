@@ -4,10 +4,13 @@ DELIMITER $$
 DROP PROCEDURE IF EXISTS accionesEmpleados$$
 CREATE PROCEDURE accionesEmpleados(pOp INT, pIdEmpleado INT, pNombre VARCHAR(100), pPaterno VARCHAR(100), pMaterno VARCHAR(100),
   pIdSucursal INT, pTelefono VARCHAR(50), pDireccion VARCHAR(250), pNombreCompleto VARCHAR(300), pCodigoInterno VARCHAR(20), pPuesto INT,
-  pFechaIngreso DATE, pNumeroSeguro VARCHAR(30), pIdCategoria INT, pSueldo DOUBLE, pNumeroChecador VARCHAR(20), pFechaNacimiento DATE,
+  pFechaIngreso VARCHAR(20), pNumeroSeguro VARCHAR(30), pIdCategoria INT, pSueldo DOUBLE, pNumeroChecador VARCHAR(20), pFechaNacimiento VARCHAR(20),
   pCurp VARCHAR(20), pRfc VARCHAR(20), pImagen VARCHAR(200))
 BEGIN
   DECLARE vId INT;
+  -- La ventana reenvía las fechas como las recibió de la op 1 (dd/mm/aaaa) o como aaaa-mm-dd al guardar
+  SET pFechaIngreso = IF(pFechaIngreso LIKE '__/__/____', CONCAT(SUBSTRING(pFechaIngreso, 7, 4), '-', SUBSTRING(pFechaIngreso, 4, 2), '-', SUBSTRING(pFechaIngreso, 1, 2)), NULLIF(pFechaIngreso, ''));
+  SET pFechaNacimiento = IF(pFechaNacimiento LIKE '__/__/____', CONCAT(SUBSTRING(pFechaNacimiento, 7, 4), '-', SUBSTRING(pFechaNacimiento, 4, 2), '-', SUBSTRING(pFechaNacimiento, 1, 2)), NULLIF(pFechaNacimiento, ''));
   CASE pOp
   WHEN 0 THEN
     SELECT codigoInterno, CONCAT_WS(' ', nombre, paterno, materno) AS nombre, idSucursal

@@ -1,0 +1,163 @@
+using System;
+using System.Data;
+using System.Linq;
+using SelbeFen.Clases;
+using SelbeFen.Modulos;
+using Xunit;
+
+namespace SelbeFen.Tests
+{
+    //Issue 8: empleados, asistencia, sueldos, préstamos, camiones, mantenimientos, gastos de camiones y egresos
+    public class PersonalTests
+    {
+        //Prestamos y AbonosPrestamo son internos del programa: se usan por reflexión
+        static object Nueva(string clase, params object[] campos)
+        {
+            object objeto = Activator.CreateInstance(typeof(Empleado).Assembly.GetType("SelbeFen.Clases." + clase));
+            for (int i = 0; i < campos.Length; i += 2)
+                objeto.GetType().GetField((string)campos[i]).SetValue(objeto, campos[i + 1]);
+            return objeto;
+        }
+
+        static int Llamar(object objeto, string metodo, params object[] argumentos)
+        {
+            return (int)objeto.GetType().GetMethod(metodo).Invoke(objeto, argumentos);
+        }
+
+        static string NuevoEmpleado(double sueldo)
+        {
+            Globales.Accion = 2;
+            Empleado empleado = new Empleado { nombre = "ANA", paterno = "RUIZ", materno = "SOTO", idSucursal = 1, telefono = "8180000000",
+                direccion = "CENTRO", codigoInterno = "", puesto = Empleado.PuestoEmpleado.PUESTO_CHOFER, fechaIngreso = "2026-01-05",
+                numeroSeguro = "123", idCategoria = 1, sueldo = sueldo, numeroChecador = "9", fechaNacimiento = "1990-02-03", curp = "", rfc = "", imagen = "" };
+            Assert.Equal(0, empleado.GuardarEmpleado());
+            return empleado.codigoInterno;
+        }
+
+        [Fact]
+        public void EmpleadoGuardadoSeEncuentra()
+        {
+            string codigo = NuevoEmpleado(1500);
+            Empleado empleado = new Empleado { codigoInterno = codigo };
+            Assert.Equal(0, empleado.buscarEmpleado());
+            Assert.Equal("RUIZ", empleado.paterno);
+            Assert.Equal("05/01/2026", empleado.fechaIngreso);
+            Assert.Equal(Empleado.PuestoEmpleado.PUESTO_CHOFER, empleado.puesto);
+            Assert.Equal(0, empleado.CargarEmpleados());
+            Assert.Contains(empleado.tablaEmpleados.Rows.Cast<DataRow>(), r => r["codigoInterno"].ToString() == codigo);
+        }
+
+        [Fact]
+        public void EliminarEmpleadoInexistenteFalla()
+        {
+            Assert.Equal(1, new Empleado { codigoInterno = "NOEXISTE" }.EliminarEmpleado());
+        }
+
+        [Fact]
+        public void AsistenciaSeRegistraUnaVezPorDia()
+        {
+            string codigo = NuevoEmpleado(1000);
+            HorarioEmpleado horario = new HorarioEmpleado { opcion = HorarioEmpleado.Operaciones.GUARDAR_ACTIVIDAD_EMPLEADO, codigoInterno = codigo,
+                fecha = "2026-12-01", entrada = "08:20", salida = "18:00", retardo = 1, idSucursal = 1 };
+            using (Query consulta = new Query())
+            {
+                Assert.Equal(0, horario.ejecutarAccionHorario(consulta));
+                Assert.Equal(1, horario.ejecutarAccionHorario(consulta));
+                horario.opcion = HorarioEmpleado.Operaciones.OBTENER_HORARIO_EMPLEADO;
+                horario.fechaInicio = "2026-12-01";
+                horario.fechaFin = "2026-12-31";
+                Assert.Equal(0, horario.obtenerHorario(consulta));
+                Assert.Equal("08:20", consulta.Resultado.Rows[0]["entrada"].ToString());
+                Assert.Equal("1", consulta.Resultado.Rows[0]["retardo"].ToString());
+            }
+        }
+
+        static string NuevoPrestamo(string codigo, string monto, int tipo, string idCatalogoSueldo, string fecha)
+        {
+            object prestamo = Nueva("Prestamos", "codigoInterno", codigo, "idCatalogoSueldo", idCatalogoSueldo, "monto", monto, "fecha", fecha, "estatus", 1, "tipo", tipo);
+            Assert.Equal(0, Llamar(prestamo, "InsertarPrestamos"));
+            return Globales.oQuery.Resultado.Rows[0][1].ToString();
+        }
+
+        static object Abonar(string idPrestamo, string abono, string fecha)
+        {
+            object abonoPrestamo = Nueva("AbonosPrestamo", "codigoPrestamo", idPrestamo, "abono", abono, "fechaAbono", fecha, "idUsuario", 1);
+            Assert.Equal(0, Llamar(abonoPrestamo, "InsertarAbonoPrestamo"));
+            return abonoPrestamo;
+        }
+
+        [Fact]
+        public void AbonoBajaLoQueSeDebe()
+        {
+            string idPrestamo = NuevoPrestamo(NuevoEmpleado(1000), "1000", 0, "1", "2026-12-07");
+            object abono = Abonar(idPrestamo, "250", "2026-12-08");
+            Assert.Equal(0, Llamar(abono, "ObtenerAbonoPrestamoPorCodigo"));
+            Assert.Equal("750.00", abono.GetType().GetField("montoPendiente").GetValue(abono).ToString());
+            abono.GetType().GetField("abono").SetValue(abono, "800");
+            Assert.Equal(1, Llamar(abono, "InsertarAbonoPrestamo"));
+        }
+
+        [Fact]
+        public void SueldoDeLaSemanaDescuentaElAbono()
+        {
+            string codigo = NuevoEmpleado(1500);
+            Abonar(NuevoPrestamo(codigo, "1000", 0, "1", "2026-11-30"), "300", "2026-12-09");
+            object prestamo = Nueva("Prestamos", "codigoInterno", codigo, "fecha", "2026-12-10");
+            using (Query consulta = new Query())
+            {
+                Assert.Equal(0, Llamar(prestamo, "CalcularSueldo", consulta));
+                Assert.Equal("1200.00", consulta.Resultado.Rows[0]["total"].ToString());
+                Assert.Equal(2, consulta.Resultado.Rows.Count);
+            }
+            Assert.Equal(0, new DesgloseSueldoEmpleado { codigoInterno = codigo }.ObtenerMunicipios());
+            Assert.Equal(0, new SueldoEmpleado().ObtenerMunicipios());
+            Assert.Contains(Globales.oQuery.Resultado.Rows.Cast<DataRow>(), r => r["codigoInterno"].ToString() == codigo && r["total"].ToString() == "1200.00");
+            prestamo.GetType().GetField("codigoInterno").SetValue(prestamo, "NOEXISTE");
+            using (Query consulta = new Query())
+                Assert.Equal(1, Llamar(prestamo, "CalcularSueldo", consulta));
+        }
+
+        [Fact]
+        public void CamionConMantenimientoYCombustibleEnElReporte()
+        {
+            string codigo = "T" + DateTime.Now.ToString("HHmmssff");
+            Camion camion = new Camion { accion = Camion.Accion.REGISTRAR_NUEVO_CAMION, codigoInterno = codigo, nombre = "CAMION " + codigo, descripcion = "REPARTO",
+                placas = "ABC123", numeroSerie = "S1", capacidad = "3 TON", tipo = Camion.TipoCamion.TIPO_VOLTEO, modelo = "2015", chofer = "", sucursalCamion = "1",
+                fechaEstatus = "2026-12-01", combustible = Camion.Combustible.DIESEL };
+            Assert.Equal(0, camion.ejecutarAccionCamion());
+            using (Query consulta = new Query())
+            {
+                MantenimientoCamiones mantenimiento = new MantenimientoCamiones { accion = MantenimientoCamiones.Accion.ACCION_NUEVO_MANTENIMIENTO, idMantenimiento = "0",
+                    codigoInterno = codigo, tipoMantenimiento = MantenimientoCamiones.Tipo.ACCION_CORRECTIVA, falla = MantenimientoCamiones.Falla.FALLA_FRENOS,
+                    fecha = "2026-11-03", ordenReparacion = "OR-1", kilometros = "1500", horasMantenimiento = "3", costo = "850", observaciones = "BALATAS" };
+                Assert.Equal(0, mantenimiento.EjecutarAccionMantenimiento(consulta));
+                GastosCamiones gasto = new GastosCamiones { accion = GastosCamiones.Accion.ACCION_REGISTRAR_GASTO, idGastoCamion = "0", codigoInterno = codigo,
+                    fechaInicio = "2026-11-02", fechaFin = "2026-11-08", kilometrajeInicial = "1000", kilometrajeFinal = "1600", totalCombustible = "0",
+                    totalMantenimiento = "0", fechaGasto = "2026-11-04", litros = 50, costoLitro = 24 };
+                Assert.Equal(0, gasto.ejecutarAccionGastoCamion(consulta));
+                gasto.accion = GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS;
+                Assert.Equal(0, gasto.ejecutarAccionGastoCamion(consulta));
+                DataRow renglon = consulta.Resultado.Rows.Cast<DataRow>().Single(r => r["CODIGO"].ToString() == codigo);
+                Assert.Equal(1200, double.Parse(renglon["$ COMBUSTIBLE"].ToString()));
+                Assert.Equal(850, double.Parse(renglon["$ MANTENIMIENTO"].ToString()));
+            }
+        }
+
+        [Fact]
+        public void EgresoSeListaEnSuPeriodo()
+        {
+            Globales.oQuery.Limpiar();
+            Globales.oQuery.EjecutarSelect("insert into catalogogastos (descripcion,estatus,idSucursal,estatusgasto) values ('PAPELERIA PRUEBA',1,1,1); select last_insert_id() as id;");
+            Egresos egreso = new Egresos { operacion = 0, idGasto = int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString()), fecha = "2026-10-20", monto = 345.5,
+                descripcion = "HOJAS", fechaEgreso = "2026-10-20", referencia = "F-77" };
+            Assert.Equal(0, egreso.GuardarEgreso());
+            Egresos consulta = new Egresos { operacion = 1, fecha = "2026-10-01", fechaEgreso = "2026-10-31" };
+            Assert.Equal(0, consulta.ConsultaEgresos());
+            Assert.Contains(Globales.oQuery.Resultado.Rows.Cast<DataRow>(), r => r["idEgreso"].ToString() == egreso.idEgreso.ToString() && r["referencia"].ToString() == "F-77");
+            consulta.fecha = "2026-09-01";
+            consulta.fechaEgreso = "2026-09-30";
+            Assert.True(consulta.ConsultaEgresos() != 0 || Globales.oQuery.Resultado.Rows.Cast<DataRow>().All(r => r["idEgreso"].ToString() != egreso.idEgreso.ToString()));
+            Assert.Equal(1, new Egresos { operacion = 0, idGasto = -1, monto = 10 }.GuardarEgreso());
+        }
+    }
+}
