@@ -1,7 +1,10 @@
 using System;
 using System.Data;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using SelbeFen.Clases;
+using SelbeFen.Formularios;
 using SelbeFen.Modulos;
 using Xunit;
 
@@ -45,6 +48,30 @@ namespace SelbeFen.Tests
             Assert.Equal(Empleado.PuestoEmpleado.PUESTO_CHOFER, empleado.puesto);
             Assert.Equal(0, empleado.CargarEmpleados());
             Assert.Contains(empleado.tablaEmpleados.Rows.Cast<DataRow>(), r => r["codigoInterno"].ToString() == codigo);
+        }
+
+        static T Campo<T>(object objeto, string nombre)
+        {
+            return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objeto);
+        }
+
+        [Fact]
+        public void EmpleadoElegidoLlegaAlPrestamo()
+        {
+            string codigo = NuevoEmpleado(900);
+            NuevoPrestamo(codigo, "400", 0, "1", "2026-12-01");
+            using (frmPrestamo prestamo = new frmPrestamo())
+            using (frmEmpleados empleados = new frmEmpleados { permiteRegreso = true, Opener = prestamo })
+            {
+                prestamo.Show();
+                empleados.Show();
+                ListView lista = Campo<ListView>(empleados, "lstEmpleados");
+                lista.Items.Cast<ListViewItem>().Single(i => i.Text == codigo).Selected = true;
+                empleados.GetType().GetMethod("lstEmpleados_KeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(empleados, new object[] { lista, new KeyEventArgs(Keys.Return) });
+                Assert.Equal(codigo, Campo<TextBox>(prestamo, "txtCodigoEmpleado").Text);
+                DataTable prestamos = (DataTable)Campo<DataGridView>(prestamo, "gridPrestamos").DataSource;
+                Assert.Equal("400.00", prestamos.Rows[0]["pendiente"].ToString());
+            }
         }
 
         [Fact]
