@@ -105,3 +105,7 @@ INSERT IGNORE INTO marcas (idMarca, descripcion, estatus, idSucursal, estatusMar
  (1, 'GENÉRICA', 1, 1, 1), (2, 'TRUPER', 1, 1, 1), (3, 'URREA', 1, 1, 1);
 INSERT IGNORE INTO catalogogastos (idGasto, descripcion, estatus, idSucursal, estatusgasto) VALUES
  (1, 'LUZ', 1, 1, 1), (2, 'AGUA', 1, 1, 1), (3, 'PAPELERÍA', 1, 1, 1);
+
+-- Issue 8 (personal): conceptos de préstamos e incidencias para los sueldos
+INSERT INTO catalogosueldo (idCatalogoSueldo, descripcion, idSucursal, estatus, movimiento) VALUES
+ (1, 'PRÉSTAMO', 1, 1, 1), (2, 'BONO', 1, 1, 0), (3, 'FALTA', 1, 1, 1);

@@ -26,7 +26,9 @@ BEGIN
     VALUES (UPPER(pNombre), UPPER(pPaterno), UPPER(pMaterno), pIdSucursal, 1, NOW(), NOW(), pTelefono, UPPER(pDireccion), pIdCategoria,
             1, '', pPuesto, pFechaIngreso, pNumeroSeguro, pSueldo, pNumeroChecador, pFechaNacimiento, pCurp, pRfc, '');
     SET vId = LAST_INSERT_ID();
-    UPDATE empleados SET codigoInterno = CONCAT('E', LPAD(vId, 5, '0')) WHERE idEmpleado = vId;
+    UPDATE folios SET Folio = Folio + 1 WHERE descripcion = 'Foliador para Empleados' AND idSucursal = pIdSucursal;
+    UPDATE empleados SET codigoInterno = CONCAT('E', (SELECT Folio FROM folios WHERE descripcion = 'Foliador para Empleados' AND idSucursal = pIdSucursal))
+     WHERE idEmpleado = vId;
     SELECT idEmpleado, codigoInterno FROM empleados WHERE idEmpleado = vId;
   WHEN 3 THEN
     UPDATE empleados SET nombre = UPPER(pNombre), paterno = UPPER(pPaterno), materno = UPPER(pMaterno), idSucursal = pIdSucursal,
@@ -45,7 +47,7 @@ BEGIN
     SELECT codigoInterno, CONCAT_WS(' ', nombre, paterno, materno) AS nombre
       FROM empleados WHERE estatusEmpleado = 1 AND puesto = 4 ORDER BY nombre;
   WHEN 7 THEN
-    SELECT idCategoria, descripcion, sueldoMinimo, sueldoMaximo FROM categoriasempleado ORDER BY idCategoria;
+    SELECT idCategoria, descripcion, sueldoMinimo, sueldoMaximo FROM categoriasEmpleado ORDER BY idCategoria;
   WHEN 8 THEN
     UPDATE empleados SET imagen = pImagen, fechaModificacion = NOW() WHERE codigoInterno = pCodigoInterno;
     SELECT idEmpleado, codigoInterno FROM empleados WHERE codigoInterno = pCodigoInterno;
@@ -61,22 +63,22 @@ BEGIN
   WHEN 0 THEN
     SELECT idHorarioEmpleado, DATE_FORMAT(fecha, '%Y-%m-%d') AS fecha, entrada, salidaComida, entradaComida, salida,
            retardo, falta, vacaciones, permiso
-      FROM horarioempleado WHERE codigoInterno = pCodigoInterno AND fecha BETWEEN pFechaInicio AND pFechaFin ORDER BY fecha;
+      FROM horarios WHERE codigoInterno = pCodigoInterno AND fecha BETWEEN pFechaInicio AND pFechaFin ORDER BY fecha;
   WHEN 1 THEN
-    IF EXISTS (SELECT 1 FROM horarioempleado WHERE codigoInterno = pCodigoInterno AND fecha = pFecha) THEN
+    IF EXISTS (SELECT 1 FROM horarios WHERE codigoInterno = pCodigoInterno AND fecha = pFecha) THEN
       SELECT 0 AS afectados, 0 AS idHorarioEmpleado;
     ELSE
-      INSERT INTO horarioempleado (fecha, codigoInterno, entrada, salidaComida, entradaComida, salida, retardo, falta, idSucursal,
+      INSERT INTO horarios (fecha, codigoInterno, entrada, salidaComida, entradaComida, salida, retardo, falta, idSucursal,
                                    vacaciones, permiso, idUsuarioRegistro, fechaRegistro, idUsuarioAutoriza)
       VALUES (pFecha, pCodigoInterno, pEntrada, pSalidaComida, pEntradaComida, pSalida, pRetardo, pFalta, pIdSucursal,
               pVacaciones, pPermiso, pIdUsuarioRegistro, NOW(), pIdUsuarioAutoriza);
       SELECT ROW_COUNT() AS afectados, LAST_INSERT_ID() AS idHorarioEmpleado;
     END IF;
   WHEN 2 THEN
-    UPDATE horarioempleado SET fecha = pFecha, entrada = pEntrada, salidaComida = pSalidaComida, entradaComida = pEntradaComida,
+    UPDATE horarios SET fecha = pFecha, entrada = pEntrada, salidaComida = pSalidaComida, entradaComida = pEntradaComida,
            salida = pSalida, retardo = pRetardo, falta = pFalta, vacaciones = pVacaciones, permiso = pPermiso, idUsuarioAutoriza = pIdUsuarioAutoriza
      WHERE idHorarioEmpleado = pIdHorarioEmpleado;
-    SELECT COUNT(*) AS afectados, pIdHorarioEmpleado AS idHorarioEmpleado FROM horarioempleado WHERE idHorarioEmpleado = pIdHorarioEmpleado;
+    SELECT COUNT(*) AS afectados, pIdHorarioEmpleado AS idHorarioEmpleado FROM horarios WHERE idHorarioEmpleado = pIdHorarioEmpleado;
   END CASE;
 END$$
 
@@ -94,8 +96,8 @@ BEGIN
     SELECT 0 AS estatus, pIdCatalogoSueldo AS idCatalogoSueldo;
   WHEN 3 THEN
     -- Un concepto usado en préstamos o sueldos no se borra
-    IF NOT EXISTS (SELECT 1 FROM prestamosincidencia WHERE idCatalogoSueldo = pIdCatalogoSueldo)
-       AND NOT EXISTS (SELECT 1 FROM desglosesueldoempleado WHERE idCatalogoSueldo = pIdCatalogoSueldo) THEN
+    IF NOT EXISTS (SELECT 1 FROM prestamos WHERE idCatalogoSueldo = pIdCatalogoSueldo)
+       AND NOT EXISTS (SELECT 1 FROM desglosesueldo WHERE idCatalogoSueldo = pIdCatalogoSueldo) THEN
       DELETE FROM catalogosueldo WHERE idCatalogoSueldo = pIdCatalogoSueldo;
       SELECT 0 AS estatus, pIdCatalogoSueldo AS idCatalogoSueldo;
     END IF;
@@ -111,33 +113,33 @@ CREATE PROCEDURE accionesPrestamosIncidencia(pOp INT, pIdPrestamosIncidencia INT
 BEGIN
   DECLARE vSueldo DECIMAL(12,2);
   DECLARE vLunes DATE;
-  DECLARE vSemana VARCHAR(10);
+  DECLARE vSemana INT;
   DECLARE vPremios, vDescuento DECIMAL(12,2);
   CASE pOp
   WHEN 0 THEN
     SELECT p.idPrestamosIncidencia, c.descripcion AS concepto, IF(p.tipo = 0, 'PRÉSTAMO', 'INCIDENCIA') AS tipo, p.monto,
            DATE_FORMAT(p.fecha, '%Y-%m-%d') AS fecha,
-           IF(p.tipo = 0, p.monto - IFNULL((SELECT SUM(a.abono) FROM abonoprestamo a WHERE a.codigoPrestamo = p.idPrestamosIncidencia), 0), 0) AS pendiente,
+           IF(p.tipo = 0, p.monto - IFNULL((SELECT SUM(a.abono) FROM abonosprestamo a WHERE a.codigoPrestamo = p.idPrestamosIncidencia), 0), 0) AS pendiente,
            IF(p.estatus = 1, 'PENDIENTE', 'PAGADO') AS estatus
-      FROM prestamosincidencia p LEFT JOIN catalogosueldo c ON c.idCatalogoSueldo = p.idCatalogoSueldo
+      FROM prestamos p LEFT JOIN catalogosueldo c ON c.idCatalogoSueldo = p.idCatalogoSueldo
      WHERE p.codigoInterno = pCodigoInterno ORDER BY p.fecha DESC, p.idPrestamosIncidencia DESC;
   WHEN 1 THEN
     SELECT idPrestamosIncidencia, codigoInterno, idCatalogoSueldo, monto, DATE_FORMAT(fecha, '%Y-%m-%d') AS fecha,
            DATE_FORMAT(fechaRegistro, '%Y-%m-%d %H:%i:%s') AS fechaRegistro, idSucursal, idUsuario, estatus,
            IFNULL(DATE_FORMAT(fechaEstatus, '%Y-%m-%d %H:%i:%s'), '') AS fechaEstatus, tipo
-      FROM prestamosincidencia WHERE idPrestamosIncidencia = pIdPrestamosIncidencia;
+      FROM prestamos WHERE idPrestamosIncidencia = pIdPrestamosIncidencia;
   WHEN 2 THEN
-    UPDATE prestamosincidencia SET idCatalogoSueldo = pIdCatalogoSueldo, monto = pMonto, fecha = pFecha, tipo = pTipo
+    UPDATE prestamos SET idCatalogoSueldo = pIdCatalogoSueldo, monto = pMonto, fecha = pFecha, tipo = pTipo
      WHERE idPrestamosIncidencia = pIdPrestamosIncidencia;
     SELECT 0 AS estatus, pIdPrestamosIncidencia AS idPrestamosIncidencia;
   WHEN 3 THEN
     -- Un préstamo con abonos no se borra
-    IF NOT EXISTS (SELECT 1 FROM abonoprestamo WHERE codigoPrestamo = pIdPrestamosIncidencia) THEN
-      DELETE FROM prestamosincidencia WHERE idPrestamosIncidencia = pIdPrestamosIncidencia;
+    IF NOT EXISTS (SELECT 1 FROM abonosprestamo WHERE codigoPrestamo = pIdPrestamosIncidencia) THEN
+      DELETE FROM prestamos WHERE idPrestamosIncidencia = pIdPrestamosIncidencia;
       SELECT 0 AS estatus, pIdPrestamosIncidencia AS idPrestamosIncidencia;
     END IF;
   WHEN 4 THEN
-    INSERT INTO prestamosincidencia (codigoInterno, idCatalogoSueldo, monto, fecha, fechaRegistro, idSucursal, idUsuario, estatus, fechaEstatus, tipo)
+    INSERT INTO prestamos (codigoInterno, idCatalogoSueldo, monto, fecha, fechaRegistro, idSucursal, idUsuario, estatus, fechaEstatus, tipo)
     VALUES (pCodigoInterno, pIdCatalogoSueldo, pMonto, pFecha, NOW(), pIdSucursal, pIdUsuario, 1, NOW(), pTipo);
     SELECT 0 AS estatus, LAST_INSERT_ID() AS idPrestamosIncidencia;
   WHEN 5 THEN
@@ -148,31 +150,29 @@ BEGIN
     SELECT sueldo INTO vSueldo FROM empleados WHERE codigoInterno = pCodigoInterno AND estatusEmpleado = 1 LIMIT 1;
     IF vSueldo IS NOT NULL THEN
       SET vLunes = DATE_SUB(pFecha, INTERVAL WEEKDAY(pFecha) DAY);
-      SET vSemana = DATE_FORMAT(vLunes, '%x-%v');
-      DELETE FROM desglosesueldoempleado WHERE codigoInterno = pCodigoInterno AND semanaSueldo = vSemana;
+      SET vSemana = YEARWEEK(vLunes, 3);
+      DELETE FROM desglosesueldo WHERE codigoInterno = pCodigoInterno AND semanaSueldo = vSemana;
       DELETE FROM sueldoempleado WHERE codigoInterno = pCodigoInterno AND semanaSueldo = vSemana;
-      INSERT INTO desglosesueldoempleado (codigoInterno, cantidad, semanaSueldo, fecha, idCatalogoSueldo, concepto, importe, total, idSucursal)
-      VALUES (pCodigoInterno, 1, vSemana, NOW(), 0, 'SUELDO SEMANAL', vSueldo, vSueldo, pIdSucursal);
-      INSERT INTO desglosesueldoempleado (codigoInterno, cantidad, semanaSueldo, fecha, idCatalogoSueldo, concepto, importe, total, idSucursal)
-      SELECT pCodigoInterno, 1, vSemana, NOW(), p.idCatalogoSueldo, c.descripcion,
-             IF(c.movimiento = 0, p.monto, -p.monto), IF(c.movimiento = 0, p.monto, -p.monto), pIdSucursal
-        FROM prestamosincidencia p JOIN catalogosueldo c ON c.idCatalogoSueldo = p.idCatalogoSueldo
+      INSERT INTO desglosesueldo (codigoInterno, cantidad, semanaSueldo, fecha, idCatalogoSueldo, importe, total, idSucursal)
+      VALUES (pCodigoInterno, 1, vSemana, CURDATE(), 0, vSueldo, vSueldo, pIdSucursal);
+      INSERT INTO desglosesueldo (codigoInterno, cantidad, semanaSueldo, fecha, idCatalogoSueldo, importe, total, idSucursal)
+      SELECT pCodigoInterno, 1, vSemana, p.fecha, p.idCatalogoSueldo, IF(c.movimiento = 0, p.monto, -p.monto), IF(c.movimiento = 0, p.monto, -p.monto), pIdSucursal
+        FROM prestamos p JOIN catalogosueldo c ON c.idCatalogoSueldo = p.idCatalogoSueldo
        WHERE p.codigoInterno = pCodigoInterno AND p.tipo = 1 AND p.fecha BETWEEN vLunes AND DATE_ADD(vLunes, INTERVAL 6 DAY);
-      INSERT INTO desglosesueldoempleado (codigoInterno, cantidad, semanaSueldo, fecha, idCatalogoSueldo, concepto, importe, total, idSucursal)
-      SELECT pCodigoInterno, 1, vSemana, NOW(), p.idCatalogoSueldo, CONCAT('ABONO ', IFNULL(c.descripcion, 'PRÉSTAMO'), ' ', p.idPrestamosIncidencia),
-             -a.abono, -a.abono, pIdSucursal
-        FROM abonoprestamo a JOIN prestamosincidencia p ON p.idPrestamosIncidencia = a.codigoPrestamo
-        LEFT JOIN catalogosueldo c ON c.idCatalogoSueldo = p.idCatalogoSueldo
+      INSERT INTO desglosesueldo (codigoInterno, cantidad, semanaSueldo, fecha, idCatalogoSueldo, importe, total, idSucursal)
+      SELECT pCodigoInterno, 1, vSemana, a.fechaAbono, p.idCatalogoSueldo, -a.abono, -a.abono, pIdSucursal
+        FROM abonosprestamo a JOIN prestamos p ON p.idPrestamosIncidencia = a.codigoPrestamo
        WHERE p.codigoInterno = pCodigoInterno AND a.fechaAbono BETWEEN vLunes AND DATE_ADD(vLunes, INTERVAL 6 DAY);
       SELECT IFNULL(SUM(IF(importe > 0 AND idCatalogoSueldo <> 0, importe, 0)), 0), IFNULL(SUM(IF(importe < 0, -importe, 0)), 0)
         INTO vPremios, vDescuento
-        FROM desglosesueldoempleado WHERE codigoInterno = pCodigoInterno AND semanaSueldo = vSemana;
+        FROM desglosesueldo WHERE codigoInterno = pCodigoInterno AND semanaSueldo = vSemana;
       INSERT INTO sueldoempleado (codigoInterno, semanaSueldo, fechaSueldo, descuento, premios, total, periodo, idSucursal)
       VALUES (pCodigoInterno, vSemana, vLunes, vDescuento, vPremios, vSueldo + vPremios - vDescuento,
               CONCAT(DATE_FORMAT(vLunes, '%d/%m/%Y'), ' AL ', DATE_FORMAT(DATE_ADD(vLunes, INTERVAL 6 DAY), '%d/%m/%Y')), pIdSucursal);
-      SELECT d.concepto, d.importe, s.total, s.periodo
-        FROM desglosesueldoempleado d JOIN sueldoempleado s ON s.codigoInterno = d.codigoInterno AND s.semanaSueldo = d.semanaSueldo
-       WHERE d.codigoInterno = pCodigoInterno AND d.semanaSueldo = vSemana ORDER BY d.idDesglose;
+      SELECT IFNULL(c.descripcion, 'SUELDO SEMANAL') AS concepto, DATE_FORMAT(d.fecha, '%Y-%m-%d') AS fecha, d.importe, s.total, s.periodo
+        FROM desglosesueldo d JOIN sueldoempleado s ON s.codigoInterno = d.codigoInterno AND s.semanaSueldo = d.semanaSueldo
+        LEFT JOIN catalogosueldo c ON c.idCatalogoSueldo = d.idCatalogoSueldo
+       WHERE d.codigoInterno = pCodigoInterno AND d.semanaSueldo = vSemana ORDER BY d.idDesgloseSueldo;
     END IF;
   END CASE;
 END$$
@@ -182,40 +182,40 @@ CREATE PROCEDURE accionesAbonoPrestamo(pOp INT, pCodigoPrestamo INT, pAbono DOUB
 BEGIN
   DECLARE vMonto, vAbonado DECIMAL(12,2);
   DECLARE vUltimo INT;
-  SELECT monto INTO vMonto FROM prestamosincidencia WHERE idPrestamosIncidencia = pCodigoPrestamo AND tipo = 0;
-  SELECT IFNULL(SUM(abono), 0), MAX(idAbonoPrestamo) INTO vAbonado, vUltimo FROM abonoprestamo WHERE codigoPrestamo = pCodigoPrestamo;
+  SELECT monto INTO vMonto FROM prestamos WHERE idPrestamosIncidencia = pCodigoPrestamo AND tipo = 0;
+  SELECT IFNULL(SUM(abono), 0), MAX(idAbonoPrestamo) INTO vAbonado, vUltimo FROM abonosprestamo WHERE codigoPrestamo = pCodigoPrestamo;
   CASE pOp
   WHEN 0 THEN
     SELECT idAbonoPrestamo, DATE_FORMAT(fechaAbono, '%Y-%m-%d') AS fechaAbono, abono, montoPendiente
-      FROM abonoprestamo WHERE codigoPrestamo = pCodigoPrestamo ORDER BY idAbonoPrestamo;
+      FROM abonosprestamo WHERE codigoPrestamo = pCodigoPrestamo ORDER BY idAbonoPrestamo;
   WHEN 1 THEN
     SELECT idAbonoPrestamo, codigoPrestamo, abono, DATE_FORMAT(fechaAbono, '%Y-%m-%d') AS fechaAbono, idUsuario,
            vMonto - vAbonado AS montoPendiente, DATE_FORMAT(fechaRegistro, '%Y-%m-%d %H:%i:%s') AS fechaRegistro
-      FROM abonoprestamo WHERE idAbonoPrestamo = vUltimo;
+      FROM abonosprestamo WHERE idAbonoPrestamo = vUltimo;
   WHEN 2 THEN
     -- Corrige el último abono del préstamo
-    IF vUltimo IS NOT NULL AND vAbonado - (SELECT abono FROM abonoprestamo WHERE idAbonoPrestamo = vUltimo) + pAbono <= vMonto THEN
-      UPDATE abonoprestamo SET abono = pAbono, fechaAbono = pFechaAbono, idUsuario = pIdUsuario,
+    IF vUltimo IS NOT NULL AND vAbonado - (SELECT abono FROM abonosprestamo WHERE idAbonoPrestamo = vUltimo) + pAbono <= vMonto THEN
+      UPDATE abonosprestamo SET abono = pAbono, fechaAbono = pFechaAbono, idUsuario = pIdUsuario,
              montoPendiente = vMonto - (vAbonado - abono + pAbono) WHERE idAbonoPrestamo = vUltimo;
-      UPDATE prestamosincidencia SET estatus = IF(vMonto - (SELECT SUM(abono) FROM abonoprestamo WHERE codigoPrestamo = pCodigoPrestamo) > 0, 1, 0),
+      UPDATE prestamos SET estatus = IF(vMonto - (SELECT SUM(abono) FROM abonosprestamo WHERE codigoPrestamo = pCodigoPrestamo) > 0, 1, 0),
              fechaEstatus = NOW() WHERE idPrestamosIncidencia = pCodigoPrestamo;
       SELECT 0 AS estatus, vUltimo AS idAbonoPrestamo;
     END IF;
   WHEN 3 THEN
     -- Elimina el último abono del préstamo
     IF vUltimo IS NOT NULL THEN
-      DELETE FROM abonoprestamo WHERE idAbonoPrestamo = vUltimo;
-      UPDATE prestamosincidencia SET estatus = 1, fechaEstatus = NOW() WHERE idPrestamosIncidencia = pCodigoPrestamo;
+      DELETE FROM abonosprestamo WHERE idAbonoPrestamo = vUltimo;
+      UPDATE prestamos SET estatus = 1, fechaEstatus = NOW() WHERE idPrestamosIncidencia = pCodigoPrestamo;
       SELECT 0 AS estatus, vUltimo AS idAbonoPrestamo;
     END IF;
   WHEN 4 THEN
     -- Solo préstamos, y sin abonar más de lo pendiente
     IF vMonto IS NOT NULL AND pAbono > 0 AND pAbono <= vMonto - vAbonado THEN
-      INSERT INTO abonoprestamo (codigoPrestamo, abono, fechaAbono, idUsuario, montoPendiente, fechaRegistro)
+      INSERT INTO abonosprestamo (codigoPrestamo, abono, fechaAbono, idUsuario, montoPendiente, fechaRegistro)
       VALUES (pCodigoPrestamo, pAbono, pFechaAbono, pIdUsuario, vMonto - vAbonado - pAbono, NOW());
       SELECT 0 AS estatus, LAST_INSERT_ID() AS idAbonoPrestamo;
       IF vMonto - vAbonado - pAbono = 0 THEN
-        UPDATE prestamosincidencia SET estatus = 0, fechaEstatus = NOW() WHERE idPrestamosIncidencia = pCodigoPrestamo;
+        UPDATE prestamos SET estatus = 0, fechaEstatus = NOW() WHERE idPrestamosIncidencia = pCodigoPrestamo;
       END IF;
     END IF;
   END CASE;
@@ -241,8 +241,9 @@ CREATE PROCEDURE accionesDesgloseSueldoEmpleado(pOp INT, pCodigoInterno VARCHAR(
 BEGIN
   CASE pOp
   WHEN 0 THEN
-    SELECT semanaSueldo, concepto, cantidad, importe, total
-      FROM desglosesueldoempleado WHERE codigoInterno = pCodigoInterno ORDER BY semanaSueldo DESC, idDesglose;
+    SELECT d.semanaSueldo, DATE_FORMAT(d.fecha, '%Y-%m-%d') AS fecha, IFNULL(c.descripcion, 'SUELDO SEMANAL') AS concepto, d.cantidad, d.importe, d.total
+      FROM desglosesueldo d LEFT JOIN catalogosueldo c ON c.idCatalogoSueldo = d.idCatalogoSueldo
+     WHERE d.codigoInterno = pCodigoInterno ORDER BY d.semanaSueldo DESC, d.idDesgloseSueldo;
   END CASE;
 END$$
 
@@ -291,24 +292,24 @@ BEGIN
   WHEN 0 THEN
     SELECT m.idMantenimiento, m.codigoInterno, c.nombre AS camion, m.tipoMantenimiento, m.falla, DATE_FORMAT(m.fecha, '%Y-%m-%d') AS fecha,
            m.ordenReparacion, m.kilometros, m.horasMantenimiento, m.costo, m.observaciones
-      FROM mantenimientocamiones m LEFT JOIN camion c ON c.codigoInterno = m.codigoInterno
+      FROM mantenimientos m LEFT JOIN camion c ON c.codigoInterno = m.codigoInterno
      WHERE m.fecha BETWEEN pFechaInicio AND pFechaFin
        AND (IFNULL(pCodigoInterno, '') = '' OR m.codigoInterno = pCodigoInterno)
        AND (pTipoMantenimiento = 0 OR m.tipoMantenimiento = pTipoMantenimiento)
        AND (pFalla = 0 OR m.falla = pFalla)
      ORDER BY m.fecha, m.idMantenimiento;
   WHEN 1 THEN
-    INSERT INTO mantenimientocamiones (codigoInterno, tipoMantenimiento, falla, fecha, ordenReparacion, kilometros, horasMantenimiento, costo,
-                                       observaciones, idSucursal, idUsuario, fechaRegistro)
+    INSERT INTO mantenimientos (codigoInterno, tipoMantenimiento, falla, fecha, ordenReparacion, kilometros, horasMantenimiento, costo,
+                                       observaciones, idSucursal, idUsuario)
     VALUES (pCodigoInterno, pTipoMantenimiento, pFalla, pFecha, pOrdenReparacion, pKilometros, pHorasMantenimiento, pCosto,
-            pObservaciones, pIdSucursal, pIdUsuario, NOW());
+            pObservaciones, pIdSucursal, pIdUsuario);
     SELECT 0 AS estatus, LAST_INSERT_ID() AS idMantenimiento;
   WHEN 2 THEN
     SELECT idMantenimiento, codigoInterno, tipoMantenimiento, falla, DATE_FORMAT(fecha, '%Y-%m-%d') AS fecha, ordenReparacion, kilometros,
            horasMantenimiento, costo, observaciones, idSucursal, idUsuario
-      FROM mantenimientocamiones WHERE idMantenimiento = pIdMantenimiento;
+      FROM mantenimientos WHERE idMantenimiento = pIdMantenimiento;
   WHEN 3 THEN
-    UPDATE mantenimientocamiones SET codigoInterno = pCodigoInterno, tipoMantenimiento = pTipoMantenimiento, falla = pFalla, fecha = pFecha,
+    UPDATE mantenimientos SET codigoInterno = pCodigoInterno, tipoMantenimiento = pTipoMantenimiento, falla = pFalla, fecha = pFecha,
            ordenReparacion = pOrdenReparacion, kilometros = pKilometros, horasMantenimiento = pHorasMantenimiento, costo = pCosto,
            observaciones = pObservaciones, idUsuario = pIdUsuario
      WHERE idMantenimiento = pIdMantenimiento;
@@ -329,16 +330,16 @@ BEGIN
      WHERE codigoInterno = pCodigoInterno AND fechaInicio = pFechaInicio AND fechaFin = pFechaFin LIMIT 1;
     IF vId IS NOT NULL THEN
       UPDATE gastoscamiones SET totalCombustible = totalCombustible + pLitros * pCostoLitro, litros = litros + pLitros,
-             kilometrajeFinal = GREATEST(kilometrajeFinal, pKilometrajeFinal), fechaGasto = pFechaGasto
+             kilometrajeFinal = GREATEST(kilometrajeFinal, pKilometrajeFinal), fechaGasto = pFechaGasto, costoLitro = pCostoLitro
        WHERE idGastoCamion = vId;
       SELECT 'ACTUALIZADO' AS msj, vId AS idGastoCamion;
     ELSEIF EXISTS (SELECT 1 FROM gastoscamiones WHERE codigoInterno = pCodigoInterno AND fechaInicio <= pFechaFin AND fechaFin >= pFechaInicio) THEN
       SELECT 'EXISTE' AS msj, 0 AS idGastoCamion;
     ELSE
       INSERT INTO gastoscamiones (codigoInterno, fechaInicio, fechaFin, kilometrajeInicial, kilometrajeFinal, totalCombustible, totalMantenimiento,
-                                  idSucursal, fechaGasto, litros, fechaRegistro)
+                                  idSucursal, fechaGasto, litros, costoLitro)
       VALUES (pCodigoInterno, pFechaInicio, pFechaFin, pKilometrajeInicial, pKilometrajeFinal, pLitros * pCostoLitro, 0,
-              pIdSucursal, pFechaGasto, pLitros, NOW());
+              pIdSucursal, pFechaGasto, pLitros, pCostoLitro);
       SELECT 'REGISTRADO' AS msj, LAST_INSERT_ID() AS idGastoCamion;
     END IF;
   WHEN 1 THEN
@@ -350,20 +351,20 @@ BEGIN
   WHEN 2 THEN
     SELECT g.idGastoCamion, g.codigoInterno, DATE_FORMAT(g.fechaInicio, '%Y-%m-%d') AS fechaInicio, DATE_FORMAT(g.fechaFin, '%Y-%m-%d') AS fechaFin,
            g.kilometrajeInicial, g.kilometrajeFinal, g.totalCombustible,
-           IFNULL((SELECT SUM(m.costo) FROM mantenimientocamiones m WHERE m.codigoInterno = g.codigoInterno AND m.fecha BETWEEN g.fechaInicio AND g.fechaFin), 0) AS totalMantenimiento,
+           IFNULL((SELECT SUM(m.costo) FROM mantenimientos m WHERE m.codigoInterno = g.codigoInterno AND m.fecha BETWEEN g.fechaInicio AND g.fechaFin), 0) AS totalMantenimiento,
            g.idSucursal, DATE_FORMAT(g.fechaGasto, '%Y-%m-%d') AS fechaGasto
       FROM gastoscamiones g WHERE g.idGastoCamion = pIdGastoCamion;
   WHEN 3 THEN
     -- Reporte para Globales.exportarExcelGastosCamiones: el mantenimiento es la suma de los mantenimientos del camión en el periodo
     SELECT DATE_FORMAT(g.fechaInicio, '%d/%m/%Y') AS `F. INICIO`, DATE_FORMAT(g.fechaFin, '%d/%m/%Y') AS `F. FINAL`, g.codigoInterno AS CODIGO,
            g.kilometrajeInicial AS `KM INICIAL`, g.kilometrajeFinal AS `KM FINAL`, g.totalCombustible AS `$ COMBUSTIBLE`,
-           IFNULL((SELECT SUM(m.costo) FROM mantenimientocamiones m WHERE m.codigoInterno = g.codigoInterno AND m.fecha BETWEEN g.fechaInicio AND g.fechaFin), 0) AS `$ MANTENIMIENTO`
+           IFNULL((SELECT SUM(m.costo) FROM mantenimientos m WHERE m.codigoInterno = g.codigoInterno AND m.fecha BETWEEN g.fechaInicio AND g.fechaFin), 0) AS `$ MANTENIMIENTO`
       FROM gastoscamiones g WHERE g.fechaInicio BETWEEN pFechaInicio AND pFechaFin
      ORDER BY g.fechaInicio, g.fechaFin, g.codigoInterno;
   WHEN 4 THEN
     SELECT g.idGastoCamion, g.codigoInterno, c.nombre AS camion, DATE_FORMAT(g.fechaInicio, '%Y-%m-%d') AS fechaInicio,
            DATE_FORMAT(g.fechaFin, '%Y-%m-%d') AS fechaFin, g.kilometrajeInicial, g.kilometrajeFinal, g.litros, g.totalCombustible,
-           IFNULL((SELECT SUM(m.costo) FROM mantenimientocamiones m WHERE m.codigoInterno = g.codigoInterno AND m.fecha BETWEEN g.fechaInicio AND g.fechaFin), 0) AS totalMantenimiento,
+           IFNULL((SELECT SUM(m.costo) FROM mantenimientos m WHERE m.codigoInterno = g.codigoInterno AND m.fecha BETWEEN g.fechaInicio AND g.fechaFin), 0) AS totalMantenimiento,
            DATE_FORMAT(g.fechaGasto, '%Y-%m-%d') AS fechaGasto
       FROM gastoscamiones g LEFT JOIN camion c ON c.codigoInterno = g.codigoInterno
      WHERE g.fechaInicio BETWEEN pFechaInicio AND pFechaFin ORDER BY g.fechaInicio, g.codigoInterno;

@@ -11,8 +11,20 @@ using Xunit;
 namespace SelbeFen.Tests
 {
     //Issue 8: empleados, asistencia, sueldos, préstamos, camiones, mantenimientos, gastos de camiones y egresos
-    public class PersonalTests
+    public class PersonalTests : IDisposable
     {
+        readonly Dialogos dialogos = new Dialogos();
+
+        public PersonalTests()
+        {
+            Base.Sesion();
+        }
+
+        public void Dispose()
+        {
+            dialogos.Dispose();
+        }
+
         //Prestamos y AbonosPrestamo son internos del programa: se usan por reflexión
         static object Nueva(string clase, params object[] campos)
         {
@@ -152,6 +164,9 @@ namespace SelbeFen.Tests
                 placas = "ABC123", numeroSerie = "S1", capacidad = "3 TON", tipo = Camion.TipoCamion.TIPO_VOLTEO, modelo = "2015", chofer = "", sucursalCamion = "1",
                 fechaEstatus = "2026-12-01", combustible = Camion.Combustible.DIESEL };
             Assert.Equal(0, camion.ejecutarAccionCamion());
+            camion.accion = Camion.Accion.REGISTRAR_NUEVO_CAMION;
+            Assert.Equal(3, camion.ejecutarAccionCamion());
+            Assert.Contains(dialogos.Mensajes, m => m.Contains("ya existe"));
             using (Query consulta = new Query())
             {
                 MantenimientoCamiones mantenimiento = new MantenimientoCamiones { accion = MantenimientoCamiones.Accion.ACCION_NUEVO_MANTENIMIENTO, idMantenimiento = "0",
@@ -162,6 +177,12 @@ namespace SelbeFen.Tests
                     fechaInicio = "2026-11-02", fechaFin = "2026-11-08", kilometrajeInicial = "1000", kilometrajeFinal = "1600", totalCombustible = "0",
                     totalMantenimiento = "0", fechaGasto = "2026-11-04", litros = 50, costoLitro = 24 };
                 Assert.Equal(0, gasto.ejecutarAccionGastoCamion(consulta));
+                gasto.fechaInicio = "2026-11-05";
+                gasto.fechaFin = "2026-11-11";
+                Assert.Equal(3, gasto.ejecutarAccionGastoCamion(consulta));
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("Ya existe un gasto"));
+                gasto.fechaInicio = "2026-11-02";
+                gasto.fechaFin = "2026-11-08";
                 gasto.accion = GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS;
                 Assert.Equal(0, gasto.ejecutarAccionGastoCamion(consulta));
                 DataRow renglon = consulta.Resultado.Rows.Cast<DataRow>().Single(r => r["CODIGO"].ToString() == codigo);
