@@ -188,6 +188,16 @@ namespace SelbeFen.Tests
                 DataRow renglon = consulta.Resultado.Rows.Cast<DataRow>().Single(r => r["CODIGO"].ToString() == codigo);
                 Assert.Equal(1200, double.Parse(renglon["$ COMBUSTIBLE"].ToString()));
                 Assert.Equal(850, double.Parse(renglon["$ MANTENIMIENTO"].ToString()));
+                //La hoja que arma Globales.exportarExcelGastosCamiones (después del diálogo de guardar) con ese reporte
+                string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gastos" + codigo + ".xlsx");
+                typeof(Globales).GetMethod("ExportarAExcelBasicoReporteGastos", BindingFlags.NonPublic | BindingFlags.Static)
+                    .Invoke(null, new object[] { consulta.Resultado, archivo, "Gastos", "GASTOS DE CAMIONES" });
+                using (OfficeOpenXml.ExcelPackage libro = new OfficeOpenXml.ExcelPackage(new System.IO.FileInfo(archivo)))
+                {
+                    OfficeOpenXml.ExcelRangeBase celda = libro.Workbook.Worksheets[1].Cells.First(c => c.Text == codigo);
+                    Assert.Equal(1200, Convert.ToDouble(celda.Offset(3, 0).Value));
+                    Assert.Equal(850, Convert.ToDouble(celda.Offset(4, 0).Value));
+                }
             }
         }
 
