@@ -49,22 +49,76 @@ namespace SelbeFen.Tests
             return empleado.codigoInterno;
         }
 
-        [Fact]
-        public void EmpleadoGuardadoSeEncuentra()
-        {
-            string codigo = NuevoEmpleado(1500);
-            Empleado empleado = new Empleado { codigoInterno = codigo };
-            Assert.Equal(0, empleado.buscarEmpleado());
-            Assert.Equal("RUIZ", empleado.paterno);
-            Assert.Equal("05/01/2026", empleado.fechaIngreso);
-            Assert.Equal(Empleado.PuestoEmpleado.PUESTO_CHOFER, empleado.puesto);
-            Assert.Equal(0, empleado.CargarEmpleados());
-            Assert.Contains(empleado.tablaEmpleados.Rows.Cast<DataRow>(), r => r["codigoInterno"].ToString() == codigo);
-        }
-
         static T Campo<T>(object objeto, string nombre)
         {
             return (T)objeto.GetType().GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(objeto);
+        }
+
+        static void Clic(object boton)
+        {
+            if (boton is ToolStripButton) ((ToolStripButton)boton).PerformClick(); else ((Button)boton).PerformClick();
+            Application.DoEvents();
+        }
+
+        static void DobleClic(ListView lista, string codigo)
+        {
+            lista.Items.Cast<ListViewItem>().Single(i => i.Text == codigo).Selected = true;
+            lista.GetType().GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(lista, new object[] { EventArgs.Empty });
+        }
+
+        [Fact]
+        public void EmpleadoGuardadoEnSuVentanaSeEncuentra()
+        {
+            using (frmEmpleados ventana = new frmEmpleados())
+            {
+                ventana.Show();
+                Clic(Campo<ToolStripButton>(ventana, "toolStripButton1"));
+                Campo<TextBox>(ventana, "txtNombre").Text = "LUIS";
+                Campo<TextBox>(ventana, "txtPaterno").Text = "MORA";
+                Campo<TextBox>(ventana, "txtMaterno").Text = "VEGA";
+                Campo<TextBox>(ventana, "txtTelefono").Text = "8110000000";
+                Campo<TextBox>(ventana, "txtDireccion").Text = "NORTE 5";
+                Campo<ComboBox>(ventana, "cboSucursal").SelectedIndex = 0;
+                Campo<ComboBox>(ventana, "cboPuesto").SelectedIndex = (int)Empleado.PuestoEmpleado.PUESTO_CHOFER;
+                Campo<TextBox>(ventana, "txtSueldo").Text = "100";
+                Clic(Campo<ToolStripButton>(ventana, "toolStripButton3"));
+                Assert.Contains(dialogos.Mensajes, m => m.Contains("no corresponde con la Categoría"));
+                Campo<TextBox>(ventana, "txtSueldo").Text = "2000";
+                Campo<DateTimePicker>(ventana, "txtFechaIngreso").Value = new DateTime(2025, 3, 17);
+                Clic(Campo<ToolStripButton>(ventana, "toolStripButton3"));
+                string codigo = Base.Escalar("select codigoInterno from empleados where paterno='MORA' order by idEmpleado desc").ToString();
+                DobleClic(Campo<ListView>(ventana, "lstEmpleados"), codigo);
+                Assert.Equal(codigo, Campo<TextBox>(ventana, "txtEmpleado").Text);
+                Assert.Equal("LUIS", Campo<TextBox>(ventana, "txtNombre").Text);
+                Assert.Equal(new DateTime(2025, 3, 17), Campo<DateTimePicker>(ventana, "txtFechaIngreso").Value.Date);
+                Assert.Equal("2,000.00", Campo<TextBox>(ventana, "txtSueldo").Text);
+            }
+        }
+
+        [Fact]
+        public void CamionGuardadoEnSuVentanaSeListaConSuChofer()
+        {
+            string chofer = NuevoEmpleado(1800);
+            string codigo = "V" + DateTime.Now.ToString("HHmmssff");
+            using (frmCamiones ventana = new frmCamiones())
+            {
+                ventana.Show();
+                Clic(Campo<ToolStripButton>(ventana, "barraNuevoCamion"));
+                Campo<TextBox>(ventana, "txtCodigoCamion").Text = codigo;
+                Campo<TextBox>(ventana, "txtNombreCamion").Text = "Pickup " + codigo;
+                Campo<TextBox>(ventana, "txtDescripcion").Text = "reparto";
+                Campo<TextBox>(ventana, "txtPlacas").Text = "XYZ9";
+                Campo<TextBox>(ventana, "txtNumeroSerie").Text = "N1";
+                Campo<TextBox>(ventana, "txtCapacidad").Text = "1 ton";
+                Campo<ComboBox>(ventana, "cboTipoCamion").SelectedIndex = 0;
+                Campo<ComboBox>(ventana, "cboModeloCamion").SelectedIndex = 30;
+                Campo<ComboBox>(ventana, "cboChofer").SelectedIndex = Campo<System.Collections.Generic.List<string>>(ventana, "idChofer").IndexOf(chofer);
+                Campo<ComboBox>(ventana, "cboSucursalCamion").SelectedIndex = 0;
+                Clic(Campo<ToolStripButton>(ventana, "barraGrabarCamion"));
+                DobleClic(Campo<ListView>(ventana, "lstCamiones"), codigo);
+                Assert.Equal("PICKUP " + codigo, Campo<TextBox>(ventana, "txtNombreCamion").Text);
+                Assert.Equal(chofer, Campo<System.Collections.Generic.List<string>>(ventana, "idChofer")[Campo<ComboBox>(ventana, "cboChofer").SelectedIndex]);
+            }
         }
 
         [Fact]
