@@ -258,17 +258,12 @@ namespace SelbeFen.Tests
         [Fact]
         public void EgresoSeListaEnSuPeriodo()
         {
-            Globales.oQuery.Limpiar();
-            Globales.oQuery.EjecutarSelect("insert into catalogogastos (descripcion,estatus,idSucursal,estatusgasto) values ('PAPELERIA PRUEBA',1,1,1); select last_insert_id() as id;");
-            Egresos egreso = new Egresos { operacion = 0, idGasto = int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString()), fecha = "2026-10-20", monto = 345.5,
-                descripcion = "HOJAS", fechaEgreso = "2026-10-20", referencia = "F-77" };
+            Egresos egreso = new Egresos { operacion = 0, idGasto = 1, fecha = "2026-10-20", monto = 345.5, descripcion = "RECIBO", fechaEgreso = "2026-10-20", referencia = "F-77" };
             Assert.Equal(0, egreso.GuardarEgreso());
-            Egresos consulta = new Egresos { operacion = 1, fecha = "2026-10-01", fechaEgreso = "2026-10-31" };
-            Assert.Equal(0, consulta.ConsultaEgresos());
-            Assert.Contains(Globales.oQuery.Resultado.Rows.Cast<DataRow>(), r => r["idEgreso"].ToString() == egreso.idEgreso.ToString() && r["referencia"].ToString() == "F-77");
-            consulta.fecha = "2026-09-01";
-            consulta.fechaEgreso = "2026-09-30";
-            Assert.True(consulta.ConsultaEgresos() != 0 || Globales.oQuery.Resultado.Rows.Cast<DataRow>().All(r => r["idEgreso"].ToString() != egreso.idEgreso.ToString()));
+            Func<string, string, bool> listado = (inicio, fin) => new Egresos { operacion = 1, fecha = inicio, fechaEgreso = fin }.ConsultaEgresos() == 0
+                && Globales.oQuery.Resultado.Rows.Cast<DataRow>().Any(r => r["idEgreso"].ToString() == egreso.idEgreso.ToString() && r["Gasto"].ToString() == "LUZ");
+            Assert.True(listado("2026-10-01", "2026-10-31"));
+            Assert.False(listado("2026-09-01", "2026-09-30"));
             Assert.Equal(1, new Egresos { operacion = 0, idGasto = -1, monto = 10 }.GuardarEgreso());
         }
     }
