@@ -24,6 +24,7 @@ namespace SelbeFen.Formularios
             this.codigoEmpleado = codigoEmpleado;
             Text = string.Format("Asistencia de [{0}] {1}", codigoEmpleado, nombreCompleto);
             ShowDialog(owner);
+            Dispose();
             return 0;
         }
 

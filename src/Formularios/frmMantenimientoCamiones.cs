@@ -32,9 +32,12 @@ namespace SelbeFen.Formularios
 
         private void btnCamion_Click(object sender, EventArgs e)
         {
-            frmCamiones camiones = new frmCamiones();
-            camiones.permiteRegreso = true;
-            ListaCamion camion = camiones.inicializar(this);
+            ListaCamion camion;
+            using (frmCamiones camiones = new frmCamiones())
+            {
+                camiones.permiteRegreso = true;
+                camion = camiones.inicializar(this);
+            }
             if (camion.codigoInterno == null) return;
             txtCodigoCamion.Text = camion.codigoInterno;
             lblNombreCamion.Text = camion.nombre;

@@ -40,10 +40,12 @@ namespace SelbeFen.Formularios
 
         private void btnEmpleado_Click(object sender, EventArgs e)
         {
-            frmEmpleados empleados = new frmEmpleados();
-            empleados.permiteRegreso = true;
-            empleados.Opener = this;
-            empleados.ShowDialog(this);
+            using (frmEmpleados empleados = new frmEmpleados())
+            {
+                empleados.permiteRegreso = true;
+                empleados.Opener = this;
+                empleados.ShowDialog(this);
+            }
         }
 
         private void txtCodigoEmpleado_KeyDown(object sender, KeyEventArgs e)

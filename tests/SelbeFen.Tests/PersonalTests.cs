@@ -147,22 +147,30 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void AsistenciaSeRegistraUnaVezPorDia()
+        public void AsistenciaDelEmpleadoUnaVezPorDia()
         {
             string codigo = NuevoEmpleado(1000);
-            HorarioEmpleado horario = new HorarioEmpleado { opcion = HorarioEmpleado.Operaciones.GUARDAR_ACTIVIDAD_EMPLEADO, codigoInterno = codigo,
-                fecha = "2026-12-01", entrada = "08:20", salida = "18:00", retardo = 1, idSucursal = 1 };
-            using (Query consulta = new Query())
+            DataTable horario = null;
+            dialogos.Responder<frmAsistenciaEmpleado>(f =>
             {
-                Assert.Equal(0, horario.ejecutarAccionHorario(consulta));
-                Assert.Equal(1, horario.ejecutarAccionHorario(consulta));
-                horario.opcion = HorarioEmpleado.Operaciones.OBTENER_HORARIO_EMPLEADO;
-                horario.fechaInicio = "2026-12-01";
-                horario.fechaFin = "2026-12-31";
-                Assert.Equal(0, horario.obtenerHorario(consulta));
-                Assert.Equal("08:20", consulta.Resultado.Rows[0]["entrada"].ToString());
-                Assert.Equal("1", consulta.Resultado.Rows[0]["retardo"].ToString());
+                Campo<TextBox>(f, "txtEntrada").Text = "08:20";
+                Campo<TextBox>(f, "txtSalida").Text = "18:00";
+                Campo<CheckBox>(f, "chkRetardo").Checked = true;
+                Clic(Campo<Button>(f, "btnGuardar"));
+                Clic(Campo<Button>(f, "btnGuardar"));
+                horario = (DataTable)Campo<DataGridView>(f, "gridHorario").DataSource;
+                f.Close();
+            });
+            using (frmEmpleados ventana = new frmEmpleados())
+            {
+                ventana.Show();
+                DobleClic(Campo<ListView>(ventana, "lstEmpleados"), codigo);
+                Clic(Campo<ToolStripButton>(ventana, "toolCalendarioEmpleado"));
             }
+            Assert.Equal(1, horario.Rows.Count);
+            Assert.Equal("08:20", horario.Rows[0]["entrada"].ToString());
+            Assert.Equal("1", horario.Rows[0]["retardo"].ToString());
+            Assert.Contains(dialogos.Mensajes, m => m.Contains("No se pudo guardar la asistencia"));
         }
 
         static string NuevoPrestamo(string codigo, string monto, int tipo, string idCatalogoSueldo, string fecha)
