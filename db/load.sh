@@ -12,3 +12,6 @@ for base in ferreteria3 ferreteriacentral; do
   $MYSQL -e "DROP DATABASE IF EXISTS $base; CREATE DATABASE $base CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
   cat [0-9]*.sql | $MYSQL --default-character-set=utf8mb4 $base
 done
+# La empresa de ContPAQi (conexion3): su propia base, sólo con db/contpaqi/.
+$MYSQL -e "DROP DATABASE IF EXISTS contpaqi; CREATE DATABASE contpaqi CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
+$MYSQL --default-character-set=utf8mb4 contpaqi < contpaqi/tablas.sql

@@ -5,7 +5,7 @@ set -u
 cd "$(dirname "$0")/.."
 PORT=${DB_PORT:-3306}
 falta=""
-for p in mono-complete xvfb xauth mariadb-server mariadb-client; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
+for p in mono-complete xvfb xauth mariadb-server mariadb-client unixodbc odbc-mariadb poppler-utils python3-aiosmtpd; do dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"; done
 if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
 if [ "$PORT" = 3306 ]; then
   SOCK=/run/mysqld/mysqld.sock
@@ -19,8 +19,12 @@ else
 fi
 for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
 DB_SOCKET=$SOCK bash db/load.sh || exit 1
+# ContPAQi por ODBC: el nombre del controlador de FoxPro apunta al de MariaDB; correo: un buzón SMTP local (issue 10)
+grep -q '^\[Microsoft Visual FoxPro Driver\]' /etc/odbcinst.ini 2>/dev/null || printf '[Microsoft Visual FoxPro Driver]\nDriver=libmaodbc.so\n' >> /etc/odbcinst.ini
+SMTP=$((PORT + 1000)); BUZON=$PWD/tests/SelbeFen.Tests/bin/Debug/run/correo
+(exec 3<>/dev/tcp/127.0.0.1/$SMTP) 2>/dev/null || (/usr/bin/python3 stubs/Correo/buzon.py 127.0.0.1 $SMTP "$BUZON" >/tmp/selbefen-smtp-$SMTP.log 2>&1 &)
 dotnet build tests/SelbeFen.Tests -nologo -v q -clp:ErrorsOnly || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
-sed -i "s/port=3306/port=$PORT/g" $SALIDA/SelbeFen.Tests.dll.config $SALIDA/SelbeFen.exe.config
+sed -i "s/port=3306/port=$PORT/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/SelbeFen.Tests.dll.config $SALIDA/SelbeFen.exe.config
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"

@@ -81,15 +81,15 @@ namespace SelbeFen.Clases
 
         public int EjecutarSelectOle(string consulta)
         {
-            OleDbCommand comando = new OleDbCommand();
-            OleDbDataAdapter adaptador = new OleDbDataAdapter();
+            OdbcCommand comando = new OdbcCommand();
+            OdbcDataAdapter adaptador = new OdbcDataAdapter();
             DataTable tablaDatos = new DataTable();
 
 
             try
             {
                 comando.CommandText = consulta.Trim();
-                comando.Connection = Configuracion.oleConexionContPAQi;
+                comando.Connection = Configuracion.conexionContPAQi;
                 comando.Connection.Open(); ;
                 comando.CommandTimeout = 1000;
                 adaptador.SelectCommand = comando;

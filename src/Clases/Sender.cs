@@ -1,6 +1,7 @@
 using SelbeFen.Modulos;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net;
 using System.Net.Mail;
 
@@ -34,10 +35,10 @@ namespace SelbeFen.Clases
             try
             {
                 SmtpClient SMTP = new SmtpClient();
-                SMTP.Host = "mail.tienda.example";
-                SMTP.Credentials = new NetworkCredential("<SMTP_USER>", "<SMTP_PASSWORD>");
-                SMTP.Port = 587;
-                SMTP.EnableSsl = true;
+                SMTP.Host = ConfigurationManager.AppSettings["servidorCorreo"];
+                SMTP.Credentials = new NetworkCredential(ConfigurationManager.AppSettings["usuarioCorreo"], ConfigurationManager.AppSettings["passwordCorreo"]);
+                SMTP.Port = int.Parse(ConfigurationManager.AppSettings["puertoCorreo"]);
+                SMTP.EnableSsl = bool.Parse(ConfigurationManager.AppSettings["sslCorreo"]);
                 MailMessage MENSAJE = new MailMessage(remitenteCorreo, destinatariosCorreo);
                 MENSAJE.Subject = tituloCorreo;
                 MENSAJE.Body = cuerpoCorreo;

@@ -67,6 +67,7 @@ namespace SelbeFen.Clases
 
                         //Cargar Permisos del Usuario.
                         obtenerPermisosUsuarioLogueado();
+                        if (oEmisor.obtenerEmisor(Globales.Sucursal) == 0) Globales.emisor = oEmisor;
 
                         oColores.obtenerColores(oQueryColores);
 

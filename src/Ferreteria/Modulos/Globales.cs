@@ -1752,6 +1752,7 @@ namespace SelbeFen.Modulos
             Cursor.Current = Cursors.WaitCursor;
             Formularios.frmInformacionContPAQi oContPAQ = new Formularios.frmInformacionContPAQi();
             oContPAQ.inicializar(0, oPedido.lstConceptos, oPedido.idPedido, serie, tipoDocumento, esRemision, fechaDocumento);
+            new Formularios.frmGeneraFormatoCFDI().inicializar(oPedido.idCliente, oPedido.lstConceptos.ConvertAll(c => new Facturacion.Conceptos(c)), oPedido.idPedido, serie, tipoDocumento, esRemision);
             Cursor.Current = Cursors.Default;
 
             return Exito;
@@ -1762,6 +1763,7 @@ namespace SelbeFen.Modulos
             Cursor.Current = Cursors.WaitCursor;
             Formularios.frmInformacionContPAQi oContPAQ = new Formularios.frmInformacionContPAQi();
             oContPAQ.inicializar(0, oVenta.lstConceptos, oVenta.idTicket, serie, tipoDocumento, esRemision, fechaDocumento);
+            new Formularios.frmGeneraFormatoCFDI().inicializar(0, oVenta.lstConceptos.ConvertAll(c => new Facturacion.Conceptos(c)), oVenta.idTicket, serie, tipoDocumento, esRemision);
             Cursor.Current = Cursors.Default;
 
             return Exito;

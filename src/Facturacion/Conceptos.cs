@@ -1,0 +1,34 @@
+using System;
+using SelbeFen.Listas;
+
+namespace SelbeFen.Facturacion
+{
+    //Concepto (renglón) de un comprobante fiscal CFDI 3.2: valores sin IVA y el IVA de cada renglón
+    public class Conceptos
+    {
+        public double cantidad;
+        public string unidad;
+        public string numIdentificacion;
+        public string descripcion;
+        public double valorUnitario;
+        public double importe;
+        public double montoIva;
+
+        public Conceptos()
+        {
+        }
+
+        //Del renglón de una nota o de un ticket, cuyo precio incluye el IVA (iva = tasa en porcentaje)
+        public Conceptos(Conceptos33 concepto)
+        {
+            double tasa = concepto.iva == null || concepto.iva.Trim().Length == 0 ? 0 : double.Parse(concepto.iva) / 100;
+            cantidad = concepto.cantidad;
+            unidad = "PIEZA";
+            numIdentificacion = concepto.codigoInterno;
+            descripcion = concepto.descripcion;
+            valorUnitario = Math.Round(concepto.precio / (1 + tasa), 2);
+            importe = Math.Round(concepto.importe / (1 + tasa), 2);
+            montoIva = Math.Round(concepto.importe - importe, 2);
+        }
+    }
+}
