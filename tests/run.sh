@@ -23,8 +23,8 @@ DB_SOCKET=$SOCK bash db/load.sh || exit 1
 grep -q '^\[Microsoft Visual FoxPro Driver\]' /etc/odbcinst.ini 2>/dev/null || printf '[Microsoft Visual FoxPro Driver]\nDriver=libmaodbc.so\n' >> /etc/odbcinst.ini
 SMTP=$((PORT + 1000)); BUZON=$PWD/tests/SelbeFen.Tests/bin/Debug/run/correo
 (exec 3<>/dev/tcp/127.0.0.1/$SMTP) 2>/dev/null || (/usr/bin/python3 stubs/Correo/buzon.py 127.0.0.1 $SMTP "$BUZON" >/tmp/selbefen-smtp-$SMTP.log 2>&1 &)
-dotnet build tests/SelbeFen.Tests -nologo -v q -clp:ErrorsOnly || exit 1
+dotnet build tests/SelbeFen.Tests -nologo -v q || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
-sed -i "s/port=3306/port=$PORT/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/SelbeFen.Tests.dll.config $SALIDA/SelbeFen.exe.config
+sed -i "s/port=3306/port=$PORT/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/*.config
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
 cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"
