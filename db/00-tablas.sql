@@ -7,7 +7,10 @@ CREATE TABLE sucursal (
   propietario VARCHAR(100) DEFAULT '', email VARCHAR(100) DEFAULT '', fax VARCHAR(50) DEFAULT '', estatus INT NOT NULL DEFAULT 1,
   codigoPostal VARCHAR(10) DEFAULT '', serieFiscal VARCHAR(10) DEFAULT '',
   tituloEmpresa VARCHAR(150) DEFAULT '', subTituloEmpresa VARCHAR(150) DEFAULT '', direccionEmpresa VARCHAR(200) DEFAULT '',
-  municipioEmpresa VARCHAR(100) DEFAULT '', rfcEmpresa VARCHAR(20) DEFAULT ''
+  municipioEmpresa VARCHAR(100) DEFAULT '', rfcEmpresa VARCHAR(20) DEFAULT '',
+  lugarExpedicion VARCHAR(100) DEFAULT '', calleFiscal VARCHAR(150) DEFAULT '', noExteriorFiscal VARCHAR(20) DEFAULT '',
+  coloniaFiscal VARCHAR(100) DEFAULT '', municipioFiscal VARCHAR(100) DEFAULT '', estadoFiscal VARCHAR(100) DEFAULT '',
+  paisFiscal VARCHAR(50) DEFAULT '', regimenFiscal VARCHAR(150) DEFAULT ''
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE roles (
@@ -347,6 +350,16 @@ CREATE TABLE facturas (
   importe DECIMAL(12,2) NOT NULL DEFAULT 0, condicionesPago VARCHAR(100) DEFAULT '', fechaFactura DATE, fechaRevision DATE,
   fechaVencimiento DATE, Observaciones VARCHAR(500) DEFAULT '', estatus INT NOT NULL DEFAULT 2, origen INT NOT NULL DEFAULT 0,
   fechaPago DATE, idSucursal INT NOT NULL DEFAULT 1
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
+
+-- Comprobantes fiscales (CFDI) timbrados de tickets y remisiones
+CREATE TABLE comprobantes (
+  idComprobante INT NOT NULL AUTO_INCREMENT PRIMARY KEY, nombreComprobante VARCHAR(60) NOT NULL, idCliente INT DEFAULT 0,
+  condicionesPago VARCHAR(100) DEFAULT '', formaPago VARCHAR(60) DEFAULT '', metodoPago VARCHAR(60) DEFAULT '', idMoneda VARCHAR(5) DEFAULT '',
+  tipoCambio VARCHAR(20) DEFAULT '', numeroCuenta VARCHAR(30) DEFAULT '', urlXmlGenerado VARCHAR(255) DEFAULT '',
+  urlPdfGenerado VARCHAR(255) DEFAULT '', uuid VARCHAR(40) DEFAULT '', serie VARCHAR(10) DEFAULT '', tipoNota VARCHAR(5) DEFAULT '',
+  numeroDocumento VARCHAR(30) DEFAULT '', idUsuario INT DEFAULT 0, motivo VARCHAR(255) DEFAULT '', fechaTimbrado DATETIME,
+  KEY (nombreComprobante)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
 CREATE TABLE productosfactura (

@@ -82,3 +82,13 @@ INSERT INTO folios (Folio, descripcion, idSucursal) VALUES
  (0, 'Foliador para Clientes', 1), (2, 'Foliador para Empleados', 1),
  (0, 'Foliador para Productos', 2), (0, 'Foliador para Proveedores', 2), (0, 'Foliador para Colonias', 2),
  (0, 'Foliador para Clientes', 2), (0, 'Foliador para Empleados', 2);
+
+-- Issue 10: datos fiscales de las sucursales (Globales.emisor) y un cliente con dirección fiscal para sus comprobantes (CFDI)
+UPDATE sucursal SET lugarExpedicion = 'MONTERREY, NUEVO LEÓN', calleFiscal = 'AV. JUÁREZ', noExteriorFiscal = '100', coloniaFiscal = 'CENTRO',
+  municipioFiscal = 'MONTERREY', estadoFiscal = 'NUEVO LEÓN', paisFiscal = 'MÉXICO', regimenFiscal = 'RÉGIMEN GENERAL DE LEY PERSONAS MORALES';
+UPDATE sucursal SET lugarExpedicion = 'GUADALUPE, NUEVO LEÓN', calleFiscal = 'AV. BENITO JUÁREZ', noExteriorFiscal = '200',
+  coloniaFiscal = 'LINDA VISTA', municipioFiscal = 'GUADALUPE' WHERE idSucursal = 2;
+INSERT INTO clientes (idCliente, descripcion, telefono, direccion, fechaRegistro, rfcCliente, referencias, idMunicipio, idColonia, idSucursal) VALUES
+ (1001, 'CONSTRUCTORA DEL NORTE SA DE CV', '8183330000', 'Hidalgo 250, Centro', NOW(), 'CNO050505AB1', 'Frente a la plaza', 1, 1, 1);
+INSERT INTO direccionesFiscales (idCliente, rfc, calle, noExterior, pais, estado, municipio, colonia, codigoPostal, telefono, correoElectronico, idSucursal) VALUES
+ (1001, 'CNO050505AB1', 'HIDALGO', '250', 'MÉXICO', 1, 1, 1, '64000', '8183330000', 'compras@constructoranorte.mx', 1);

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using System.Xml;
 using SelbeFen.Clases;
 using SelbeFen.Formularios;
 using SelbeFen.Listas;
@@ -14,26 +13,11 @@ using Xunit;
 namespace SelbeFen.Tests
 {
     //Issue 10: exportación a ContPAQi, comprobantes CFDI (timbrado, PDF, correo)
-    public class ContPAQiTests : Base
+    public class ContPAQiTests
     {
         private static T Campo<T>(object objeto, string nombre)
         {
             return (T)objeto.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objeto);
-        }
-
-        //Actúa sobre la primera ventana T que se muestre (las modales bloquean al que las abre)
-        private static void AlAbrir<T>(Action<T> accion) where T : Form
-        {
-            Timer reloj = new Timer { Interval = 100 };
-            reloj.Tick += (s, e) =>
-            {
-                T ventana = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (ventana == null) return;
-                reloj.Stop();
-                reloj.Dispose();
-                accion(ventana);
-            };
-            reloj.Start();
         }
 
         private static int ContarContPAQi(string consulta)
@@ -54,39 +38,60 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void TicketExportadoAContPAQiConSusProductos()
+        public void Ticket_exportado_a_ContPAQi_con_sus_productos()
         {
+            Base.Sesion();
             Venta venta = new Venta { idTicket = 4321 };
             venta.lstConceptos.AddRange(Conceptos());
-            AlAbrir<frmInformacionContPAQi>(f =>
+            using (Dialogos dialogos = new Dialogos())
             {
-                Campo<ComboBox>(f, "cboConcepto").SelectedIndex = 0;
-                Campo<ComboBox>(f, "cboMoneda").SelectedIndex = 0;
-                Campo<Button>(f, "btnExportar").PerformClick();
-            });
-            AlAbrir<frmGeneraFormatoCFDI>(f => f.Close());
-            Globales.AbrirVentanaGeneraFormatoFactura(venta, Globales.emisor.serie, "T", false, DateTime.Today);
-
-            Assert.Contains(Mensajes, m => m.Contains("se exportó a ContPAQi"));
-            Assert.Equal(1, ContarContPAQi("select count(*) from MGW10008 where CFOLIO = 4321"));
-            Assert.Equal(2, ContarContPAQi("select count(*) from MGW10010 m join MGW10008 d on d.CIDDOCUM01 = m.CIDDOCUM01 join MGW10005 p on p.CIDPRODU01 = m.CIDPRODU01 where d.CFOLIO = 4321 and p.CCODIGOP01 in ('MAR-001', 'CLA-002')"));
+                dialogos.Responder<frmInformacionContPAQi>(f =>
+                {
+                    Campo<ComboBox>(f, "cboConcepto").SelectedIndex = 0;
+                    Campo<ComboBox>(f, "cboMoneda").SelectedIndex = 0;
+                    Campo<Button>(f, "btnExportar").PerformClick();
+                });
+                dialogos.Responder<frmGeneraFormatoCFDI>(f => f.Close());
+                Globales.AbrirVentanaGeneraFormatoFactura(venta, Globales.emisor.serie, "T", false, DateTime.Today);
+                Assert.Contains("El documento se exportó a ContPAQi con el folio 4321.", dialogos.Mensajes);
+            }
+            Assert.Equal(2, ContarContPAQi("select count(*) from MGW10010 m join MGW10008 d on d.CIDDOCUM01 = m.CIDDOCUM01 " +
+                "join MGW10005 p on p.CIDPRODU01 = m.CIDPRODU01 where d.CIDDOCUM01 = (select max(CIDDOCUM01) from MGW10008) " +
+                "and d.CFOLIO = 4321 and d.CTOTAL = 290 and p.CCODIGOP01 in ('MAR-001', 'CLA-002')"));
         }
 
         [Fact]
-        public void ProductosDeContPAQiAExcel()
+        public void Productos_de_ContPAQi_a_Excel_desde_frmProductos()
         {
+            Base.Sesion();
             string archivo = Path.GetFullPath("run/PRODUCTOS_CONTPAQ.xlsx");
             Directory.CreateDirectory("run");
             File.Delete(archivo);
+            Dialogos dialogos = new Dialogos();
             frmProductos productos = new frmProductos();
             productos.Show();
-            AlAbrir<Form>(dialogo => { });
+            Timer guardar = new Timer { Interval = 100 };
+            guardar.Tick += (s, e) =>
+            {
+                //El diálogo "Guardar como" de Mono: nombre del archivo y botón Save
+                Form dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().Name == "DialogForm");
+                if (dialogo == null) return;
+                guardar.Stop();
+                dialogo.Controls.OfType<ComboBox>().First(c => c.Text.EndsWith(".xlsx")).Text = archivo;
+                dialogo.Controls.OfType<Button>().First(b => b.Text == "Save").PerformClick();
+            };
+            guardar.Start();
             Campo<ToolStripButton>(productos, "btnProductosContpaq").PerformClick();
+            guardar.Dispose();
             productos.Close();
+            dialogos.Dispose();
             using (OfficeOpenXml.ExcelPackage libro = new OfficeOpenXml.ExcelPackage(new FileInfo(archivo)))
             {
                 OfficeOpenXml.ExcelWorksheet hoja = libro.Workbook.Worksheets[1];
-                Assert.Contains(Enumerable.Range(1, 10).Select(r => hoja.Cells[r, 2].Text), t => t == "MAR-001");
+                List<string> codigos = Enumerable.Range(1, 8).Select(r => hoja.Cells[r, 2].Text).ToList();
+                Assert.Contains("MAR-001", codigos);
+                Assert.Contains("CLA-002", codigos);
+                Assert.DoesNotContain("PIN-003", codigos);
             }
         }
     }
