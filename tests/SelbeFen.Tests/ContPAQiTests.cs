@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
 using SelbeFen.Clases;
 using SelbeFen.Formularios;
 using SelbeFen.Listas;
@@ -93,6 +94,74 @@ namespace SelbeFen.Tests
                 Assert.Contains("CLA-002", codigos);
                 Assert.DoesNotContain("PIN-003", codigos);
             }
+        }
+
+        //Abre la factura de la remisión 00NNNN del cliente sembrado 1001 (con dirección fiscal) y la timbra; accion sigue con la ventana
+        private static Dialogos Facturar(int idPedido, Action<frmGeneraFormatoCFDI> antes, Action<frmGeneraFormatoCFDI> despues)
+        {
+            Base.Sesion();
+            Globales.TipoNota = 4;
+            Pedido pedido = new Pedido { idCliente = 1001, idPedido = idPedido };
+            pedido.lstConceptos.AddRange(Conceptos());
+            Dialogos dialogos = new Dialogos();
+            dialogos.Responder<frmInformacionContPAQi>(f => f.Close());
+            dialogos.Responder<frmGeneraFormatoCFDI>(f =>
+            {
+                Campo<ComboBox>(f, "cboFormaPago").SelectedIndex = 0;
+                Campo<ComboBox>(f, "cboMetodoPago").SelectedIndex = 1;
+                antes(f);
+                Campo<Button>(f, "button1").PerformClick();
+                despues(f);
+                f.Close();
+            });
+            Globales.AbrirVentanaGeneraFormatoFactura(pedido, Globales.emisor.serie, "N", true, DateTime.Today);
+            dialogos.Dispose();
+            return dialogos;
+        }
+
+        [Fact]
+        public void Factura_de_una_remision_timbrada_con_su_PDF_y_enviada_por_correo()
+        {
+            string buzon = Path.GetFullPath("run/correo");
+            int paginas = 0;
+            List<string> correosAntes = Directory.Exists(buzon) ? Directory.GetDirectories(buzon).ToList() : new List<string>();
+            Dialogos dialogos = Facturar(501, f => { }, f =>
+            {
+                Campo<Button>(f, "btnEnviarComprobantes").PerformClick();
+                using (new Dialogos().Responder<frmVisualizaPdf>(v => { paginas = v.Controls[0].Controls.OfType<PictureBox>().Count(); v.Close(); }))
+                {
+                    Campo<Button>(f, "btnVisualizar").PerformClick();
+                }
+            });
+            Assert.Contains(dialogos.Mensajes, m => m.StartsWith("Los comprobantes se generaron correctamente."));
+            Assert.Contains("Los comprobantes se han enviado correctamente", dialogos.Mensajes);
+            Assert.Equal(1, paginas);
+
+            XmlDocument xml = new XmlDocument();
+            xml.Load(Globales.emisor.urlAlmacenaComprobantes + "COMPROBANTE_NOTA_000501.xml");
+            XmlNamespaceManager ns = new XmlNamespaceManager(xml.NameTable);
+            ns.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/3");
+            Assert.Equal("FSE010101AAA", xml.SelectSingleNode("/cfdi:Comprobante/cfdi:Emisor/@rfc", ns).Value);
+            Assert.Equal("CNO050505AB1", xml.SelectSingleNode("/cfdi:Comprobante/cfdi:Receptor/@rfc", ns).Value);
+            Assert.Equal(2, xml.SelectNodes("/cfdi:Comprobante/cfdi:Conceptos/cfdi:Concepto", ns).Count);
+            Assert.Equal("250.00", xml.SelectSingleNode("/cfdi:Comprobante/@subTotal", ns).Value);
+            Assert.Equal("290.00", xml.SelectSingleNode("/cfdi:Comprobante/@total", ns).Value);
+            Assert.NotEmpty(Globales.obtenerValorXML(xml.OuterXml, "UUID"));
+
+            string correo = Directory.GetDirectories(buzon).Except(correosAntes).Single();
+            Assert.Equal(new[] { "COMPROBANTE_NOTA_000501.pdf", "COMPROBANTE_NOTA_000501.xml" },
+                Directory.GetFiles(correo).Select(Path.GetFileName).Where(a => a != "mensaje.eml").OrderBy(a => a));
+            Assert.Contains("compras@constructoranorte.mx", File.ReadAllText(Path.Combine(correo, "mensaje.eml")));
+        }
+
+        [Fact]
+        public void El_timbrado_que_responde_NO_deja_sin_comprobantes()
+        {
+            bool visualizar = true;
+            Dialogos dialogos = Facturar(502, f => Campo<TextBox>(f, "txtRFC").Text = "XYZ123", f => visualizar = Campo<Button>(f, "btnVisualizar").Enabled);
+            Assert.Contains("El RFC del receptor (XYZ123) no es válido.", dialogos.Mensajes);
+            Assert.False(visualizar);
+            Assert.Null(Base.Escalar("select idComprobante from comprobantes where nombreComprobante = 'NOTA_000502'"));
         }
     }
 }
