@@ -59,6 +59,7 @@ namespace SelbeFen.Formularios
                     ConsultasVarias.obtenerIdProductoContPAQi(oQuery, concepto.codigoInterno));
             }
             ShowDialog();
+            Dispose();
             return 0;
         }
 

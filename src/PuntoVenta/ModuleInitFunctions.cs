@@ -350,6 +350,7 @@ namespace SelbeFen.Formularios
 			}
 			txtSerie.Text = serie;
 			ShowDialog();
+			Dispose();
 			Globales.Accion = 3;
 			return 0;
 		}

@@ -28,6 +28,7 @@ namespace SelbeFen.Formularios
             this.Text += " [" + nombreComprobante + "]";
             this.pdfComprobante.src = pdfPath;
             this.ShowDialog();
+            this.Dispose();
         }
     }
 }
