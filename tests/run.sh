@@ -22,12 +22,14 @@ for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; 
 lpstat -r 2>/dev/null | grep -q "scheduler is running" || cupsd
 lpstat -p SelbeFenPDF >/dev/null 2>&1 || lpadmin -p SelbeFenPDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 DB_SOCKET=$SOCK bash db/load.sh || exit 1
-# ContPAQi por ODBC: el nombre del controlador de FoxPro apunta al de MariaDB; correo: un buzón SMTP local (issue 10)
+# ContPAQi por ODBC: el nombre del controlador de FoxPro apunta al de MariaDB (issue 10)
 grep -q '^\[Microsoft Visual FoxPro Driver\]' /etc/odbcinst.ini 2>/dev/null || printf '[Microsoft Visual FoxPro Driver]\nDriver=libmaodbc.so\n' >> /etc/odbcinst.ini
-SMTP=$((PORT + 1000)); BUZON=$PWD/tests/SelbeFen.Tests/bin/Debug/run/correo
-(exec 3<>/dev/tcp/127.0.0.1/$SMTP) 2>/dev/null || (/usr/bin/python3 stubs/Correo/buzon.py 127.0.0.1 $SMTP "$BUZON" >/tmp/selbefen-smtp-$SMTP.log 2>&1 &)
+SMTP=$((PORT + 1000))
 dotnet build tests/SelbeFen.Tests -nologo -v q || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
 sed -i "s/port=3306/port=$PORT/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/*.config
+# Correo: un buzón SMTP local mientras corren las pruebas (issue 10)
+/usr/bin/python3 stubs/Correo/buzon.py 127.0.0.1 $SMTP "$PWD/$SALIDA/run/correo" >/tmp/selbefen-smtp-$SMTP.log 2>&1 & BUZON=$!
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"
+cd $SALIDA && xvfb-run -a -s "-screen 0 1280x1024x24" mono "$RUNNER" SelbeFen.Tests.dll -noshadow -parallel none "$@"; rc=$?
+kill $BUZON; exit $rc
