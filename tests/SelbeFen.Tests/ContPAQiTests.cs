@@ -96,8 +96,8 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Abre la factura de la remisión 00NNNN del cliente sembrado 1001 (con dirección fiscal) y la timbra; accion sigue con la ventana
-        private static Dialogos Facturar(int idPedido, Action<frmGeneraFormatoCFDI> antes, Action<frmGeneraFormatoCFDI> despues)
+        //Abre la ventana de comprobantes de la remisión NOTA_00NNNN del cliente sembrado 1001 (con dirección fiscal), con forma y método de pago
+        private static Dialogos Facturar(int idPedido, Action<frmGeneraFormatoCFDI> accion)
         {
             Base.Sesion();
             Globales.TipoNota = 4;
@@ -109,9 +109,7 @@ namespace SelbeFen.Tests
             {
                 Campo<ComboBox>(f, "cboFormaPago").SelectedIndex = 0;
                 Campo<ComboBox>(f, "cboMetodoPago").SelectedIndex = 1;
-                antes(f);
-                Campo<Button>(f, "button1").PerformClick();
-                despues(f);
+                accion(f);
                 f.Close();
             });
             Globales.AbrirVentanaGeneraFormatoFactura(pedido, Globales.emisor.serie, "N", true, DateTime.Today);
@@ -125,8 +123,9 @@ namespace SelbeFen.Tests
             string buzon = Path.GetFullPath("run/correo");
             int paginas = 0;
             List<string> correosAntes = Directory.Exists(buzon) ? Directory.GetDirectories(buzon).ToList() : new List<string>();
-            Dialogos dialogos = Facturar(501, f => { }, f =>
+            Dialogos dialogos = Facturar(501, f =>
             {
+                Campo<Button>(f, "button1").PerformClick();
                 Campo<Button>(f, "btnEnviarComprobantes").PerformClick();
                 using (new Dialogos().Responder<frmVisualizaPdf>(v => { paginas = v.Controls[0].Controls.OfType<PictureBox>().Count(); v.Close(); }))
                 {
@@ -158,7 +157,12 @@ namespace SelbeFen.Tests
         public void El_timbrado_que_responde_NO_deja_sin_comprobantes()
         {
             bool visualizar = true;
-            Dialogos dialogos = Facturar(502, f => Campo<TextBox>(f, "txtRFC").Text = "XYZ123", f => visualizar = Campo<Button>(f, "btnVisualizar").Enabled);
+            Dialogos dialogos = Facturar(502, f =>
+            {
+                Campo<TextBox>(f, "txtRFC").Text = "XYZ123";
+                Campo<Button>(f, "button1").PerformClick();
+                visualizar = Campo<Button>(f, "btnVisualizar").Enabled;
+            });
             Assert.Contains("El RFC del receptor (XYZ123) no es válido.", dialogos.Mensajes);
             Assert.False(visualizar);
             Assert.Null(Base.Escalar("select idComprobante from comprobantes where nombreComprobante = 'NOTA_000502'"));
