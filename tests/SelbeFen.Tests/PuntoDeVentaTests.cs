@@ -107,6 +107,8 @@ namespace SelbeFen.Tests
                     f.Controls["txtMotivo"].Text = "error de captura";
                     ((Button)f.Controls["btnAceptar"]).PerformClick();
                 });
+                Control<TextBox>(ventana, "txtTicket").Text = ticket.ToString();
+                Control<Button>(ventana, "button4").PerformClick();
                 Control<Button>(ventana, "button7").PerformClick();
                 Assert.Contains("El Ticket " + ticket + " se canceló correctamente", dialogos.Mensajes);
                 Assert.Equal("2", Base.Escalar("select estatus from tickets where idSucursal=1 and idTicket=" + ticket).ToString());

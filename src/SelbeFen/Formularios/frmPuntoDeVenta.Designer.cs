@@ -841,6 +841,7 @@ namespace SelbeFen.Formularios
             this.lblTicket.Name = "lblTicket";
             this.lblTicket.ReadOnly = true;
             this.lblTicket.Size = new System.Drawing.Size(130, 29);
+            this.lblTicket.Text = "0";
             this.lblTicket.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.lblTicket_MouseDoubleClick);
             this.lblTicket.TextChanged += new System.EventHandler(this.lblTicket_TextChanged);
             // label4
@@ -947,7 +948,7 @@ namespace SelbeFen.Formularios
             this.txtDescuento.Location = new System.Drawing.Point(95, 35);
             this.txtDescuento.Name = "txtDescuento";
             this.txtDescuento.Size = new System.Drawing.Size(50, 20);
-            this.txtDescuento.Text = "0";
+            this.txtDescuento.Text = "0.00";
             this.txtDescuento.Visible = false;
             this.txtDescuento.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDescuento_KeyDown);
             this.txtDescuento.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtDescuento_KeyPress);
