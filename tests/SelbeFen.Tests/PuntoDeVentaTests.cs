@@ -73,6 +73,37 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void Cada_menu_abre_su_ventana()
+        {
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                dialogos.Responder<frmInfo>(f => f.Close()).Responder<frmAuntenticar>(f => f.Close());
+                foreach (string menu in new[] { "clientesToolStripMenuItem", "productosToolStripMenuItem", "lineasToolStripMenuItem", "marcasToolStripMenuItem",
+                    "provedoresToolStripMenuItem", "usuariosToolStripMenuItem", "usuariosToolStripMenuItem1", "municipiosToolStripMenuItem", "coloniasToolStripMenuItem",
+                    "sucursalesToolStripMenuItem", "egresosToolStripMenuItem", "camionesToolStripMenuItem", "manToolStripMenuItem", "gastosTransporteToolStripMenuItem",
+                    "configurarMensajesToolStripMenuItem", "parametrosGeneralesToolStripMenuItem", "pagosYLiquidacionesToolStripMenuItem", "egresosToolStripMenuItem1",
+                    "créditosToolStripMenuItem", "sueldosYSalariosToolStripMenuItem", "prestamoToolStripMenuItem1", "devolucionesToolStripMenuItem",
+                    "movimientosDeAlmacenToolStripMenuItem", "recalculoDeInventariosToolStripMenuItem", "actualizacionDePreciosToolStripMenuItem",
+                    "obtenerCambiosDeSucursalesToolStripMenuItem", "actualizacionAutomáticaToolStripMenuItem", "ordenDeCompraToolStripMenuItem",
+                    "ordenDeTraspasoToolStripMenuItem", "calendarioDeComprasToolStripMenuItem", "calendarioDeConteoToolStripMenuItem",
+                    "clasificarProductosAYBToolStripMenuItem", "faltantesToolStripMenuItem", "listadoDeProductosToolStripMenuItem", "ventasDelDiaToolStripMenuItem",
+                    "pedidosDelClienteToolStripMenuItem", "porProductosToolStripMenuItem", "cancelacionesDevolucionesToolStripMenuItem", "deMovimientosToolStripMenuItem",
+                    "ordenDeCompraToolStripMenuItem1", "calendarioDeComprasToolStripMenuItem1", "otrosToolStripMenuItem", "facturasYProductosToolStripMenuItem",
+                    "nuevoPedidoToolStripMenuItem", "nuevaFacturaToolStripMenuItem", "nuevoMayoreoToolStripMenuItem", "nuevoPresupuestoToolStripMenuItem",
+                    "nuevaNotaInternaToolStripMenuItem", "nuevaNotaSinEnvioToolStripMenuItem", "cargarPedidoToolStripMenuItem", "verificaPrecioToolStripMenuItem" })
+                {
+                    int abiertas = 0;
+                    Control<ToolStripMenuItem>(ventana, menu).PerformClick();
+                    Assert.True(ventana.OwnedForms.Length > abiertas, menu);
+                    foreach (Form abierta in ventana.OwnedForms) abierta.Dispose();
+                }
+                Control<ToolStripMenuItem>(ventana, "acercaDeToolStripMenuItem").PerformClick();
+                ventana.Close();
+            }
+        }
+
+        [Fact]
         public void Venta_de_dos_productos_se_guarda_imprime_su_ticket_y_se_cancela()
         {
             Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
