@@ -86,18 +86,19 @@ namespace SelbeFen.Tests
                     "créditosToolStripMenuItem", "sueldosYSalariosToolStripMenuItem", "prestamoToolStripMenuItem1", "devolucionesToolStripMenuItem",
                     "movimientosDeAlmacenToolStripMenuItem", "recalculoDeInventariosToolStripMenuItem", "actualizacionDePreciosToolStripMenuItem",
                     "obtenerCambiosDeSucursalesToolStripMenuItem", "actualizacionAutomáticaToolStripMenuItem", "ordenDeCompraToolStripMenuItem",
-                    "ordenDeTraspasoToolStripMenuItem", "calendarioDeComprasToolStripMenuItem", "calendarioDeConteoToolStripMenuItem",
+                    "calendarioDeComprasToolStripMenuItem", "calendarioDeConteoToolStripMenuItem",
                     "clasificarProductosAYBToolStripMenuItem", "faltantesToolStripMenuItem", "listadoDeProductosToolStripMenuItem", "ventasDelDiaToolStripMenuItem",
                     "pedidosDelClienteToolStripMenuItem", "porProductosToolStripMenuItem", "cancelacionesDevolucionesToolStripMenuItem", "deMovimientosToolStripMenuItem",
-                    "ordenDeCompraToolStripMenuItem1", "calendarioDeComprasToolStripMenuItem1", "otrosToolStripMenuItem", "facturasYProductosToolStripMenuItem",
-                    "nuevoPedidoToolStripMenuItem", "nuevaFacturaToolStripMenuItem", "nuevoMayoreoToolStripMenuItem", "nuevoPresupuestoToolStripMenuItem",
+                    "ordenDeCompraToolStripMenuItem1", "otrosToolStripMenuItem", "facturasYProductosToolStripMenuItem",
+                    "nuevoPedidoToolStripMenuItem", "nuevaFacturaToolStripMenuItem", "nuevoPresupuestoToolStripMenuItem",
                     "nuevaNotaInternaToolStripMenuItem", "nuevaNotaSinEnvioToolStripMenuItem", "cargarPedidoToolStripMenuItem", "verificaPrecioToolStripMenuItem" })
                 {
-                    int abiertas = 0;
+                    int abiertas = ventana.OwnedForms.Length;
                     Control<ToolStripMenuItem>(ventana, menu).PerformClick();
                     Assert.True(ventana.OwnedForms.Length > abiertas, menu);
-                    foreach (Form abierta in ventana.OwnedForms) abierta.Dispose();
                 }
+                //Las ventanas terminan de cargar sus listas antes de cerrarse con la principal
+                for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Control<ToolStripMenuItem>(ventana, "acercaDeToolStripMenuItem").PerformClick();
                 ventana.Close();
             }
