@@ -73,6 +73,38 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void Cada_menu_abre_su_ventana()
+        {
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                dialogos.Responder<frmInfo>(f => f.Close()).Responder<frmAuntenticar>(f => f.Close());
+                foreach (string menu in new[] { "clientesToolStripMenuItem", "productosToolStripMenuItem", "lineasToolStripMenuItem", "marcasToolStripMenuItem",
+                    "provedoresToolStripMenuItem", "usuariosToolStripMenuItem", "usuariosToolStripMenuItem1", "municipiosToolStripMenuItem", "coloniasToolStripMenuItem",
+                    "sucursalesToolStripMenuItem", "egresosToolStripMenuItem", "camionesToolStripMenuItem", "manToolStripMenuItem", "gastosTransporteToolStripMenuItem",
+                    "configurarMensajesToolStripMenuItem", "parametrosGeneralesToolStripMenuItem", "pagosYLiquidacionesToolStripMenuItem", "egresosToolStripMenuItem1",
+                    "créditosToolStripMenuItem", "sueldosYSalariosToolStripMenuItem", "prestamoToolStripMenuItem1", "devolucionesToolStripMenuItem",
+                    "movimientosDeAlmacenToolStripMenuItem", "recalculoDeInventariosToolStripMenuItem", "actualizacionDePreciosToolStripMenuItem",
+                    "obtenerCambiosDeSucursalesToolStripMenuItem", "actualizacionAutomáticaToolStripMenuItem", "ordenDeCompraToolStripMenuItem",
+                    "calendarioDeComprasToolStripMenuItem", "calendarioDeConteoToolStripMenuItem",
+                    "clasificarProductosAYBToolStripMenuItem", "faltantesToolStripMenuItem", "listadoDeProductosToolStripMenuItem", "ventasDelDiaToolStripMenuItem",
+                    "pedidosDelClienteToolStripMenuItem", "porProductosToolStripMenuItem", "cancelacionesDevolucionesToolStripMenuItem", "deMovimientosToolStripMenuItem",
+                    "ordenDeCompraToolStripMenuItem1", "otrosToolStripMenuItem", "facturasYProductosToolStripMenuItem",
+                    "nuevoPedidoToolStripMenuItem", "nuevaFacturaToolStripMenuItem", "nuevoPresupuestoToolStripMenuItem",
+                    "nuevaNotaInternaToolStripMenuItem", "nuevaNotaSinEnvioToolStripMenuItem", "cargarPedidoToolStripMenuItem", "verificaPrecioToolStripMenuItem" })
+                {
+                    int abiertas = ventana.OwnedForms.Length;
+                    Control<ToolStripMenuItem>(ventana, menu).PerformClick();
+                    Assert.True(ventana.OwnedForms.Length > abiertas, menu);
+                }
+                //Las ventanas terminan de cargar sus listas antes de cerrarse con la principal
+                for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Control<ToolStripMenuItem>(ventana, "acercaDeToolStripMenuItem").PerformClick();
+                ventana.Close();
+            }
+        }
+
+        [Fact]
         public void Venta_de_dos_productos_se_guarda_imprime_su_ticket_y_se_cancela()
         {
             Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
@@ -107,6 +139,8 @@ namespace SelbeFen.Tests
                     f.Controls["txtMotivo"].Text = "error de captura";
                     ((Button)f.Controls["btnAceptar"]).PerformClick();
                 });
+                Control<TextBox>(ventana, "txtTicket").Text = ticket.ToString();
+                Control<Button>(ventana, "button4").PerformClick();
                 Control<Button>(ventana, "button7").PerformClick();
                 Assert.Contains("El Ticket " + ticket + " se canceló correctamente", dialogos.Mensajes);
                 Assert.Equal("2", Base.Escalar("select estatus from tickets where idSucursal=1 and idTicket=" + ticket).ToString());
