@@ -21,7 +21,7 @@ INSERT INTO empleados (idEmpleado, nombre, paterno, materno, idSucursal, estatus
 
 INSERT INTO usuarios (idUsuario, usuario, password, estatus, intentos, idEmpleado, idRol, fechaRegistro, idSucursal, estatusUsuario,
   modificar, PDF, recibirPedidos) VALUES
- (1, 'admin', 'admin', 1, 0, 1, 1, CURDATE(), 1, 1, 1, 1, 0),
+ (1, 'admin', 'admin', 1, 0, 1, 1, CURDATE(), 1, 1, 1, 1, 1),
  (2, 'cajero', 'cajero', 1, 0, 2, 3, CURDATE(), 1, 1, 0, 0, 0),
  (3, 'guadalupe', 'guadalupe', 1, 0, 0, 3, CURDATE(), 2, 1, 0, 0, 0);
 
@@ -61,7 +61,7 @@ INSERT INTO parametros (idParametro, descripcion, activo) VALUES
  (4, 'Afectar internet colonias', 0), (5, 'Afectar internet proveedores', 0), (6, 'Afectar internet empleados', 0),
  (7, 'Afectar internet gastos', 0), (8, 'Afectar internet líneas', 0), (9, 'Afectar internet marcas', 0),
  (10, 'Afectar internet municipios', 0), (11, 'Afectar internet proveedor', 0), (12, 'Afectar internet sucursales', 0),
- (13, 'Afectar internet usuarios', 0), (14, 'Actualización automática (recepción de pedidos)', 0),
+ (13, 'Afectar internet usuarios', 0), (14, 'Actualización automática (recepción de pedidos)', 1),
  (15, 'Folio doble en nota', 1), (16, 'Consultar existencia de frente', 0),
  (17, 'Permite venta de producto no disponible en sucursal', 0);
 

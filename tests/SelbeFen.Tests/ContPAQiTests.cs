@@ -140,7 +140,7 @@ namespace SelbeFen.Tests
             xml.Load(Globales.emisor.urlAlmacenaComprobantes + "COMPROBANTE_NOTA_000501.xml");
             XmlNamespaceManager ns = new XmlNamespaceManager(xml.NameTable);
             ns.AddNamespace("cfdi", "http://www.sat.gob.mx/cfd/3");
-            Assert.Equal("FSE010101AAA", xml.SelectSingleNode("/cfdi:Comprobante/cfdi:Emisor/@rfc", ns).Value);
+            Assert.Equal(Base.Escalar("select rfcEmpresa from sucursal where idSucursal=1").ToString(), xml.SelectSingleNode("/cfdi:Comprobante/cfdi:Emisor/@rfc", ns).Value);
             Assert.Equal("CNO050505AB1", xml.SelectSingleNode("/cfdi:Comprobante/cfdi:Receptor/@rfc", ns).Value);
             Assert.Equal(2, xml.SelectNodes("/cfdi:Comprobante/cfdi:Conceptos/cfdi:Concepto", ns).Count);
             Assert.Equal("250.00", xml.SelectSingleNode("/cfdi:Comprobante/@subTotal", ns).Value);

@@ -105,6 +105,26 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void La_recepcion_lista_los_pedidos_que_otra_sucursal_envio()
+        {
+            Assert.Equal(0, new Clases.QueryInternet().EjecutarSelect("delete from pedidosenviados where idPedido=9901; " +
+                "insert into pedidosenviados (idPedido, idSucursalOrigen, idSucursalDestino, tipo, idUsuarioOrigen, idUsuarioDestino, descripcion, envia, total, fecha) " +
+                "values (9901, 2, 1, 1, 3, 1, 'PEDIDO DE GUADALUPE', 'guadalupe', 310, now())"));
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                Assert.True(Control<Panel>(ventana, "panelPedidos").Visible);
+                ListView pedidos = Control<ListView>(ventana, "lstPedidos");
+                Control<Button>(ventana, "btnActualizar").PerformClick();
+                for (int i = 0; i < 100 && pedidos.Items.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Assert.Equal("9901", pedidos.Items[0].Text);
+                Assert.Equal("PEDIDO DE GUADALUPE", pedidos.Items[0].SubItems[1].Text);
+                for (int i = 0; i < 40 && !Control<Button>(ventana, "btnActualizar").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                ventana.Close();
+            }
+        }
+
+        [Fact]
         public void Venta_de_dos_productos_se_guarda_imprime_su_ticket_y_se_cancela()
         {
             Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
