@@ -659,13 +659,15 @@ namespace SelbeFen.Formularios
             // panelPrincipal
             this.panelPrincipal.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panelPrincipal.Name = "panelPrincipal";
+            this.panelPrincipal.Size = new System.Drawing.Size(1280, 684);
             this.panelPrincipal.Controls.Add(this.principal);
             this.panelPrincipal.DoubleClick += new System.EventHandler(this.panel6_DoubleClick);
             // principal
+            this.principal.Anchor = System.Windows.Forms.AnchorStyles.None;
             this.principal.Enabled = false;
             this.principal.Location = new System.Drawing.Point(10, 10);
             this.principal.Name = "principal";
-            this.principal.Size = new System.Drawing.Size(820, 640);
+            this.principal.Size = new System.Drawing.Size(820, 612);
             this.principal.Controls.Add(this.lblMensaje);
             this.principal.Controls.Add(this.imgCargar);
             this.principal.Controls.Add(this.groupBox1);
