@@ -99,6 +99,8 @@ namespace SelbeFen.Tests
         //Abre la ventana de comprobantes de la remisión NOTA_00NNNN del cliente sembrado 1001 (con dirección fiscal), con forma y método de pago
         private static Dialogos Facturar(int idPedido, Action<frmGeneraFormatoCFDI> accion)
         {
+            //El emisor se carga al iniciar sesión: una sesión nueva lee los datos de la empresa vigentes
+            Globales.Logueado = false;
             Base.Sesion();
             Globales.TipoNota = 4;
             Pedido pedido = new Pedido { idCliente = 1001, idPedido = idPedido };

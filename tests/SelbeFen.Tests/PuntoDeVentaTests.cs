@@ -100,6 +100,8 @@ namespace SelbeFen.Tests
                 //Las ventanas terminan de cargar sus listas antes de cerrarse con la principal
                 for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Control<ToolStripMenuItem>(ventana, "acercaDeToolStripMenuItem").PerformClick();
+                //Mono no cierra las ventanas hijas con la principal fuera de Application.Run: se liberan aquí, no en el finalizador
+                foreach (Form f in ventana.OwnedForms) f.Dispose();
                 ventana.Close();
             }
         }
