@@ -63,21 +63,6 @@ namespace SelbeFen.Formularios
             }
         }
 
-        private static string escaparFiltro(string texto)
-        {
-            string resultado = "";
-            foreach (char c in texto)
-            {
-                if (c == '\'')
-                    resultado += "''";
-                else if (c == '[' || c == ']' || c == '*' || c == '%')
-                    resultado += "[" + c + "]";
-                else
-                    resultado += c;
-            }
-            return resultado;
-        }
-
         private void filtrarTabla()
         {
             if (cargandoInicial)
@@ -86,7 +71,7 @@ namespace SelbeFen.Formularios
             }
             idElemento.Clear();
             lstCatalogo.Items.Clear();
-            foreach (DataRow row in tabla.Select("descripcion like '%" + escaparFiltro(txtBuscar.Text) + "%'"))
+            foreach (DataRow row in tabla.Select("descripcion like '%" + Globales.escaparFiltro(txtBuscar.Text) + "%'"))
             {
                 idElemento.Add(row["id"].ToString());
                 lstCatalogo.Items.Add(row["descripcion"].ToString());

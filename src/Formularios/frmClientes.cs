@@ -130,28 +130,13 @@ namespace SelbeFen.Formularios
             }
         }
 
-        private static string escaparFiltro(string texto)
-        {
-            string resultado = "";
-            foreach (char c in texto)
-            {
-                if (c == '\'')
-                    resultado += "''";
-                else if (c == '[' || c == ']' || c == '*' || c == '%')
-                    resultado += "[" + c + "]";
-                else
-                    resultado += c;
-            }
-            return resultado;
-        }
-
         private void txtBuscar_TextChanged(object sender, EventArgs e)
         {
             if (cargandoInicial || tabla.Columns.Count == 0)
             {
                 return;
             }
-            string texto = escaparFiltro(txtBuscar.Text.Trim());
+            string texto = Globales.escaparFiltro(txtBuscar.Text.Trim());
             tabla.DefaultView.RowFilter = "descripcion like '%" + texto + "%' or telefono like '%" + texto + "%'";
         }
 
@@ -279,7 +264,7 @@ namespace SelbeFen.Formularios
                 buscarClientes();
                 if (txtRFC.Text.Trim().Length > 0)
                 {
-                    DataRow[] fila = tabla.Select("telefono='" + escaparFiltro(telefono) + "'");
+                    DataRow[] fila = tabla.Select("telefono='" + Globales.escaparFiltro(telefono) + "'");
                     oDireccionFiscal = new DireccionFiscal();
                     oDireccionFiscal.opcion = 2;
                     oDireccionFiscal.idCliente = fila.Length > 0 ? int.Parse(fila[0]["idCliente"].ToString()) : oCliente.idCliente;

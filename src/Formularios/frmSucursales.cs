@@ -150,27 +150,6 @@ namespace SelbeFen.Formularios
             }
         }
 
-        private static string escaparFiltro(string texto)
-        {
-            string resultado = "";
-            foreach (char c in texto)
-            {
-                if (c == '\'')
-                {
-                    resultado += "''";
-                }
-                else if (c == '[' || c == ']' || c == '*' || c == '%')
-                {
-                    resultado += "[" + c + "]";
-                }
-                else
-                {
-                    resultado += c;
-                }
-            }
-            return resultado;
-        }
-
         private void filtrarTabla()
         {
             if (!this.cargandoInicial)
@@ -178,7 +157,7 @@ namespace SelbeFen.Formularios
                 Cursor.Current = Cursors.WaitCursor;
                 this.idSucursal.Clear();
                 this.delegados.modificarControles(Globales.OpcionesModificarControles.LIMPIAR_CONTROL, "", null, this.lstSucursales, null, false, null);
-                foreach (DataRow row in this.tabla.Select("descripcion like '%" + escaparFiltro(this.txtBuscar.Text) + "%'"))
+                foreach (DataRow row in this.tabla.Select("descripcion like '%" + Globales.escaparFiltro(this.txtBuscar.Text) + "%'"))
                 {
                     this.idSucursal.Add(row["idSucursal"].ToString());
                     this.delegados.modificarControles(Globales.OpcionesModificarControles.AGREGAR_ELEMENTO, row["descripcion"].ToString(), null, this.lstSucursales, null, false, null);

@@ -48,21 +48,6 @@ namespace SelbeFen.Formularios
             }
         }
 
-        private static string escaparFiltro(string texto)
-        {
-            string resultado = "";
-            foreach (char c in texto)
-            {
-                if (c == '\'')
-                    resultado += "''";
-                else if (c == '[' || c == ']' || c == '*' || c == '%')
-                    resultado += "[" + c + "]";
-                else
-                    resultado += c;
-            }
-            return resultado;
-        }
-
         private void filtrarTabla()
         {
             if (cargandoInicial)
@@ -71,7 +56,7 @@ namespace SelbeFen.Formularios
             }
             idUsuario.Clear();
             lstUsuarios.Items.Clear();
-            foreach (DataRow row in tabla.Select("usuario like '%" + escaparFiltro(txtBuscar.Text) + "%'"))
+            foreach (DataRow row in tabla.Select("usuario like '%" + Globales.escaparFiltro(txtBuscar.Text) + "%'"))
             {
                 idUsuario.Add(row["idUsuario"].ToString());
                 lstUsuarios.Items.Add(row["usuario"].ToString());

@@ -1872,6 +1872,28 @@ namespace SelbeFen.Modulos
             e.Handled = false;
         }
 
+        //Escapa el texto para usarlo en un filtro de DataTable.Select (comillas y comodines)
+        public static string escaparFiltro(string texto)
+        {
+            string resultado = "";
+            foreach (char c in texto)
+            {
+                if (c == '\'')
+                {
+                    resultado += "''";
+                }
+                else if (c == '[' || c == ']' || c == '*' || c == '%')
+                {
+                    resultado += "[" + c + "]";
+                }
+                else
+                {
+                    resultado += c;
+                }
+            }
+            return resultado;
+        }
+
         public static void procesarArchivoEnFTP(String nombreArchivo, TipoProcesoArchivoFtp tipoProceso)
         {
             /* Preparar el Servidor de FTP */
