@@ -3,10 +3,12 @@
 # DB_PORT (por omisión 3306) usa un MariaDB propio en ese puerto; CARGAR_DB=siempre recarga db/ (las pruebas), si no solo la primera vez.
 PORT=${DB_PORT:-3306}
 falta=""
-for p in mono-complete xvfb xauth mariadb-server mariadb-client cups cups-client printer-driver-cups-pdf python3-pyftpdlib unixodbc odbc-mariadb poppler-utils python3-aiosmtpd; do
+for p in mono-complete xvfb xauth mariadb-server mariadb-client cups cups-client printer-driver-cups-pdf python3-pyftpdlib unixodbc odbc-mariadb poppler-utils python3-aiosmtpd locales; do
   dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"
 done
 if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
+# Cultura es-MX (issue 14): sin la localidad de glibc mono toma ASCII para los procesos (lp del ticket: "uña" sale "u?a")
+locale -a | grep -qx es_MX.utf8 || { sed -i 's/^# *es_MX.UTF-8 UTF-8/es_MX.UTF-8 UTF-8/' /etc/locale.gen; locale-gen >/dev/null; }
 if [ "$PORT" = 3306 ]; then
   SOCK=/run/mysqld/mysqld.sock
   mysqladmin --socket=$SOCK ping >/dev/null 2>&1 || service mariadb start >/dev/null

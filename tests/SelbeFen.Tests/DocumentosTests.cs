@@ -132,6 +132,25 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void Pedido_fechado_despues_del_12_se_paga()
+        {
+            //Pedido impreso del día 25: la forma muestra la fecha dd/MM/yyyy y frmPagar la lee con la cultura del programa (es-MX, issue 14)
+            Globales.TipoNota = 1;
+            using (new Dialogos().Responder<frmPagar>(p => ((Button)p.Controls["btnAceptar"]).PerformClick()))
+            using (frmPedido f = new frmPedido())
+            {
+                int folio = Guardar(f);
+                Base.Escalar($"update pedidos set fecha='2026-11-25 10:30:00', impreso=1 where idPedido={folio} and idSucursal=1; select 1;");
+                Control<Button>(f, "btnNuevo").PerformClick();
+                Buscar(f, folio);
+                Assert.Equal("25/11/2026", Control<TextBox>(f, "txtFecha").Text);
+                Control<Button>(f, "btnPagar").PerformClick();
+                Assert.Equal("3", Base.Escalar($"select estatus from pedidos where idPedido={folio} and idSucursal=1").ToString());
+                Assert.Equal("Pagado", Control<Label>(f, "lblEstatusTicket").Text);
+            }
+        }
+
+        [Fact]
         public void Nota_sin_envio_se_guarda_se_imprime_en_pdf_y_se_lee()
         {
             //frmNotaSinEnvio escribe y lee sus fechas como dd/MM/yyyy: la cultura de la sucursal
