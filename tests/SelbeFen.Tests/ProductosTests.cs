@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -51,7 +53,7 @@ namespace SelbeFen.Tests
             Assert.Equal(80, venta.precioVenta);
             Assert.Equal(10, venta.existencia);
 
-            using (new Dialogos())
+            using (Dialogos dialogos = new Dialogos())
             using (frmProductos f = new frmProductos())
             {
                 f.Show();
@@ -62,6 +64,15 @@ namespace SelbeFen.Tests
                 Assert.Equal("PRODUCTO T-100", Campo<TextBox>(f, "txtDescripcion").Text);
                 Assert.Equal("BT-100", Campo<TextBox>(f, "txtBarra").Text);
                 Assert.Equal("001-001-" + p.idProducto.ToString("0000"), Campo<TextBox>(f, "txtCodigoCompuesto").Text);
+
+                //La imagen elegida se copia a servidorImagenes (run/imagenes, issue 14) y se muestra
+                string jpg = Path.Combine(Path.GetTempPath(), "T-100.jpg"), copia = Globales.servidorImagenes + "T-100.jpg", titulo = null;
+                using (Bitmap imagen = new Bitmap(8, 8)) imagen.Save(jpg, ImageFormat.Jpeg);
+                if (File.Exists(copia)) File.Delete(copia);
+                dialogos.Responder<frmImagenProducto>(v => { titulo = v.Text; v.Close(); });
+                using (ReportesTests.GuardarComo(jpg)) Invocar(f, "verImagenProducto");
+                Assert.Equal("Imagen del Producto [T-100]", titulo);
+                Assert.True(File.Exists(copia));
             }
         }
 

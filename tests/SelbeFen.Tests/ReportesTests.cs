@@ -38,8 +38,8 @@ namespace SelbeFen.Tests
             return id;
         }
 
-        //Contesta el SaveFileDialog de Mono (CommonDialog+DialogForm) con la ruta dada, como si el usuario la escribiera y guardara
-        static Timer GuardarComo(string ruta)
+        //Contesta el SaveFileDialog (o el OpenFileDialog) de Mono (CommonDialog+DialogForm) con la ruta dada, como si el usuario la escribiera y aceptara
+        internal static Timer GuardarComo(string ruta)
         {
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>

@@ -795,7 +795,7 @@ namespace SelbeFen.Formularios
 
         private void manualDeUsuarioToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            string manual = Application.StartupPath + "\\ManualSistemaSelbeFen.pdf";
+            string manual = System.IO.Path.Combine(Application.StartupPath, "ManualSistemaSelbeFen.pdf");
             Cursor.Current = Cursors.WaitCursor;
             frmVisualizaPdf ven = new frmVisualizaPdf();
             ven.Text = "Sistema El Tornillo";
