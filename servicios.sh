@@ -3,7 +3,7 @@
 # DB_PORT (por omisión 3306) usa un MariaDB propio en ese puerto; CARGAR_DB=siempre recarga db/ (las pruebas), si no solo la primera vez.
 PORT=${DB_PORT:-3306}
 falta=""
-for p in mono-complete xvfb xauth mariadb-server mariadb-client cups cups-client printer-driver-cups-pdf python3-pyftpdlib unixodbc odbc-mariadb poppler-utils python3-aiosmtpd; do
+for p in mono-complete xvfb xauth mariadb-server mariadb-client cups cups-client printer-driver-cups-pdf python3-pyftpdlib unixodbc odbc-mariadb poppler-utils python3-aiosmtpd fonts-wine; do
   dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"
 done
 if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
@@ -19,6 +19,8 @@ else
 fi
 for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
 if [ "${CARGAR_DB:-}" = siempre ] || ! mysql -uroot --socket=$SOCK -e "use ferreteria3" 2>/dev/null; then DB_SOCKET=$SOCK bash db/load.sh || return 1; fi
+# Fuentes de Windows de los formularios (issue 14): fuentes.conf da Tahoma y Webdings de fonts-wine, con "Microsoft Sans Serif" en Tahoma
+cmp -s fuentes.conf /etc/fonts/conf.d/65-selbefen-fuentes.conf || { cp fuentes.conf /etc/fonts/conf.d/65-selbefen-fuentes.conf && fc-cache; }
 # Impresora: cola PDF de CUPS "SelbeFenPDF"; lo impreso queda en ~/PDF (issue 4)
 lpstat -r 2>/dev/null | grep -q "scheduler is running" || cupsd
 lpstat -p SelbeFenPDF >/dev/null 2>&1 || lpadmin -p SelbeFenPDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
