@@ -8,7 +8,8 @@ INSERT INTO sucursal (idSucursal, descripcion, telefono, direccion, propietario,
  (2, 'Sucursal Guadalupe', '81 8000 0002', 'Av. Benito Juárez 200, Linda Vista', 'Ferretería SelbeFen', 'guadalupe@selbefen.mx', '', 1, '67130', 'B',
   'FERRETERÍA SELBEFEN', 'Sucursal Guadalupe', 'Av. Benito Juárez 200, Col. Linda Vista, C.P. 67130', 'Guadalupe, N.L.', 'FSE010101AAA');
 
--- Roles, empleados y usuarios (admin/admin con todos los permisos; cajero/cajero con pocos y sin autorizar)
+-- Roles, empleados y usuarios (admin/admin con todos los permisos; cajero/cajero con pocos y sin autorizar;
+-- guadalupe/guadalupe, el de la sucursal 2, como admin en la 1: autoriza y tiene todos los permisos en su sucursal)
 INSERT INTO roles (idRol, descripcion, autoriza) VALUES (1, 'Administrador', 1), (2, 'Supervisor', 1), (3, 'Cajero', 0);
 
 INSERT INTO categoriasEmpleado (idCategoria, descripcion, sueldoMinimo, sueldoMaximo) VALUES
@@ -23,7 +24,7 @@ INSERT INTO usuarios (idUsuario, usuario, password, estatus, intentos, idEmplead
   modificar, PDF, recibirPedidos) VALUES
  (1, 'admin', 'admin', 1, 0, 1, 1, CURDATE(), 1, 1, 1, 1, 1),
  (2, 'cajero', 'cajero', 1, 0, 2, 3, CURDATE(), 1, 1, 0, 0, 0),
- (3, 'guadalupe', 'guadalupe', 1, 0, 0, 3, CURDATE(), 2, 1, 0, 0, 0);
+ (3, 'guadalupe', 'guadalupe', 1, 0, 0, 1, CURDATE(), 2, 1, 1, 1, 1);
 
 -- Catálogo de permisos (los códigos que revisa el código)
 INSERT INTO permisos (idPermiso, descripcion) VALUES
@@ -53,6 +54,7 @@ INSERT INTO permisos (idPermiso, descripcion) VALUES
  (61, 'Menú Listado de facturas'), (62, 'Menú Facturas y productos');
 
 INSERT INTO usuariopermisos (idUsuario, idPermiso, idSucursal) SELECT 1, idPermiso, 1 FROM permisos;
+INSERT INTO usuariopermisos (idUsuario, idPermiso, idSucursal) SELECT 3, idPermiso, 2 FROM permisos;
 INSERT INTO usuariopermisos (idUsuario, idPermiso, idSucursal) VALUES (2, 11, 1), (2, 12, 1), (2, 21, 1);
 
 -- Parámetros (Globales.Parametros 1..17); sin afectar el servidor central por omisión

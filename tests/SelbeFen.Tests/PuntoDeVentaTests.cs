@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -23,10 +24,10 @@ namespace SelbeFen.Tests
         }
 
         //Abre la ventana principal como Main y entra por frmAcceso; las impresoras de este equipo van a la cola PDF de CUPS
-        private static frmPuntoDeVenta Abrir(Dialogos dialogos, string usuario, string password)
+        private static frmPuntoDeVenta Abrir(Dialogos dialogos, string usuario, string password, bool impresoras = true)
         {
             Base.Escalar("delete from configuracionImpresoras where nombreEquipo='" + Environment.MachineName + "'");
-            foreach (string tipo in new[] { "impresoraTicket", "impresoraRemision", "impresoraCredito", "impresoraPresupuesto" })
+            foreach (string tipo in impresoras ? new[] { "impresoraTicket", "impresoraRemision", "impresoraCredito", "impresoraPresupuesto" } : new string[0])
                 Base.Escalar("insert into configuracionImpresoras (nombreImpresora, nombreEquipo, tipoImpresora, idSucursal) values ('SelbeFenPDF','" + Environment.MachineName + "','" + tipo + "',1)");
             dialogos.Responder<frmAcceso>(f =>
             {
@@ -39,6 +40,57 @@ namespace SelbeFen.Tests
             frmPuntoDeVenta ventana = new frmPuntoDeVenta();
             ventana.Show();
             return ventana;
+        }
+
+        //La clave "sucursal" del App.config (la que iniciar.sh pone con SUCURSAL=2) en la configuración ya cargada: Mono no relee
+        //appSettings con RefreshSection, así que se cambia en la que guarda su ClientConfigurationSystem
+        private static void Sucursal(string idSucursal)
+        {
+            Assert.NotNull(ConfigurationManager.AppSettings["sucursal"]);
+            object sistema = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            Configuration configuracion = (Configuration)sistema.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(sistema);
+            configuracion.AppSettings.Settings["sucursal"].Value = idSucursal;
+            Assert.Equal(idSucursal, ConfigurationManager.AppSettings["sucursal"]);
+        }
+
+        //Issue 14: la sucursal 2 (sucursal=2, iniciar.sh con SUCURSAL=2) en un equipo sin impresoras: guadalupe entra, autoriza la
+        //ventana de impresoras y deja la de remisiones, y tiene los menús de su sucursal como admin en la 1
+        [Fact]
+        public void La_sucursal_2_entra_con_guadalupe_y_configura_sus_impresoras()
+        {
+            Sucursal("2");
+            try
+            {
+                using (Dialogos dialogos = new Dialogos())
+                {
+                    dialogos.Responder<frmAuntenticar>(f =>
+                    {
+                        f.Controls.Find("txtUsuario", true)[0].Text = "guadalupe";
+                        f.Controls.Find("txtPassword", true)[0].Text = "guadalupe";
+                        ((Button)f.Controls.Find("btnAceptar", true)[0]).PerformClick();
+                        if (f.Visible) f.Close();
+                    }).Responder<frmImpresoras>(f =>
+                    {
+                        ((RadioButton)f.Controls.Find("radioButton2", true)[0]).Checked = true;
+                        ComboBox impresoras = (ComboBox)f.Controls.Find("cboImpresoras", true)[0];
+                        impresoras.SelectedIndex = impresoras.Items.IndexOf("SelbeFenPDF");
+                        ((Button)f.Controls.Find("button1", true)[0]).PerformClick();
+                        f.Close();
+                    });
+                    frmPuntoDeVenta ventana = Abrir(dialogos, "guadalupe", "guadalupe", false);
+                    string remision = null;
+                    for (int i = 0; i < 100 && !Globales.listaImpresoras.TryGetValue("impresoraRemision", out remision); i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Assert.True(remision != null, string.Join(" | ", dialogos.Mensajes));
+                    Assert.Equal("SelbeFenPDF", remision);
+                    Assert.Equal(2, Globales.Sucursal);
+                    Assert.True(Control<ToolStripMenuItem>(ventana, "productosToolStripMenuItem").Enabled);
+                    ventana.Close();
+                }
+            }
+            finally
+            {
+                Sucursal("1");
+            }
         }
 
         [Fact]
