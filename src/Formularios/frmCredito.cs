@@ -12,13 +12,17 @@ namespace SelbeFen.Formularios
 			InitializeComponent();
 		}
 
+		protected override string Impresora => "impresoraCredito";
+
+		protected override int TipoNota => Text.StartsWith("Mayoreo") ? 3 : 2;
+
 		protected override int Guardar() => oPedido.GuardarCredito();
 
 		protected override DataTable Buscar() => oPedido.BuscarCredito() == 0 ? oPedido.tablaPedido : null;
 
 		private void frmCredito_Activated(object sender, EventArgs e)
 		{
-			Globales.TipoNota = Text.StartsWith("Mayoreo") ? 3 : 2;
+			Globales.TipoNota = TipoNota;
 		}
 	}
 }

@@ -53,6 +53,9 @@ namespace SelbeFen.Formularios
 
 		protected virtual string Impresora => "impresoraRemision";
 
+		//El prefijo del folio impreso (Globales.tipoNota): 1 pedido "R-", 2 crédito "C-"; sin prefijo los demás
+		protected virtual int TipoNota => 0;
+
 		protected virtual bool SePaga => true;
 
 		protected virtual int InformacionCliente() => oPedido.InformacionCliente();
@@ -184,6 +187,14 @@ namespace SelbeFen.Formularios
 			{
 				MessageBox.Show("El cliente seleccionado se encuentra Deshabilitado", Text);
 				return;
+			}
+			//Con más de una dirección registrada se elige la de entrega, como en frmNotaSinEnvio
+			DireccionesCliente oDireccionesCliente = new DireccionesCliente { opcion = 4, idCliente = oPedido.idCliente.ToString() };
+			if (oDireccionesCliente.OperacionDirecciones() == 0 && int.Parse(Globales.oQueryDirecciones.Resultado.Rows[0]["cuantos"].ToString()) > 1 && MessageBox.Show("El cliente especificado contiene más de una Dirección registrada.\nSi: Abrir todas las direcciones y seleccionar.\nNo: Seleccionar la dirección principal.", Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+			{
+				frmDirecciones direcciones = new frmDirecciones();
+				direcciones.btnRegresar.Visible = true;
+				direcciones.inicializa(oPedido.idCliente.ToString(), this, ref oPedido);
 			}
 			txtCliente.Text = oPedido.cliente;
 			txtRecibe.Text = oPedido.recibe;
@@ -605,7 +616,7 @@ namespace SelbeFen.Formularios
 				}
 				if (Globales.estatusParametro(15))
 				{
-					reporte.DataDefinition.FormulaFields["folioNuevo"].Text = "'" + Globales.tipoNota(Globales.TipoNota, txtTicket.Text) + "'";
+					reporte.DataDefinition.FormulaFields["folioNuevo"].Text = "'" + Globales.tipoNota(TipoNota, txtTicket.Text) + "'";
 				}
 				reporte.DataDefinition.FormulaFields["ocultarTotales"].Text = (hoja < hojas) ? "'1'" : "'0'";
 				if (hojas > 1)

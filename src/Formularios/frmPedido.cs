@@ -11,6 +11,8 @@ namespace SelbeFen.Formularios
 			InitializeComponent();
 		}
 
+		protected override int TipoNota => 1;
+
 		private void frmPedido_Activated(object sender, EventArgs e)
 		{
 			Globales.TipoNota = 1;

@@ -216,6 +216,79 @@ namespace SelbeFen.Tests
             }
         }
 
+        //Issue 15: con más de una dirección registrada, el pedido se entrega en la que se elige en frmDirecciones, como en frmNotaSinEnvio
+        [Fact]
+        public void Pedido_se_entrega_en_la_direccion_elegida_del_cliente()
+        {
+            Globales.TipoNota = 1;
+            Base.Escalar("insert into direccionesCliente (idCliente, idMunicipio, idColonia, referencias, recibe, entrecalles, idSucursal, estatus, direccion) " +
+                "values (40, 1, 1, 'PORTÓN VERDE', 'LUIS', 'ZARAGOZA Y ALLENDE', 1, 1, 'MORELOS 77'); select 1");
+            try
+            {
+                using (new Dialogos().Responder<frmDirecciones>(d =>
+                {
+                    DataGridView direcciones = Control<DataGridView>(d, "dgvDirecciones");
+                    direcciones.CurrentCell = direcciones.Rows[1].Cells["direccion"];
+                    d.btnRegresar.PerformClick();
+                }))
+                using (frmPedido f = new frmPedido())
+                {
+                    int folio = Guardar(f);
+                    Assert.Equal("MORELOS 77|ZARAGOZA Y ALLENDE|PORTÓN VERDE|LUIS", Base.Escalar($"select concat_ws('|', direccionEntrega, entrecalles, referencias, recibe) from pedidos where idPedido={folio} and tipo=1 and idSucursal=1").ToString());
+                }
+            }
+            finally
+            {
+                Base.Escalar("delete from direccionesCliente where idCliente=40; select 1");
+            }
+        }
+
+        //El texto del PDF impreso que lleva la marca (la cola PDF es de toda la máquina)
+        private static string Impreso(string marca)
+        {
+            DateTime desde = DateTime.Now.AddSeconds(-2);
+            for (int i = 0; i < 60; i++, Esperar(500))
+            {
+                foreach (string pdf in Directory.Exists(CarpetaPdf) ? Directory.GetFiles(CarpetaPdf, "*.pdf") : new string[0])
+                {
+                    if (File.GetLastWriteTime(pdf) < desde) continue;
+                    System.Diagnostics.Process pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+                    string texto = pdftotext.StandardOutput.ReadToEnd();
+                    pdftotext.WaitForExit();
+                    if (texto.Contains(marca)) return texto;
+                }
+            }
+            return "";
+        }
+
+        //Issue 15: después de una nota sin envío (N-), el presupuesto y la nota interna imprimen su folio sin prefijo y el crédito el suyo (C-),
+        //éste en la impresora de créditos (la única configurada para él)
+        [Fact]
+        public void Cada_documento_imprime_su_folio_en_su_impresora()
+        {
+            Globales.listaImpresoras["impresoraCredito"] = "SelbeFenPDF";
+            try
+            {
+                foreach (var caso in new (frmDocumentoVenta forma, string prefijo)[] { (new frmPresupuesto(), ""), (new frmNotaInterna(), ""), (new frmCredito(), "C-") })
+                {
+                    using (caso.forma)
+                    {
+                        Globales.TipoNota = 4;
+                        if (caso.prefijo == "C-") Globales.listaImpresoras.Remove("impresoraRemision");
+                        int folio = Guardar(caso.forma);
+                        string marca = "M" + DateTime.Now.Ticks % 1000000000;
+                        Control<TextBox>(caso.forma, "txtRecibe").Text = marca;
+                        Control<Button>(caso.forma, "btnImprimir").PerformClick();
+                        Assert.Matches("(?m)^" + caso.prefijo + folio.ToString("000000") + "$", Impreso(marca));
+                    }
+                }
+            }
+            finally
+            {
+                Globales.listaImpresoras["impresoraRemision"] = "SelbeFenPDF";
+            }
+        }
+
         [Fact]
         public void Sin_cliente_o_sin_productos_no_se_guarda()
         {
