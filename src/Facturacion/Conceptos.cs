@@ -18,10 +18,11 @@ namespace SelbeFen.Facturacion
         {
         }
 
-        //Del renglón de una nota o de un ticket, cuyo precio incluye el IVA (iva = tasa en porcentaje)
+        //Del renglón de una nota o de un ticket, cuyo precio incluye el 16 % de IVA como en el ticket (IVA = total - total/1.16) y la tasa
+        //"16.00" del comprobante; el iva del producto no cuenta (frmProductos lo guarda en 0)
         public Conceptos(Conceptos33 concepto)
         {
-            double tasa = concepto.iva == null || concepto.iva.Trim().Length == 0 ? 0 : double.Parse(concepto.iva) / 100;
+            double tasa = 0.16;
             cantidad = concepto.cantidad;
             unidad = "PIEZA";
             numIdentificacion = concepto.codigoInterno;

@@ -155,6 +155,35 @@ namespace SelbeFen.Tests
             Assert.Contains("compras@constructoranorte.mx", File.ReadAllText(Path.Combine(correo, "mensaje.eml")));
         }
 
+        //Issue 15: los precios incluyen el 16 % de IVA (el ticket: IVA = total - total/1.16) aunque frmProductos guarde el iva del producto en 0;
+        //la factura de la nota desglosa cada renglón y sus totales cuadran con el total de la nota
+        [Fact]
+        public void Factura_de_una_nota_desglosa_el_IVA_incluido_en_los_precios()
+        {
+            Base.Sesion();
+            Base.Escalar("insert ignore into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, iva, existencia, idSucursal) values " +
+                "(60, 'IVA60', '7500000000060', 'Martillo de uña', 150, 0, 100, 1), (61, 'IVA61', '7500000000061', 'Clavo 2 pulgadas kg', 45.5, 0, 100, 1); " +
+                "delete from pedidos where idPedido=503 and tipo=4; delete from productospedido where idPedido=503; " +
+                "insert into pedidos (idPedido, idCliente, idUsuario, fecha, idSucursal, telefono, estatus, monto, nombeUsuario, entrega, tipo) " +
+                "values (503, 1001, 1, now(), 1, '8183330000', 1, 345.50, 'ADMIN', '2026-12-11 10:00', 4); " +
+                "insert into productospedido values (503, 60, 150, 2, 1, 1, 1), (503, 61, 45.5, 1, 1, 2, 1); select 1");
+            string[] totales = null;
+            Globales.TipoNota = 4;
+            using (new Dialogos().Responder<frmInformacionContPAQi>(f => f.Close()).Responder<frmGeneraFormatoCFDI>(f =>
+            {
+                totales = new[] { "txtSubtotal", "txtIva", "txtTotal" }.Select(c => Campo<TextBox>(f, c).Text).ToArray();
+                f.Close();
+            }))
+            using (frmNotaSinEnvio nota = new frmNotaSinEnvio())
+            {
+                nota.Show();
+                Campo<TextBox>(nota, "txtBuscarTicket").Text = "503";
+                typeof(frmNotaSinEnvio).GetMethod("buscarPedido", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(nota, null);
+                Campo<Button>(nota, "btnGeneraFormato").PerformClick();
+            }
+            Assert.Equal(new[] { "297.84", "47.66", "345.50" }, totales);
+        }
+
         [Fact]
         public void El_timbrado_que_responde_NO_deja_sin_comprobantes()
         {
