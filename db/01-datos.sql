@@ -118,3 +118,7 @@ INSERT IGNORE INTO catalogogastos (idGasto, descripcion, estatus, idSucursal, es
 -- Issue 8 (personal): conceptos de préstamos e incidencias para los sueldos
 INSERT INTO catalogosueldo (idCatalogoSueldo, descripcion, idSucursal, estatus, movimiento) VALUES
  (1, 'PRÉSTAMO', 1, 1, 1), (2, 'BONO', 1, 1, 0), (3, 'FALTA', 1, 1, 1);
+
+-- Issue 15: producto de descuento del punto de venta (calcularDescuento agrega un renglón con el código 987654 y el importe negativo)
+INSERT INTO productos (codigoInterno, codigoBarra, descripcion, precioVenta, idSucursal, fechaAlta) VALUES
+ ('987654', '987654', 'DESCUENTO', 0, 1, NOW()), ('987654', '987654', 'DESCUENTO', 0, 2, NOW());

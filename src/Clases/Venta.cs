@@ -84,7 +84,7 @@ namespace SelbeFen.Clases
             Venta oVenta = new Venta { Operacion = 30, origen = tipo, idTicket = int.Parse(ticket), fechaInicio = fecha, fechaFin = fecha };
             if (oVenta.ejecutar() == 0)
             {
-                lbl.Text = texto + " - ATÍPICA";
+                lbl.Text = texto + " - ATIPICA";
                 return 0;
             }
             return 1;
@@ -95,7 +95,7 @@ namespace SelbeFen.Clases
             Venta oVenta = new Venta { Operacion = 31, origen = tipo, idTicket = int.Parse(ticket), fechaInicio = fecha, fechaFin = fecha, cadenaInsert = motivo, idUsuario = idUsuario };
             if (oVenta.ejecutar() == 0)
             {
-                lbl.Text = texto + " - ATÍPICA";
+                lbl.Text = texto + " - ATIPICA";
                 return 0;
             }
             return 1;

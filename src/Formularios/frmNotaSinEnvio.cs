@@ -772,6 +772,7 @@ namespace SelbeFen.Formularios
 			oPedido.codigoBarra = "";
 			oPedido.idPedido = int.Parse(txtTicket.Text);
 			oPedido.idSucursal = int.Parse(ConfigurationManager.AppSettings["sucursal"]);
+			calcularTotales(); // el total sale de las líneas: en Mono CellValidating no llega cuando la venta pierde el foco
 			oPedido.monto = double.Parse(txtTotal.Text);
 			oPedido.descuento = 0.0;
 			oPedido.idUsuario = Globales.Usuario;

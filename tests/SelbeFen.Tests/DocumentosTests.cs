@@ -89,7 +89,7 @@ namespace SelbeFen.Tests
             Thread.Sleep(ms);
         }
 
-        private static void Autorizar(frmAuntenticar f)
+        internal static void Autorizar(frmAuntenticar f)
         {
             f.Controls["txtUsuario"].Text = "admin";
             f.Controls["txtPassword"].Text = "admin";

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -39,6 +40,19 @@ namespace SelbeFen.Tests
             frmPuntoDeVenta ventana = new frmPuntoDeVenta();
             ventana.Show();
             return ventana;
+        }
+
+        //Escribe el código y pulsa Enter en Código, como el cajero (la cantidad se queda en 1)
+        private static void Codigo(Form ventana, string codigo)
+        {
+            TextBox txtCodigo = Control<TextBox>(ventana, "txtCodigo");
+            txtCodigo.Text = codigo;
+            Invocar(ventana, "txtCodigo_KeyDown", txtCodigo, new KeyEventArgs(Keys.Return));
+        }
+
+        private static decimal Total(int ticket)
+        {
+            return Convert.ToDecimal(Base.Escalar("select total from tickets where idSucursal=1 and idTicket=" + ticket));
         }
 
         [Fact]
@@ -166,6 +180,73 @@ namespace SelbeFen.Tests
                 Control<Button>(ventana, "button7").PerformClick();
                 Assert.Contains("El Ticket " + ticket + " se canceló correctamente", dialogos.Mensajes);
                 Assert.Equal("2", Base.Escalar("select estatus from tickets where idSucursal=1 and idTicket=" + ticket).ToString());
+                ventana.Close();
+            }
+        }
+
+        //Issue 15: código + Enter y Atiende + Enter sin salir de la celda de cantidad; el ticket marcado como atípico no se vuelve a marcar
+        [Fact]
+        public void Ticket_guardado_con_Enter_lleva_el_total_de_sus_lineas_y_se_marca_atipico_una_vez()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
+            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                dialogos.Responder<frmAuntenticar>(DocumentosTests.Autorizar);
+                Codigo(ventana, "PV-1");
+                Codigo(ventana, "PV-2");
+                TextBox atiende = Control<TextBox>(ventana, "txtAtiende");
+                atiende.Text = "JUAN";
+                Invocar(ventana, "txtAtiende_KeyDown", atiende, new KeyEventArgs(Keys.Return));
+                int ticket = int.Parse(Control<TextBox>(ventana, "lblTicket").Text);
+                Assert.Equal(200m, Total(ticket));
+
+                Control<ToolStripMenuItem>(ventana, "obtenerFormatoDeConteoToolStripMenuItem").PerformClick();
+                Assert.Equal("1", Base.Escalar("select count(*) from ventasAtipicas where tipoDocumento=1 and idSucursal=1 and folio=" + ticket).ToString());
+                ContextMenuStrip menu = Control<ContextMenuStrip>(ventana, "subMenuAtipica");
+                Invocar(ventana, "lblTicket_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                bool seOfrece = menu.Visible;
+                menu.Close();
+                Assert.False(seOfrece, "el ticket ya atípico ofrece marcarse otra vez");
+                ventana.Close();
+            }
+        }
+
+        //Issue 15: dos descuentos sobre la misma venta (el segundo reemplaza al primero) y la venta sin descuento que sigue
+        [Fact]
+        public void Venta_con_descuento_guarda_su_total_y_la_venta_siguiente_tambien()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
+            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                dialogos.Responder<frmAuntenticar>(DocumentosTests.Autorizar);
+                DataGridView productos = Control<DataGridView>(ventana, "productos");
+                TextBox descuento = Control<TextBox>(ventana, "txtDescuento");
+                Codigo(ventana, "PV-1");
+                Codigo(ventana, "PV-2");
+                Control<RadioButton>(ventana, "radioButton3").Checked = true;
+                descuento.Text = "10";
+                Control<Button>(ventana, "cmdDescuento").PerformClick();
+                Control<RadioButton>(ventana, "radioButton4").Checked = true;
+                descuento.Text = "15";
+                Control<Button>(ventana, "cmdDescuento").PerformClick();
+                Assert.Equal(3, productos.Rows.Count);
+                Assert.Equal("80.00", productos.Rows[1].Cells[5].Value);
+                Control<TextBox>(ventana, "txtAtiende").Text = "JUAN";
+                Control<Button>(ventana, "button1").PerformClick();
+                int ticket = int.Parse(Control<TextBox>(ventana, "lblTicket").Text);
+                Assert.Equal(185m, Total(ticket));
+                Assert.Equal(185m, Convert.ToDecimal(Base.Escalar("select sum(monto) from ventas where idSucursal=1 and idTicket=" + ticket)));
+
+                Control<Button>(ventana, "button2").PerformClick();
+                Codigo(ventana, "PV-1");
+                Control<TextBox>(ventana, "txtAtiende").Text = "JUAN";
+                Control<Button>(ventana, "button1").PerformClick();
+                Assert.Equal(ticket + 1, int.Parse(Control<TextBox>(ventana, "lblTicket").Text));
+                Assert.Equal(120m, Total(ticket + 1));
                 ventana.Close();
             }
         }

@@ -361,6 +361,7 @@ namespace SelbeFen.Formularios
             else
                 oVenta.Operacion = 10;
 
+            calcularTotales(); // el total sale de las líneas: en Mono CellValidating no llega cuando la venta pierde el foco
             oVenta.monto = double.Parse(txtTotal.Text);
             oVenta.idUsuario = Globales.Usuario;
             oVenta.idSucursal = int.Parse(ConfigurationManager.AppSettings["sucursal"].ToString());
@@ -585,7 +586,7 @@ namespace SelbeFen.Formularios
 
         private void radioButton1_CheckedChanged(object sender, EventArgs e)
         {
-            txtDescuento.Text = "";
+            txtDescuento.Text = "0.00";
             txtDescuento.Visible = false;
             cmdDescuento.Visible = false;
             
@@ -598,7 +599,7 @@ namespace SelbeFen.Formularios
         private void radioButton2_CheckedChanged(object sender, EventArgs e)
         {
             Globales.ocultarMensaje(lblMensaje);
-            txtDescuento.Text = "";
+            txtDescuento.Text = "0.00";
             txtDescuento.Visible = false;
             cmdDescuento.Visible = false;
             
@@ -621,7 +622,7 @@ namespace SelbeFen.Formularios
             error = 0;
             double porcentaje = 0;
 
-            foreach (DataGridViewRow row in productos.Rows)
+            foreach (DataGridViewRow row in productos.Rows.Cast<DataGridViewRow>().ToList())
             {
                 if (row.Cells[0].Value.ToString() == "987654")
                 {
