@@ -250,5 +250,27 @@ namespace SelbeFen.Tests
                 ventana.Close();
             }
         }
+
+        //Issue 15: Archivo > Cargar pedido pasa los productos del pedido a la venta
+        [Fact]
+        public void Cargar_pedido_llena_la_venta()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2'); delete from pedidos where idPedido=9515 and idSucursal=1; delete from productospedido where idPedido=9515 and idSucursal=1; select 1");
+            Base.Escalar("insert into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values (9515,'PV-1','7501','MARTILLO',120,10,1,now()),(9516,'PV-2','7502','PINZAS',80,10,1,now()); " +
+                "insert into pedidos (idPedido, idCliente, idUsuario, fecha, idSucursal, telefono, estatus, monto, nombeUsuario, entrega, tipo) values (9515,1001,1,now(),1,'8183330000',1,200,'ADMIN','2026-12-11 10:00',1); " +
+                "insert into productospedido values (9515,9515,120,1,1,1,1), (9515,9516,80,1,1,2,1); select 1");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                Control<ToolStripMenuItem>(ventana, "cargarPedidoToolStripMenuItem").PerformClick();
+                Form cargar = ventana.OwnedForms.First(f => f is frmCargarPedido);
+                cargar.Controls.Find("txtFolio", true)[0].Text = "9515";
+                ((Button)cargar.Controls.Find("btnBuscar", true)[0]).PerformClick();
+                ((Button)cargar.Controls.Find("btnCargar", true)[0]).PerformClick();
+                DataGridView productos = Control<DataGridView>(ventana, "productos");
+                Assert.Equal(new[] { "PV-1", "PV-2" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                ventana.Close();
+            }
+        }
     }
 }

@@ -114,7 +114,7 @@ namespace SelbeFen.Formularios {
 
             txtCodigo.Text = codigoBarra;
             txtCodigo.Focus();
-            SendKeys.Send("{ENTER}");
+            txtCodigo_KeyDown(txtCodigo, new KeyEventArgs(Keys.Return)); // el Enter de Código, aunque la ventana que lo pide siga activa
         }
 
         public void establecerNumeroBuscado(string numeroTelefonico) {
