@@ -227,10 +227,12 @@ namespace SelbeFen.Formularios
             this.nuevoPedidoToolStripMenuItem.Name = "nuevoPedidoToolStripMenuItem";
             this.nuevoPedidoToolStripMenuItem.Tag = "11";
             this.nuevoPedidoToolStripMenuItem.Text = "Nuevo &pedido";
+            this.nuevoPedidoToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F3;
             this.nuevoPedidoToolStripMenuItem.Click += new System.EventHandler(this.nuevoPedidoToolStripMenuItem_Click);
             this.nuevaFacturaToolStripMenuItem.Name = "nuevaFacturaToolStripMenuItem";
             this.nuevaFacturaToolStripMenuItem.Tag = "12";
             this.nuevaFacturaToolStripMenuItem.Text = "Nuevo &crédito";
+            this.nuevaFacturaToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F4;
             this.nuevaFacturaToolStripMenuItem.Click += new System.EventHandler(this.nuevaFacturaToolStripMenuItem_Click);
             this.nuevoMayoreoToolStripMenuItem.Name = "nuevoMayoreoToolStripMenuItem";
             this.nuevoMayoreoToolStripMenuItem.Tag = "13";
@@ -255,6 +257,7 @@ namespace SelbeFen.Formularios
             this.verificaPrecioToolStripMenuItem.Name = "verificaPrecioToolStripMenuItem";
             this.verificaPrecioToolStripMenuItem.Tag = "0";
             this.verificaPrecioToolStripMenuItem.Text = "&Verificar precio";
+            this.verificaPrecioToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F2;
             this.verificaPrecioToolStripMenuItem.Click += new System.EventHandler(this.verificaPrecioToolStripMenuItem_Click);
             this.toolStripMenuItem3.Name = "toolStripMenuItem3";
             this.mnuIniciarSesion.Name = "mnuIniciarSesion";
@@ -277,10 +280,12 @@ namespace SelbeFen.Formularios
             this.clientesToolStripMenuItem.Name = "clientesToolStripMenuItem";
             this.clientesToolStripMenuItem.Tag = "21";
             this.clientesToolStripMenuItem.Text = "&Clientes";
+            this.clientesToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F7;
             this.clientesToolStripMenuItem.Click += new System.EventHandler(this.clientesToolStripMenuItem_Click);
             this.productosToolStripMenuItem.Name = "productosToolStripMenuItem";
             this.productosToolStripMenuItem.Tag = "22";
             this.productosToolStripMenuItem.Text = "&Productos";
+            this.productosToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F5;
             this.productosToolStripMenuItem.Click += new System.EventHandler(this.productosToolStripMenuItem_Click);
             this.lineasToolStripMenuItem.Name = "lineasToolStripMenuItem";
             this.lineasToolStripMenuItem.Tag = "23";
@@ -293,6 +298,7 @@ namespace SelbeFen.Formularios
             this.provedoresToolStripMenuItem.Name = "provedoresToolStripMenuItem";
             this.provedoresToolStripMenuItem.Tag = "25";
             this.provedoresToolStripMenuItem.Text = "Pro&veedores";
+            this.provedoresToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F8;
             this.provedoresToolStripMenuItem.Click += new System.EventHandler(this.provedoresToolStripMenuItem_Click);
             this.usuariosToolStripMenuItem.Name = "usuariosToolStripMenuItem";
             this.usuariosToolStripMenuItem.Tag = "26";
