@@ -1083,6 +1083,7 @@ namespace SelbeFen.Formularios
             ((System.ComponentModel.ISupportInitialize)(this.imgCargar)).EndInit();
             this.menuStrip1.ResumeLayout(false);
             this.statusStrip1.ResumeLayout(false);
+            this.statusStrip1.PerformLayout();
             this.panelBanner.ResumeLayout(false);
             this.panelPedidos.ResumeLayout(false);
             this.panel5.ResumeLayout(false);
