@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -91,6 +92,19 @@ namespace SelbeFen.Tests
             {
                 Sucursal("1");
             }
+        }
+
+        //Escribe el código y pulsa Enter en Código, como el cajero (la cantidad se queda en 1)
+        private static void Codigo(Form ventana, string codigo)
+        {
+            TextBox txtCodigo = Control<TextBox>(ventana, "txtCodigo");
+            txtCodigo.Text = codigo;
+            Invocar(ventana, "txtCodigo_KeyDown", txtCodigo, new KeyEventArgs(Keys.Return));
+        }
+
+        private static decimal Total(int ticket)
+        {
+            return Convert.ToDecimal(Base.Escalar("select total from tickets where idSucursal=1 and idTicket=" + ticket));
         }
 
         [Fact]
@@ -218,6 +232,95 @@ namespace SelbeFen.Tests
                 Control<Button>(ventana, "button7").PerformClick();
                 Assert.Contains("El Ticket " + ticket + " se canceló correctamente", dialogos.Mensajes);
                 Assert.Equal("2", Base.Escalar("select estatus from tickets where idSucursal=1 and idTicket=" + ticket).ToString());
+                ventana.Close();
+            }
+        }
+
+        //Issue 15: código + Enter y Atiende + Enter sin salir de la celda de cantidad; el ticket marcado como atípico no se vuelve a marcar
+        [Fact]
+        public void Ticket_guardado_con_Enter_lleva_el_total_de_sus_lineas_y_se_marca_atipico_una_vez()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
+            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                dialogos.Responder<frmAuntenticar>(DocumentosTests.Autorizar);
+                Codigo(ventana, "PV-1");
+                Codigo(ventana, "PV-2");
+                TextBox atiende = Control<TextBox>(ventana, "txtAtiende");
+                atiende.Text = "JUAN";
+                Invocar(ventana, "txtAtiende_KeyDown", atiende, new KeyEventArgs(Keys.Return));
+                int ticket = int.Parse(Control<TextBox>(ventana, "lblTicket").Text);
+                Assert.Equal(200m, Total(ticket));
+
+                Control<ToolStripMenuItem>(ventana, "obtenerFormatoDeConteoToolStripMenuItem").PerformClick();
+                Assert.Equal("1", Base.Escalar("select count(*) from ventasAtipicas where tipoDocumento=1 and idSucursal=1 and folio=" + ticket).ToString());
+                ContextMenuStrip menu = Control<ContextMenuStrip>(ventana, "subMenuAtipica");
+                Invocar(ventana, "lblTicket_MouseDoubleClick", null, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0));
+                bool seOfrece = menu.Visible;
+                menu.Close();
+                Assert.False(seOfrece, "el ticket ya atípico ofrece marcarse otra vez");
+                ventana.Close();
+            }
+        }
+
+        //Issue 15: dos descuentos sobre la misma venta (el segundo reemplaza al primero) y la venta sin descuento que sigue
+        [Fact]
+        public void Venta_con_descuento_guarda_su_total_y_la_venta_siguiente_tambien()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
+            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                dialogos.Responder<frmAuntenticar>(DocumentosTests.Autorizar);
+                DataGridView productos = Control<DataGridView>(ventana, "productos");
+                TextBox descuento = Control<TextBox>(ventana, "txtDescuento");
+                Codigo(ventana, "PV-1");
+                Codigo(ventana, "PV-2");
+                Control<RadioButton>(ventana, "radioButton3").Checked = true;
+                descuento.Text = "10";
+                Control<Button>(ventana, "cmdDescuento").PerformClick();
+                Control<RadioButton>(ventana, "radioButton4").Checked = true;
+                descuento.Text = "15";
+                Control<Button>(ventana, "cmdDescuento").PerformClick();
+                Assert.Equal(3, productos.Rows.Count);
+                Assert.Equal("80.00", productos.Rows[1].Cells[5].Value);
+                Control<TextBox>(ventana, "txtAtiende").Text = "JUAN";
+                Control<Button>(ventana, "button1").PerformClick();
+                int ticket = int.Parse(Control<TextBox>(ventana, "lblTicket").Text);
+                Assert.Equal(185m, Total(ticket));
+                Assert.Equal(185m, Convert.ToDecimal(Base.Escalar("select sum(monto) from ventas where idSucursal=1 and idTicket=" + ticket)));
+
+                Control<Button>(ventana, "button2").PerformClick();
+                Codigo(ventana, "PV-1");
+                Control<TextBox>(ventana, "txtAtiende").Text = "JUAN";
+                Control<Button>(ventana, "button1").PerformClick();
+                Assert.Equal(ticket + 1, int.Parse(Control<TextBox>(ventana, "lblTicket").Text));
+                Assert.Equal(120m, Total(ticket + 1));
+                ventana.Close();
+            }
+        }
+
+        //Issue 15: Archivo > Cargar pedido pasa los productos del pedido a la venta
+        [Fact]
+        public void Cargar_pedido_llena_la_venta()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2'); delete from pedidos where idPedido=9515 and idSucursal=1; delete from productospedido where idPedido=9515 and idSucursal=1; select 1");
+            Base.Escalar("insert into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values (9515,'PV-1','7501','MARTILLO',120,10,1,now()),(9516,'PV-2','7502','PINZAS',80,10,1,now()); " +
+                "insert into pedidos (idPedido, idCliente, idUsuario, fecha, idSucursal, telefono, estatus, monto, nombeUsuario, entrega, tipo) values (9515,1001,1,now(),1,'8183330000',1,200,'ADMIN','2026-12-11 10:00',1); " +
+                "insert into productospedido values (9515,9515,120,1,1,1,1), (9515,9516,80,1,1,2,1); select 1");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                Control<ToolStripMenuItem>(ventana, "cargarPedidoToolStripMenuItem").PerformClick();
+                Form cargar = ventana.OwnedForms.First(f => f is frmCargarPedido);
+                cargar.Controls.Find("txtFolio", true)[0].Text = "9515";
+                ((Button)cargar.Controls.Find("btnBuscar", true)[0]).PerformClick();
+                ((Button)cargar.Controls.Find("btnCargar", true)[0]).PerformClick();
+                DataGridView productos = Control<DataGridView>(ventana, "productos");
+                Assert.Equal(new[] { "PV-1", "PV-2" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
                 ventana.Close();
             }
         }
