@@ -25,6 +25,8 @@ namespace SelbeFen.Formularios
         {
             oOrden.tipoOrden = Globales.TipoOrden;
             cboEstatus.Items.Clear();
+            idProveedor.Clear();
+            cboProveedor.Items.Clear();
             if (Globales.TipoOrden == 0)
             {
                 Text = "Orden de Compra";
@@ -61,6 +63,16 @@ namespace SelbeFen.Formularios
             }
             cboMetodoSurtido.SelectedIndex = 0;
             cboEstatus.SelectedIndex = 0;
+        }
+
+        //frmPuntoDeVenta.abreOden reutiliza la ventana abierta: si el menú cambió el tipo de orden, se prepara de nuevo para ese tipo
+        public void prepararTipoOrden()
+        {
+            if (oOrden.tipoOrden != Globales.TipoOrden)
+            {
+                btnNueva_Click(this, EventArgs.Empty);
+                frmOrdenCompra_Load(this, EventArgs.Empty);
+            }
         }
 
         private void btnAgregar_Click(object sender, EventArgs e)

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -101,6 +102,39 @@ namespace SelbeFen.Tests
                 for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Control<ToolStripMenuItem>(ventana, "acercaDeToolStripMenuItem").PerformClick();
                 //Mono no cierra las ventanas hijas con la principal fuera de Application.Run: se liberan aquí, no en el finalizador
+                foreach (Form f in ventana.OwnedForms) f.Dispose();
+                ventana.Close();
+            }
+        }
+
+        [Fact]
+        public void La_orden_de_traspaso_reutiliza_la_ventana_de_la_orden_de_compra_y_se_guarda_como_traspaso()
+        {
+            Base.Escalar("delete from productos where codigoInterno='PV-OT'");
+            Base.Escalar("insert into productos (codigoInterno, descripcion, precioVenta, precioCompra, existencia, idSucursal, fechaAlta) values ('PV-OT','CLAVOS',10,5,10,1,now())");
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                Control<ToolStripMenuItem>(ventana, "ordenDeCompraToolStripMenuItem").PerformClick();
+                Control<ToolStripMenuItem>(ventana, "ordenDeTraspasoToolStripMenuItem").PerformClick();
+                Application.DoEvents();
+                frmOrdenCompra orden = ventana.OwnedForms.OfType<frmOrdenCompra>().Single();
+                Func<string, Control> campo = nombre => orden.Controls.Find(nombre, true)[0];
+                ComboBox destino = (ComboBox)campo("cboProveedor");
+                Assert.Equal("Orden de Traspaso", orden.Text);
+                Assert.Equal(new object[] { "Sucursal Guadalupe" }, destino.Items.Cast<object>());
+                destino.SelectedIndex = 0;
+                campo("txtCodigo").Text = "PV-OT";
+                ((Button)campo("btnAgregar")).PerformClick();
+                ((Button)campo("btnGuardar")).PerformClick();
+                string folio = campo("txtOrden").Text;
+                Assert.Equal(2, Convert.ToInt32(Base.Escalar("select idProveedor from ordentraspaso where idOrden=" + folio)));
+                //El reporte de órdenes lista compras y traspasos con el mismo folio: este traspaso no se queda para las demás pruebas
+                Base.Escalar("delete from ordentraspaso where idOrden=" + folio + "; delete from productosorden where idOrden=" + folio + " and tipoOrden=1; select 1");
+                Control<ToolStripMenuItem>(ventana, "ordenDeCompraToolStripMenuItem").PerformClick();
+                Application.DoEvents();
+                Assert.Equal("Orden de Compra", orden.Text);
+                Assert.DoesNotContain("Sucursal Guadalupe", destino.Items.Cast<object>());
                 foreach (Form f in ventana.OwnedForms) f.Dispose();
                 ventana.Close();
             }

@@ -764,6 +764,7 @@ namespace SelbeFen.Formularios
 
             if (oFrmOrden != null)
             {
+                oFrmOrden.prepararTipoOrden();
                 oFrmOrden.Show();
                 oFrmOrden.WindowState = FormWindowState.Normal;
                 oFrmOrden.Focus();
