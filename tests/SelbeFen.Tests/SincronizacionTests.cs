@@ -85,6 +85,26 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
+        public void frmCambiosSucursales_da_de_alta_el_proveedor_que_registro_la_sucursal_2()
+        {
+            Preparar();
+            string proveedor = "PROVEEDOR DE LA DOS " + DateTime.Now.ToString("HHmmssff"), id = Id();
+            ComoSucursal2(() =>
+            {
+                new Proveedor { descripcion = proveedor }.GuardarProveedoresInternet(new[] { "1", "0", proveedor, "2" }, id, "PROV2-" + id);
+                Procesar();
+            });
+            using (Dialogos dialogos = new Dialogos())
+            using (frmCambiosSucursales forma = new frmCambiosSucursales())
+            {
+                forma.Show();
+                ((Button)forma.Controls["btnActualizaProveedores"]).PerformClick();
+                Assert.Contains("Intento de actualización terminado.", dialogos.Mensajes);
+            }
+            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from proveedores where descripcion='" + proveedor + "' and idSucursal=1 and estatus=1")));
+        }
+
+        [Fact]
         public void frmCambiosSucursales_da_de_baja_el_producto_que_elimino_la_sucursal_2_y_muestra_lo_realizado()
         {
             Preparar();
