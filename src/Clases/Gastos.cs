@@ -58,7 +58,7 @@ namespace SelbeFen.Clases
             String Script = "";
             if (Parametros[0] == "1")
             {
-                Script = String.Format("insert into catalogogastos (descripcion,estatus,idGasto,idSucursal,estatusgasto)values ('{0}','{1}','{2}','{3}','{4}');", MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.descripcion ?? ""), 1, this.idGasto, Parametros[3],1);
+                Script = String.Format("insert into catalogogastos (descripcion,estatus,idGasto,idSucursal,estatusgasto)values ('{0}','{1}','{2}','{3}','{4}');", MySql.Data.MySqlClient.MySqlHelper.EscapeString(this.descripcion ?? ""), 1, idSucursal, Parametros[3],1);
                 Modulos.Globales.oQueryInternet.EjecutarSelect(Script); 
             }
         }

@@ -130,9 +130,12 @@ namespace SelbeFen.Tests
         [Fact]
         public void Gastos_guarda_en_local_y_central_busca_y_borra()
         {
+            //Un concepto guardado sin afectar internet adelanta el folio local al del central
+            Globales.Accion = 2;
+            Assert.Equal(0, new Gastos { descripcion = "GASTO SOLO LOCAL" }.GuardarGastos());
             Parametro(7, 1);
             CatalogoSimple<frmGastos>("catalogogastos", "idGasto", "GASTO PRUEBA");
-            Assert.NotNull(Valor("select idGasto from catalogogastos where descripcion='GASTO PRUEBA'", true));
+            Assert.Equal(Valor("select idGasto from catalogogastos where descripcion='GASTO PRUEBA'"), Valor("select idGasto from catalogogastos where descripcion='GASTO PRUEBA'", true));
             Parametro(7, 0);
         }
 
