@@ -250,6 +250,15 @@ namespace SelbeFen.Tests
                 DataRow renglon = consulta.Resultado.Rows.Cast<DataRow>().Single(r => r["CODIGO"].ToString() == codigo);
                 Assert.Equal(1200, double.Parse(renglon["$ COMBUSTIBLE"].ToString()));
                 Assert.Equal(850, double.Parse(renglon["$ MANTENIMIENTO"].ToString()));
+                //Un segundo camión en la misma semana ocupa la columna C de la hoja
+                camion.codigoInterno = codigo + "B";
+                camion.accion = Camion.Accion.REGISTRAR_NUEVO_CAMION;
+                Assert.Equal(0, camion.ejecutarAccionCamion());
+                gasto.codigoInterno = codigo + "B";
+                gasto.accion = GastosCamiones.Accion.ACCION_REGISTRAR_GASTO;
+                Assert.Equal(0, gasto.ejecutarAccionGastoCamion(consulta));
+                gasto.accion = GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS;
+                Assert.Equal(0, gasto.ejecutarAccionGastoCamion(consulta));
                 //La hoja que arma Globales.exportarExcelGastosCamiones (después del diálogo de guardar) con ese reporte
                 string archivo = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "gastos" + codigo + ".xlsx");
                 typeof(Globales).GetMethod("ExportarAExcelBasicoReporteGastos", BindingFlags.NonPublic | BindingFlags.Static)
@@ -259,6 +268,18 @@ namespace SelbeFen.Tests
                     OfficeOpenXml.ExcelRangeBase celda = libro.Workbook.Worksheets[1].Cells.First(c => c.Text == codigo);
                     Assert.Equal(1200, Convert.ToDouble(celda.Offset(3, 0).Value));
                     Assert.Equal(850, Convert.ToDouble(celda.Offset(4, 0).Value));
+                    //Las fórmulas de la columna C y las de los totales suman las celdas de cada camión
+                    OfficeOpenXml.CalculationExtension.Calculate(libro.Workbook.Worksheets[1]);
+                    OfficeOpenXml.ExcelRangeBase segundo = libro.Workbook.Worksheets[1].Cells.First(c => c.Text == codigo + "B");
+                    Assert.Equal(3, segundo.Start.Column);
+                    Assert.Equal(1200, Convert.ToDouble(segundo.Offset(5, 0).Value));
+                    Assert.Equal(600, Convert.ToDouble(segundo.Offset(6, 0).Value));
+                    Assert.Equal(2400, Convert.ToDouble(segundo.Offset(3, 1).Value));
+                    Assert.Equal(3250, Convert.ToDouble(segundo.Offset(5, 1).Value));
+                    OfficeOpenXml.ExcelRangeBase resumen = libro.Workbook.Worksheets[1].Cells.Last(c => c.Text == codigo + "B");
+                    Assert.Equal(1200, Convert.ToDouble(resumen.Offset(1, 0).Value));
+                    Assert.Equal(600, Convert.ToDouble(resumen.Offset(6, 0).Value));
+                    Assert.Equal(3250, Convert.ToDouble(resumen.Offset(3, 1).Value));
                 }
             }
         }

@@ -290,11 +290,50 @@ namespace SelbeFen.Tests
                 Assert.Equal(0, reporte.ReporteTickets());
                 Assert.Equal("RP-Z1", SelbeFen.Modulos.Globales.oQueryReportes.Resultado.Rows[0]["Codigo"]);
                 Assert.Equal("4.000", SelbeFen.Modulos.Globales.oQueryReportes.Resultado.Rows[0]["Existencia"]);
+                //El formato en Excel (Globales.ObtenerFormatoConteo, después del diálogo de guardar): Diferencia = Conteo - Existencia
+                string ruta = Archivo();
+                SelbeFen.Modulos.Globales.ExportarAExcelFormatoConteo(SelbeFen.Modulos.Globales.oQueryReportes.Resultado, ruta, "Conteo para la zona Z7");
+                using (ExcelPackage libro = new ExcelPackage(new FileInfo(ruta)))
+                {
+                    ExcelWorksheet hoja = libro.Workbook.Worksheets[1];
+                    hoja.Cells["D6"].Value = 6;
+                    hoja.Calculate();
+                    Assert.Equal("RP-Z1", hoja.Cells["A6"].Value);
+                    Assert.Equal(2d, Convert.ToDouble(hoja.Cells["F6"].Value));
+                }
                 reporte.Operacion = 30;
                 reporte.codigoBarra = "A";
                 reporte.Usuario = "0";
                 Assert.Equal(0, reporte.ReporteTickets());
                 Assert.Contains(SelbeFen.Modulos.Globales.oQueryReportes.Resultado.Rows.Cast<System.Data.DataRow>(), r => (string)r["Codigo"] == "RP-ZA" && (string)r["Existencia"] == "");
+            }
+        }
+
+        [Fact]
+        public void ClasificacionDeProductos_se_exporta_con_el_total_del_importe()
+        {
+            Base.Sesion();
+            using (new Dialogos())
+            {
+                int producto = Producto("RP-CLA", "Producto clasificado");
+                Ejecutar("insert into ventas (idProducto, cantidad, monto, idTicket, fecha, idSucursal) values (" + producto + ", 3, 150, 70061, '2002-01-10 10:00', 1)");
+                string ruta = Archivo();
+                using (GuardarComo(ruta))
+                using (frmClasificarProductos f = new frmClasificarProductos())
+                {
+                    f.Show();
+                    Control<DateTimePicker>(f, "dtpInicio").Value = new DateTime(2002, 1, 1);
+                    Control<DateTimePicker>(f, "dtpFin").Value = new DateTime(2002, 1, 31);
+                    Control<Button>(f, "btnClasificar").PerformClick();
+                    Control<Button>(f, "btnExportar").PerformClick();
+                }
+                using (ExcelPackage libro = new ExcelPackage(new FileInfo(ruta)))
+                {
+                    ExcelWorksheet hoja = libro.Workbook.Worksheets[1];
+                    hoja.Calculate();
+                    Assert.Equal("RP-CLA", hoja.Cells[4, 2].Value);
+                    Assert.Equal(150d, Convert.ToDouble(hoja.Cells[hoja.Dimension.End.Row, 3].Value));
+                }
             }
         }
 

@@ -466,8 +466,8 @@ namespace SelbeFen.Modulos
                     hojaExcel.Cells[(fila + 3), columna].Value = kmFinal;
                     hojaExcel.Cells[(fila + 4), columna].Value = combustible;
                     hojaExcel.Cells[(fila + 5), columna].Value = mantenimiento;
-                    hojaExcel.Cells[(fila + 6), columna].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 4), columna, (fila + 5), columna].Address);
-                    hojaExcel.Cells[(fila + 7), columna].FormulaR1C1 = String.Format("{0}-{1}", hojaExcel.Cells[(fila + 3), columna].Address, hojaExcel.Cells[(fila + 2), columna].Address);
+                    hojaExcel.Cells[(fila + 6), columna].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 4), columna, (fila + 5), columna].Address);
+                    hojaExcel.Cells[(fila + 7), columna].Formula = String.Format("{0}-{1}", hojaExcel.Cells[(fila + 3), columna].Address, hojaExcel.Cells[(fila + 2), columna].Address);
                     hojaExcel.Cells[(fila + 2), columna, (fila + 7), columna].Style.Numberformat.Format = formatoContabilidadExcel;
 
                     direccionKilometroInicial = hojaExcel.Cells[(fila + 2), columna].Address;
@@ -507,11 +507,11 @@ namespace SelbeFen.Modulos
                         hojaExcel.Cells[(fila - registrosPorTurno + 3), columnaTotal + 1].Value = "TOTAL SEMANA";
                         //el renglon de las sumas
                         direccion = hojaExcel.Cells[(fila - registrosPorTurno + 4), 2, (fila - registrosPorTurno + 4), columnaTotal].Address;
-                        hojaExcel.Cells[(fila - registrosPorTurno + 4), columnaTotal + 1].FormulaR1C1 = String.Format("SUM({0})", direccion);
+                        hojaExcel.Cells[(fila - registrosPorTurno + 4), columnaTotal + 1].Formula = String.Format("SUM({0})", direccion);
                         direccion = hojaExcel.Cells[(fila - registrosPorTurno + 5), 2, (fila - registrosPorTurno + 5), columnaTotal].Address;
-                        hojaExcel.Cells[(fila - registrosPorTurno + 5), columnaTotal + 1].FormulaR1C1 = String.Format("SUM({0})", direccion);
+                        hojaExcel.Cells[(fila - registrosPorTurno + 5), columnaTotal + 1].Formula = String.Format("SUM({0})", direccion);
                         direccion = hojaExcel.Cells[(fila - registrosPorTurno + 6), 2, (fila - registrosPorTurno + 6), columnaTotal].Address;
-                        hojaExcel.Cells[(fila - registrosPorTurno + 6), columnaTotal + 1].FormulaR1C1 = String.Format("SUM({0})", direccion);
+                        hojaExcel.Cells[(fila - registrosPorTurno + 6), columnaTotal + 1].Formula = String.Format("SUM({0})", direccion);
                         hojaExcel.Cells[(fila - registrosPorTurno + 4), columnaTotal + 1, (fila - registrosPorTurno + 6), columnaTotal + 1].Style.Numberformat.Format = formatoContabilidadExcel;
                     }
                     if (totalRegistros == registros)
@@ -522,11 +522,11 @@ namespace SelbeFen.Modulos
                         hojaExcel.Cells[(fila - registrosPorTurno + 3), columnaTotal + 1].Value = "TOTAL SEMANA";
                         //el renglon de las suamas
                         direccion = hojaExcel.Cells[(fila - registrosPorTurno + 4), 2, (fila - registrosPorTurno + 4), columnaTotal].Address;
-                        hojaExcel.Cells[(fila - registrosPorTurno + 4), columnaTotal + 1].FormulaR1C1 = String.Format("SUM({0})", direccion);
+                        hojaExcel.Cells[(fila - registrosPorTurno + 4), columnaTotal + 1].Formula = String.Format("SUM({0})", direccion);
                         direccion = hojaExcel.Cells[(fila - registrosPorTurno + 5), 2, (fila - registrosPorTurno + 5), columnaTotal].Address;
-                        hojaExcel.Cells[(fila - registrosPorTurno + 5), columnaTotal + 1].FormulaR1C1 = String.Format("SUM({0})", direccion);
+                        hojaExcel.Cells[(fila - registrosPorTurno + 5), columnaTotal + 1].Formula = String.Format("SUM({0})", direccion);
                         direccion = hojaExcel.Cells[(fila - registrosPorTurno + 6), 2, (fila - registrosPorTurno + 6), columnaTotal].Address;
-                        hojaExcel.Cells[(fila - registrosPorTurno + 6), columnaTotal + 1].FormulaR1C1 = String.Format("SUM({0})", direccion);
+                        hojaExcel.Cells[(fila - registrosPorTurno + 6), columnaTotal + 1].Formula = String.Format("SUM({0})", direccion);
                         hojaExcel.Cells[(fila - registrosPorTurno + 4), columnaTotal + 1, (fila - registrosPorTurno + 6), columnaTotal + 1].Style.Numberformat.Format = formatoContabilidadExcel;
                     }
                 }
@@ -570,43 +570,43 @@ namespace SelbeFen.Modulos
                     hojaExcel.Cells[(fila + 2), numeroColumna].Style.Font.Bold = true;
 
                     operaciones = "SUM(" + String.Join("+", listaUnidades[llave].listaPosicionesGastos["direccionTotalCombustibleFila"].ToArray()) + ")";
-                    hojaExcel.Cells[(fila + 3), numeroColumna].FormulaR1C1 = operaciones;
+                    hojaExcel.Cells[(fila + 3), numeroColumna].Formula = operaciones;
                     operaciones = "SUM(" + String.Join("+", listaUnidades[llave].listaPosicionesGastos["direccionTotalMantenimientoFila"].ToArray()) + ")";
-                    hojaExcel.Cells[(fila + 4), numeroColumna].FormulaR1C1 = operaciones;
-                    hojaExcel.Cells[(fila + 5), numeroColumna].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 3), numeroColumna, (fila + 4), numeroColumna].Address);
+                    hojaExcel.Cells[(fila + 4), numeroColumna].Formula = operaciones;
+                    hojaExcel.Cells[(fila + 5), numeroColumna].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 3), numeroColumna, (fila + 4), numeroColumna].Address);
 
                     if ((numeroColumna - 1) == listaOrdenada.Count)
                     {
                         hojaExcel.Cells[(fila + 2), (numeroColumna + 1)].Value = "TOTAL DEL PERIODO";
                         hojaExcel.Cells[(fila + 2), (numeroColumna + 1)].Style.Font.Bold = true;
-                        hojaExcel.Cells[(fila + 3), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 3), 2, (fila + 3), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 4), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 4), 2, (fila + 4), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 5), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 3), (numeroColumna + 1), (fila + 4), (numeroColumna + 1)].Address);
-                        hojaExcel.Cells[(fila + 8), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 8), 2, (fila + 8), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 9), (numeroColumna + 1)].FormulaR1C1 = String.Format("IFERROR({0}/{1},0)", hojaExcel.Cells[(fila + 3), (numeroColumna + 1)].Address, hojaExcel.Cells[(fila + 8), (numeroColumna + 1)].Address);
-                        hojaExcel.Cells[(fila + 16), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})+SUM({1})", hojaExcel.Cells[(fila + 10), (numeroColumna + 1), (fila + 15), (numeroColumna + 1)].Address, hojaExcel.Cells[(fila + 5), (numeroColumna + 1)].Address);
-                        hojaExcel.Cells[(fila + 10), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 10), 2, (fila + 10), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 11), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 11), 2, (fila + 11), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 12), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 12), 2, (fila + 12), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 13), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 13), 2, (fila + 13), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 14), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 14), 2, (fila + 14), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 15), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 15), 2, (fila + 15), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 17), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 17), 2, (fila + 17), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 18), (numeroColumna + 1)].FormulaR1C1 = String.Format("SUM({0})", hojaExcel.Cells[(fila + 18), 2, (fila + 18), numeroColumna].Address);
-                        hojaExcel.Cells[(fila + 19), (numeroColumna + 1)].FormulaR1C1 = String.Format("IFERROR(1-({0}/{1}),0)", hojaExcel.Cells[(fila + 17), (numeroColumna + 1)].Address, hojaExcel.Cells[(fila + 18), (numeroColumna + 1)].Address);
+                        hojaExcel.Cells[(fila + 3), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 3), 2, (fila + 3), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 4), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 4), 2, (fila + 4), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 5), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 3), (numeroColumna + 1), (fila + 4), (numeroColumna + 1)].Address);
+                        hojaExcel.Cells[(fila + 8), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 8), 2, (fila + 8), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 9), (numeroColumna + 1)].Formula = String.Format("IFERROR({0}/{1},0)", hojaExcel.Cells[(fila + 3), (numeroColumna + 1)].Address, hojaExcel.Cells[(fila + 8), (numeroColumna + 1)].Address);
+                        hojaExcel.Cells[(fila + 16), (numeroColumna + 1)].Formula = String.Format("SUM({0})+SUM({1})", hojaExcel.Cells[(fila + 10), (numeroColumna + 1), (fila + 15), (numeroColumna + 1)].Address, hojaExcel.Cells[(fila + 5), (numeroColumna + 1)].Address);
+                        hojaExcel.Cells[(fila + 10), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 10), 2, (fila + 10), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 11), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 11), 2, (fila + 11), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 12), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 12), 2, (fila + 12), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 13), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 13), 2, (fila + 13), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 14), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 14), 2, (fila + 14), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 15), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 15), 2, (fila + 15), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 17), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 17), 2, (fila + 17), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 18), (numeroColumna + 1)].Formula = String.Format("SUM({0})", hojaExcel.Cells[(fila + 18), 2, (fila + 18), numeroColumna].Address);
+                        hojaExcel.Cells[(fila + 19), (numeroColumna + 1)].Formula = String.Format("IFERROR(1-({0}/{1}),0)", hojaExcel.Cells[(fila + 17), (numeroColumna + 1)].Address, hojaExcel.Cells[(fila + 18), (numeroColumna + 1)].Address);
 
                         hojaExcel.Cells[(fila + 3), 2, (fila + 8), (numeroColumna + 1)].Style.Numberformat.Format = formatoContabilidadExcel;
                     }
 
-                    hojaExcel.Cells[(fila + 8), numeroColumna].FormulaR1C1 = String.Format("SUM({0})-SUM({1})", String.Join("+", listaUnidades[llave].listaPosicionesGastos["direccionKilometrosFinalesFila"].ToArray()), String.Join("+", listaUnidades[llave].listaPosicionesGastos["direccionKilometrosInicialesFila"].ToArray()));
-                    hojaExcel.Cells[(fila + 9), numeroColumna].FormulaR1C1 = String.Format("IFERROR({0}/{1},0)", hojaExcel.Cells[(fila + 3), numeroColumna].Address, hojaExcel.Cells[(fila + 8), numeroColumna].Address);
+                    hojaExcel.Cells[(fila + 8), numeroColumna].Formula = String.Format("SUM({0})-SUM({1})", String.Join("+", listaUnidades[llave].listaPosicionesGastos["direccionKilometrosFinalesFila"].ToArray()), String.Join("+", listaUnidades[llave].listaPosicionesGastos["direccionKilometrosInicialesFila"].ToArray()));
+                    hojaExcel.Cells[(fila + 9), numeroColumna].Formula = String.Format("IFERROR({0}/{1},0)", hojaExcel.Cells[(fila + 3), numeroColumna].Address, hojaExcel.Cells[(fila + 8), numeroColumna].Address);
                     hojaExcel.Cells[(fila + 8), numeroColumna, (fila + 16), (numeroColumna + 1)].Style.Numberformat.Format = formatoContabilidadExcel;
 
                     hojaExcel.Cells[(fila + 10), numeroColumna, (fila + 15), numeroColumna].Value = 0;
-                    hojaExcel.Cells[(fila + 16), numeroColumna].FormulaR1C1 = String.Format("SUM({0})+SUM({1})", hojaExcel.Cells[(fila + 10), numeroColumna, (fila + 15), numeroColumna].Address, hojaExcel.Cells[(fila + 5), numeroColumna].Address);
+                    hojaExcel.Cells[(fila + 16), numeroColumna].Formula = String.Format("SUM({0})+SUM({1})", hojaExcel.Cells[(fila + 10), numeroColumna, (fila + 15), numeroColumna].Address, hojaExcel.Cells[(fila + 5), numeroColumna].Address);
                     hojaExcel.Cells[(fila + 17), numeroColumna, (fila + 18), numeroColumna].Value = 0;
                     hojaExcel.Cells[(fila + 17), numeroColumna, (fila + 18), (numeroColumna + 1)].Style.Numberformat.Format = formatoContabilidadExcel;
-                    hojaExcel.Cells[(fila + 19), numeroColumna].FormulaR1C1 = String.Format("IFERROR(1-({0}/{1}),0)", hojaExcel.Cells[(fila + 17), numeroColumna].Address, hojaExcel.Cells[(fila + 18), numeroColumna].Address);
+                    hojaExcel.Cells[(fila + 19), numeroColumna].Formula = String.Format("IFERROR(1-({0}/{1}),0)", hojaExcel.Cells[(fila + 17), numeroColumna].Address, hojaExcel.Cells[(fila + 18), numeroColumna].Address);
                     hojaExcel.Cells[(fila + 19), numeroColumna, (fila + 19), (numeroColumna + 1)].Style.Numberformat.Format = "0%";
                 }
 
@@ -986,10 +986,10 @@ namespace SelbeFen.Modulos
                     }
                     for (var i = 5; i <= (registros + 4); i++)
                     {
-                        hojaExcel.Cells["M" + i.ToString()].FormulaR1C1 = "SUM(J" + i.ToString() + ":L" + i.ToString() + ")";
-                        hojaExcel.Cells["N" + i.ToString()].FormulaR1C1 = String.Format("IF(I{0}<J{0},0,I{0}-M{0})", i.ToString());
-                        hojaExcel.Cells["O" + i.ToString()].FormulaR1C1 = String.Format("IF(M{0}>H{0},0,CEILING(N{0},G{0}))", i.ToString());
-                        hojaExcel.Cells["S" + i.ToString()].FormulaR1C1 = "P" + i.ToString() + "-O" + i.ToString();
+                        hojaExcel.Cells["M" + i.ToString()].Formula = "SUM(J" + i.ToString() + ":L" + i.ToString() + ")";
+                        hojaExcel.Cells["N" + i.ToString()].Formula = String.Format("IF(I{0}<J{0},0,I{0}-M{0})", i.ToString());
+                        hojaExcel.Cells["O" + i.ToString()].Formula = String.Format("IF(M{0}>H{0},0,CEILING(N{0},G{0}))", i.ToString());
+                        hojaExcel.Cells["S" + i.ToString()].Formula = "P" + i.ToString() + "-O" + i.ToString();
                     }
                 }
 
@@ -1075,7 +1075,7 @@ namespace SelbeFen.Modulos
                         r.Style.Numberformat.Format = "0.00%";
                     }
 
-                    hojaExcel.Cells["C" + (registros + 5).ToString()].FormulaR1C1 = "SUM(C4:C" + (registros + 3).ToString() + ")";
+                    hojaExcel.Cells["C" + (registros + 5).ToString()].Formula = "SUM(C4:C" + (registros + 3).ToString() + ")";
                     hojaExcel.Cells["C" + (registros + 5).ToString()].Style.Numberformat.Format = "$#,##0.00";
                     hojaExcel.Cells["C" + (registros + 5).ToString()].Style.Font.Bold = true;
                 }
@@ -1168,7 +1168,7 @@ namespace SelbeFen.Modulos
 
                 for (int i = 6; i <= (registros + 5); i++)
                 {
-                    hojaExcel.Cells["F" + i.ToString()].FormulaR1C1 = string.Format("value(if(len(D{0})=0,0,D{0}))-value(if(len(C{0})=0,0,C{0}))", i.ToString());
+                    hojaExcel.Cells["F" + i.ToString()].Formula = string.Format("value(if(len(D{0})=0,0,D{0}))-value(if(len(C{0})=0,0,C{0}))", i.ToString());
                 }
 
                 using (OfficeOpenXml.ExcelRange r = hojaExcel.Cells[5, 1, 5, columnas])
@@ -1234,8 +1234,8 @@ namespace SelbeFen.Modulos
 
                 for (int i = 2; i <= (registros + 1); i++)
                 {
-                    hojaExcel.Cells["K" + i.ToString()].FormulaR1C1 = "IF(D" + i.ToString() + "=I" + i.ToString() + ",0,1)";
-                    hojaExcel.Cells["L" + i.ToString()].FormulaR1C1 = "IF(E" + i.ToString() + "=J" + i.ToString() + ",0,1)";
+                    hojaExcel.Cells["K" + i.ToString()].Formula = "IF(D" + i.ToString() + "=I" + i.ToString() + ",0,1)";
+                    hojaExcel.Cells["L" + i.ToString()].Formula = "IF(E" + i.ToString() + "=J" + i.ToString() + ",0,1)";
                 }
 
                 using (OfficeOpenXml.ExcelRange r = hojaExcel.Cells[1, 1, 1, columnas])
