@@ -396,6 +396,17 @@ namespace SelbeFen.Tests
                     Assert.Equal("2", Control<TextBox>(f, "txtRegistros").Text);
                     Assert.Equal("Merma", movimientos.Rows[1].Cells["Movimiento"].Value);
                     Assert.Equal(6m, movimientos.Rows[1].Cells["Existencia"].Value);
+                    //El siguiente Consultar puede correr en otro hilo del grupo: su Control.Invoke sobre la imagen de carga debe llegar a la ventana
+                    SelbeFen.Modulos.Delegados delegados = (SelbeFen.Modulos.Delegados)typeof(frmReporteDeMovimientos).GetField("delegados", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    System.Threading.Thread otro = new System.Threading.Thread(() => delegados.modificaControlesReportes(SelbeFen.Modulos.Globales.OpcionesModificarControles.MOSTRAR_OCULTAR,
+                        null, null, 0, 0, null, null, Control<PictureBox>(f, "imgCargar"), false, SelbeFen.Modulos.Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_KARDEX, "")) { IsBackground = true };
+                    otro.Start();
+                    for (int i = 0; i < 200 && otro.IsAlive; i++)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(25);
+                    }
+                    Assert.False(otro.IsAlive, "Control.Invoke desde otro hilo se quedó esperando");
                     excel.PerformClick();
                 }
                 using (ExcelPackage libro = new ExcelPackage(new FileInfo(ruta)))

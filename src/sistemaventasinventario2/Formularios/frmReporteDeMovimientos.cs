@@ -42,7 +42,9 @@ namespace SelbeFen.Formularios {
             }
         }
         private void frmReporteDeMovimientos_Load(object sender, EventArgs e) {
-
+            //Mono no crea la ventana de la imagen oculta ni la busca en la forma para InvokeRequired: se crea aquí, en el hilo de la forma;
+            //si la creara el hilo del reporte, el Control.Invoke de un Consultar en otro hilo esperaría a ese hilo para siempre
+            IntPtr ventanaCargar = imgCargar.Handle;
         }
 
         private void frmReporteDeMovimientos_KeyDown(object sender, KeyEventArgs e) {
