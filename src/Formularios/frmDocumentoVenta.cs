@@ -688,7 +688,7 @@ namespace SelbeFen.Formularios
 			if (frmPagar.pagar(2, double.Parse(txtTotal.Text), int.Parse(txtTicket.Text), txtFecha.Text, lblEstatusTicket.Text) == 0)
 			{
 				oVenta.Operacion = 25;
-				oVenta.origen = Globales.TipoNota;
+				oVenta.origen = TipoNota;
 				oVenta.fechaInicio = DateTime.Parse(txtFecha.Text).ToString("yyyy-MM-dd");
 				oVenta.fechaFin = oVenta.fechaInicio;
 				oVenta.idTicket = int.Parse(txtTicket.Text);

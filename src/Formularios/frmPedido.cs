@@ -15,7 +15,7 @@ namespace SelbeFen.Formularios
 
 		private void frmPedido_Activated(object sender, EventArgs e)
 		{
-			Globales.TipoNota = 1;
+			Globales.TipoNota = TipoNota;
 		}
 	}
 }
