@@ -102,6 +102,13 @@ namespace SelbeFen.Tests
             Invocar(ventana, "txtCodigo_KeyDown", txtCodigo, new KeyEventArgs(Keys.Return));
         }
 
+        //PV-1 MARTILLO a 120 y PV-2 PINZAS a 80, con existencia, para las ventas de estas pruebas
+        private static void ProductosDeVenta()
+        {
+            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
+            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+        }
+
         private static decimal Total(int ticket)
         {
             return Convert.ToDecimal(Base.Escalar("select total from tickets where idSucursal=1 and idTicket=" + ticket));
@@ -228,8 +235,7 @@ namespace SelbeFen.Tests
         [Fact]
         public void Venta_de_dos_productos_se_guarda_imprime_su_ticket_y_se_cancela()
         {
-            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
-            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            ProductosDeVenta();
             string carpeta = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
             int pdfs = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta, "*.pdf").Length : 0;
             using (Dialogos dialogos = new Dialogos())
@@ -273,8 +279,7 @@ namespace SelbeFen.Tests
         [Fact]
         public void Ticket_guardado_con_Enter_lleva_el_total_de_sus_lineas_y_se_marca_atipico_una_vez()
         {
-            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
-            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            ProductosDeVenta();
             using (Dialogos dialogos = new Dialogos())
             {
                 frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
@@ -302,8 +307,7 @@ namespace SelbeFen.Tests
         [Fact]
         public void Venta_con_descuento_guarda_su_total_y_la_venta_siguiente_tambien()
         {
-            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2')");
-            Base.Escalar("insert into productos (codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values ('PV-1','7501','MARTILLO',120,10,1,now()),('PV-2','7502','PINZAS',80,10,1,now())");
+            ProductosDeVenta();
             using (Dialogos dialogos = new Dialogos())
             {
                 frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
