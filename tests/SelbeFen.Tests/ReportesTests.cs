@@ -46,9 +46,8 @@ namespace SelbeFen.Tests
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    //Si el clic se pierde (Mono a veces lo ignora si llega antes de que el diálogo esté listo), se repite al segundo
-                    if (f.GetType().Name != "DialogForm" || !f.Visible || (f.Tag is DateTime clic && DateTime.Now - clic < TimeSpan.FromSeconds(1))) continue;
-                    f.Tag = DateTime.Now;
+                    if (f.GetType().Name != "DialogForm" || !f.Visible || f.Tag != null) continue;
+                    f.Tag = ruta;
                     BindingFlags campos = BindingFlags.NonPublic | BindingFlags.Instance;
                     FileDialog dialogo = (FileDialog)f.GetType().GetField("owner", campos).GetValue(f);
                     ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", campos).GetValue(dialogo)).Text = ruta;
