@@ -95,9 +95,9 @@ INSERT INTO unidadesMedida (claveUnidad, nombre) VALUES
  ('XPK', 'Paquete'), ('PR', 'Par'), ('TNE', 'Tonelada'), ('E48', 'Unidad de servicio');
 
 INSERT INTO folios (Folio, descripcion, idSucursal) VALUES
- (0, 'Foliador para Productos', 1), (0, 'Foliador para Proveedores', 1), (3, 'Foliador para Colonias', 1),
+ (2, 'Foliador para Productos', 1), (0, 'Foliador para Proveedores', 1), (3, 'Foliador para Colonias', 1),
  (0, 'Foliador para Clientes', 1), (2, 'Foliador para Empleados', 1),
- (0, 'Foliador para Productos', 2), (0, 'Foliador para Proveedores', 2), (0, 'Foliador para Colonias', 2),
+ (2, 'Foliador para Productos', 2), (0, 'Foliador para Proveedores', 2), (0, 'Foliador para Colonias', 2),
  (0, 'Foliador para Clientes', 2), (0, 'Foliador para Empleados', 2);
 
 -- Issue 10: datos fiscales de las sucursales (Globales.emisor) y un cliente con dirección fiscal para sus comprobantes (CFDI)
@@ -122,5 +122,6 @@ INSERT INTO catalogosueldo (idCatalogoSueldo, descripcion, idSucursal, estatus, 
  (1, 'PRÉSTAMO', 1, 1, 1), (2, 'BONO', 1, 1, 0), (3, 'FALTA', 1, 1, 1);
 
 -- Issue 15: producto de descuento del punto de venta (calcularDescuento agrega un renglón con el código 987654 y el importe negativo)
+-- (ids 1 y 2: los foliadores de productos de las dos sucursales empiezan en 2, arriba)
 INSERT INTO productos (codigoInterno, codigoBarra, descripcion, precioVenta, idSucursal, fechaAlta) VALUES
  ('987654', '987654', 'DESCUENTO', 0, 1, NOW()), ('987654', '987654', 'DESCUENTO', 0, 2, NOW());

@@ -29,16 +29,19 @@ BEGIN
                AND (codigoInterno = pCodigoInterno OR (IFNULL(pCodigoBarra, '') <> '' AND codigoBarra = pCodigoBarra))) THEN
       SELECT '1' AS error, 0 AS idProducto, '' AS codigoCompuesto;
     ELSEIF pOpcion = 1 THEN
-      INSERT INTO productos (codigoInterno, codigoBarra, descripcion, precioVenta, iva, idLinea, idMarca, idProveedor, precioCompra,
+      -- El id sale del "Foliador para Productos", el mismo que toma Actualización automática al recibir un producto
+      SELECT GREATEST(IFNULL((SELECT MAX(Folio) FROM folios WHERE descripcion = 'Foliador para Productos' AND idSucursal = pIdSucursal), 0),
+        IFNULL((SELECT MAX(idProducto) FROM productos WHERE idSucursal = pIdSucursal), 0)) + 1 INTO vId;
+      UPDATE folios SET Folio = vId WHERE descripcion = 'Foliador para Productos' AND idSucursal = pIdSucursal;
+      INSERT INTO productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, iva, idLinea, idMarca, idProveedor, precioCompra,
         fechaAlta, descripcion2, reorden, ubicacion, existencia, estatus, idSucursal, estatusProducto, productoReferencia, cantidadVenta,
         codigoFiscal, claveUnidad, esPropio, esEstacionario, restriccionCompra, unidadCompra, maximo, minimo, disponibilidad,
         diasEntregaProveedor, diasSeguridad, cicloRevision, disponibleEnSucursal, porcentajePrecio)
-      VALUES (pCodigoInterno, IFNULL(pCodigoBarra, ''), pDescripcion, pPrecioVenta, pIva, pIdLinea, pIdMarca, pIdProveedor, pPrecioCompra,
+      VALUES (vId, pCodigoInterno, IFNULL(pCodigoBarra, ''), pDescripcion, pPrecioVenta, pIva, pIdLinea, pIdMarca, pIdProveedor, pPrecioCompra,
         NOW(), IFNULL(pDescripcion2, ''), pReorden, IFNULL(pUbicacion, ''), GREATEST(pCantidad, 0), 1, pIdSucursal, 1, pProductoReferencia,
         pCantidadVenta, IFNULL(pCodigoFiscal, ''), IFNULL(pClaveUnidad, ''), pEsPropio, pEsEstacionario, pRestriccionCompra, pUnidadCompra,
         GREATEST(pMaximo, 0), GREATEST(pMinimo, 0), pDisponibilidad, pDiasEntregaProveedor, pDiasSeguridad, pCicloRevision,
         pDisponibleEnSucursal, pPorcentajePrecio);
-      SET vId = LAST_INSERT_ID();
       -- Sin producto de referencia, el producto es su propia referencia
       UPDATE productos SET productoReferencia = IF(pProductoReferencia > 0, pProductoReferencia, vId),
         codigoCompuesto = CONCAT(LPAD(pIdLinea, 3, '0'), '-', LPAD(pIdMarca, 3, '0'), '-', LPAD(vId, 4, '0'))

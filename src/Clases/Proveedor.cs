@@ -87,8 +87,8 @@ namespace SelbeFen.Clases
                 string query = string.Format("insert into proveedores (idProveedor,descripcion,estatus,nemonico,idSucursal,estatusProveedor)values ('{0}','{1}','{2}','{3}','{4}','{5}');",
                     MySqlHelper.EscapeString(idProveedor), MySqlHelper.EscapeString(this.descripcion ?? ""), 1, MySqlHelper.EscapeString(nemonico), MySqlHelper.EscapeString(Parametros[3]), 1);
                 Globales.oQueryInternet.EjecutarSelect(query);
-                //El movimiento para las demás sucursales (frmCambiosSucursales, tipo 3); el central ya tiene el proveedor
-                string accion = string.Format("('idProveedorNuevo','{0}','','',1,'','{1}','','','','sucursalProveedorNuevo',1)", MySqlHelper.EscapeString(this.descripcion ?? ""), MySqlHelper.EscapeString(nemonico));
+                //El movimiento para las demás sucursales (tipo 3, en las 20 columnas que inserta frmActualizacionAutomática); el central ya tiene el proveedor
+                string accion = string.Format("('idProveedorNuevo','{0}','','',1,'','{1}','','','','sucursalProveedorNuevo',1,'','','','','','','','')", MySqlHelper.EscapeString(this.descripcion ?? ""), MySqlHelper.EscapeString(nemonico));
                 query = string.Format("update movimientosSucursal set estatus=0 where identificador='{0}' and tipoAccion='3' and estatus in (1,4); " +
                     "insert into movimientosSucursal(idAccion,tipoAccion,accion,accionInsertar,idSucursal,fecha,estatus,tipo,migrar,maquina,identificador)values('{1}','3','{2}','','{3}','{4}','1','0','1','{5}','{0}');",
                     MySqlHelper.EscapeString(nemonico), DateTime.Now.ToString("yyyyMMddHHmmssff"), MySqlHelper.EscapeString(accion.Replace("'", "´")), MySqlHelper.EscapeString(Parametros[3]),

@@ -84,27 +84,49 @@ namespace SelbeFen.Tests
             Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from accionesSucursal a join movimientosSucursal m on m.idAccion=a.idAccion where a.idSucursal=1 and m.identificador='" + telefono + "'", true)));
         }
 
+        //Issue 19: el proveedor y dos productos suyos que da de alta la sucursal 1 llegan a la 2 por Actualización automática, con el mismo idProducto
         [Fact]
-        public void frmCambiosSucursales_da_de_alta_el_proveedor_que_registro_la_sucursal_2()
+        public void Actualizacion_automatica_lleva_a_la_sucursal_2_el_proveedor_y_sus_productos_con_el_mismo_id()
         {
             Preparar();
-            string proveedor = "PROVEEDOR DE LA DOS " + DateTime.Now.ToString("HHmmssff"), id = Id();
+            string sufijo = DateTime.Now.ToString("HHmmssff"), proveedor = "PROVEEDOR DE LA UNO " + sufijo;
+            string[] codigos = { "S1P" + sufijo, "S1Q" + sufijo };
+            //Los foliadores de productos de las dos sucursales en un mismo valor, el siguiente AUTO_INCREMENT de la 1 (pasa todos sus ids)
+            string folio = "update folios set Folio=" + Base.Escalar("select auto_increment from information_schema.tables where table_schema=database() and table_name='productos'") +
+                " where descripcion='Foliador para Productos'; select 1";
+            Base.Escalar(folio);
+            ComoSucursal2(() => Base.Escalar(folio));
+            Base.Escalar("update parametros set activo=1 where idParametro in (2, 5); select 1");
+            try
+            {
+                Globales.Accion = Globales.Nuevo;
+                Assert.Equal(0, new Proveedor { descripcion = proveedor }.GuardarProveedores());
+                foreach (string codigo in codigos)
+                {
+                    System.Threading.Thread.Sleep(20); //idAccion es la hora en centésimas de segundo
+                    Productos producto = new Productos { codigoInterno = codigo, descripcion = "PRODUCTO " + codigo, idLinea = 1, idMarca = 1, cantidadVenta = 1,
+                        idProveedor = Convert.ToInt32(Base.Escalar("select idProveedor from proveedores where descripcion='" + proveedor + "'")), productoReferenciadoCodigoInterno = "0",
+                        nemonicoProveedor = (string)Base.Escalar("select nemonico from proveedores where descripcion='" + proveedor + "'"), fechaAlta = DateTime.Now.ToString("yyyy-MM-dd") };
+                    Assert.Equal(0, producto.GuardarProducto());
+                }
+                Procesar();
+            }
+            finally
+            {
+                Base.Escalar("update parametros set activo=0 where idParametro in (2, 5); select 1");
+            }
             ComoSucursal2(() =>
             {
-                new Proveedor { descripcion = proveedor }.GuardarProveedoresInternet(new[] { "1", "0", proveedor, "2" }, id, "PROV2-" + id);
                 Procesar();
+                Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from proveedores where descripcion='" + proveedor + "' and idSucursal=2")));
             });
-            //frmCambiosSucursales toma el id del folio: los proveedores que otras pruebas insertan directo no lo avanzan
-            Base.Escalar("update folios set Folio=greatest(Folio, (select ifnull(max(idProveedor), 0) from proveedores where idSucursal=1)) " +
-                "where descripcion='Foliador para Proveedores' and idSucursal=1; select 1");
-            using (Dialogos dialogos = new Dialogos())
-            using (frmCambiosSucursales forma = new frmCambiosSucursales())
+            foreach (string codigo in codigos)
             {
-                forma.Show();
-                ((Button)forma.Controls["btnActualizaProveedores"]).PerformClick();
-                Assert.Contains("Intento de actualización terminado.", dialogos.Mensajes);
+                object id = Base.Escalar("select idProducto from productos where codigoInterno='" + codigo + "' and idSucursal=1");
+                object recibido = null;
+                ComoSucursal2(() => recibido = Base.Escalar("select idProducto from productos where codigoInterno='" + codigo + "' and idSucursal=2"));
+                Assert.Equal(id, recibido);
             }
-            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from proveedores where descripcion='" + proveedor + "' and idSucursal=1 and estatus=1")));
         }
 
         [Fact]
