@@ -45,9 +45,21 @@ namespace SelbeFen.Formularios
             interfaces venta = Owner as interfaces;
             if (venta != null)
             {
+                DataGridView lineas = (DataGridView)((Form)venta).Controls.Find("productos", true)[0];
                 foreach (DataGridViewRow row in grdProductos.Rows)
                 {
+                    int renglones = lineas.Rows.Count;
                     venta.establecerCodigoBuscado(row.Cells[0].Value.ToString());
+                    //La cantidad del pedido en la celda de cantidad de la línea nueva, como la escribe el cajero (la venta la valida y suma)
+                    if (lineas.Rows.Count > renglones)
+                    {
+                        lineas.CurrentCell = lineas.Rows[renglones].Cells[1];
+                        if (lineas.BeginEdit(true))
+                        {
+                            lineas.EditingControl.Text = row.Cells[1].Value.ToString();
+                            lineas.EndEdit();
+                        }
+                    }
                     Application.DoEvents();
                 }
             }

@@ -543,6 +543,7 @@ namespace SelbeFen.Formularios
 						Globales.establecerMensaje(lblMensaje, "No hay existencia en Inventario.", productos.Rows[productos.Rows.Count - 1]);
 					}
 					productos.Rows[productos.Rows.Count - 1].Cells[8].Value = "0";
+					calcularTotales();
 					productos.BeginEdit(selectAll: true);
 				}
 				else

@@ -16,12 +16,12 @@ namespace SelbeFen.Tests
     {
         private static T Control<T>(Form ventana, string nombre)
         {
-            return (T)typeof(frmPuntoDeVenta).GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana);
+            return (T)ventana.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ventana);
         }
 
         private static void Invocar(Form ventana, string metodo, object sender, EventArgs e)
         {
-            typeof(frmPuntoDeVenta).GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ventana, new object[] { sender, e });
+            ventana.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ventana, new object[] { sender, e });
         }
 
         //Abre la ventana principal como Main y entra por frmAcceso; las impresoras de este equipo van a la cola PDF de CUPS
@@ -303,6 +303,28 @@ namespace SelbeFen.Tests
             }
         }
 
+        //Issue 19: Subtotal, IVA y Total siguen a las líneas mientras se escanean los códigos, en la venta y en la nota sin envío
+        [Fact]
+        public void El_total_sigue_a_los_codigos_escaneados()
+        {
+            ProductosDeVenta();
+            using (Dialogos dialogos = new Dialogos())
+            {
+                frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
+                using (frmNotaSinEnvio nota = new frmNotaSinEnvio())
+                {
+                    nota.Show();
+                    foreach (Form forma in new Form[] { ventana, nota })
+                    {
+                        Codigo(forma, "PV-1");
+                        Codigo(forma, "PV-2");
+                        Assert.Equal("200.00", Control<TextBox>(forma, "txtTotal").Text);
+                    }
+                }
+                ventana.Close();
+            }
+        }
+
         //Issue 15: dos descuentos sobre la misma venta (el segundo reemplaza al primero) y la venta sin descuento que sigue
         [Fact]
         public void Venta_con_descuento_guarda_su_total_y_la_venta_siguiente_tambien()
@@ -340,14 +362,14 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 15: Archivo > Cargar pedido pasa los productos del pedido a la venta
+        //Issue 15: Archivo > Cargar pedido pasa los productos del pedido a la venta; issue 19: con sus cantidades
         [Fact]
         public void Cargar_pedido_llena_la_venta()
         {
             Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2'); delete from pedidos where idPedido=9515 and idSucursal=1; delete from productospedido where idPedido=9515 and idSucursal=1; select 1");
             Base.Escalar("insert into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values (9515,'PV-1','7501','MARTILLO',120,10,1,now()),(9516,'PV-2','7502','PINZAS',80,10,1,now()); " +
                 "insert into pedidos (idPedido, idCliente, idUsuario, fecha, idSucursal, telefono, estatus, monto, nombeUsuario, entrega, tipo) values (9515,1001,1,now(),1,'8183330000',1,200,'ADMIN','2026-12-11 10:00',1); " +
-                "insert into productospedido values (9515,9515,120,1,1,1,1), (9515,9516,80,1,1,2,1); select 1");
+                "insert into productospedido values (9515,9515,120,3,1,1,1), (9515,9516,80,1,1,2,1); select 1");
             using (Dialogos dialogos = new Dialogos())
             {
                 frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
@@ -357,7 +379,8 @@ namespace SelbeFen.Tests
                 ((Button)cargar.Controls.Find("btnBuscar", true)[0]).PerformClick();
                 ((Button)cargar.Controls.Find("btnCargar", true)[0]).PerformClick();
                 DataGridView productos = Control<DataGridView>(ventana, "productos");
-                Assert.Equal(new[] { "PV-1", "PV-2" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+                Assert.Equal(new[] { "PV-1 3", "PV-2 1" }, productos.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + " " + double.Parse(r.Cells[1].Value.ToString())));
+                Assert.Equal("440.00", Control<TextBox>(ventana, "txtTotal").Text);
                 ventana.Close();
             }
         }

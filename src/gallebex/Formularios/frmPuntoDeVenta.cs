@@ -144,6 +144,7 @@ namespace SelbeFen.Formularios
                     productos.Rows[productos.Rows.Count -1].Cells[4].Value = "0";
                     productos.Rows[productos.Rows.Count -1].Cells[5].Value = oProductos.precioVenta.ToString("N");
                     productos.Rows[productos.Rows.Count - 1].Cells[6].Value = oProductos.idProducto.ToString();
+                    calcularTotales();
 
                     productos.Rows[productos.Rows.Count - 1].Cells[1].Selected = true;
                     if (oProductos.existencia <= 0)
