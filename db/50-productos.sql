@@ -99,7 +99,7 @@ BEGIN
       AND (A.codigoInterno = pCodigoInterno OR (IFNULL(pCodigoBarra, '') <> '' AND A.codigoBarra = pCodigoBarra))
     ORDER BY A.codigoInterno = pCodigoInterno DESC LIMIT 1;
   ELSEIF pOpcion = 9 THEN
-    -- A: los productos que juntan el 80% del importe vendido en el periodo; B: los demás.
+    -- A: los productos que juntan el 80% del importe vendido en el periodo (tickets vigentes o pagados, como los reportes); B: los demás.
     -- Promedio diario = cantidad vendida / días del periodo; mínimo = promedio * (días de entrega + días de seguridad);
     -- máximo = mínimo + promedio * ciclo de revisión (sin ventas en el periodo, el mínimo y el máximo se quedan).
     SET vDias = GREATEST(DATEDIFF(pCampoAux, pFechaAlta) + 1, 1);
@@ -111,9 +111,11 @@ BEGIN
       IFNULL(V.cantidad, 0) / vDias AS promedio, P.diasEntregaProveedor, P.diasSeguridad, P.cicloRevision
     FROM productos P
     LEFT JOIN (SELECT idProducto, SUM(monto) AS importe, SUM(cantidad) AS cantidad FROM ventas
-               WHERE idSucursal = pIdSucursal AND DATE(fecha) BETWEEN pFechaAlta AND pCampoAux GROUP BY idProducto) V
+               WHERE idSucursal = pIdSucursal AND DATE(fecha) BETWEEN pFechaAlta AND pCampoAux
+                 AND idTicket IN (SELECT idTicket FROM tickets WHERE idSucursal = pIdSucursal AND estatus IN (1, 3)) GROUP BY idProducto) V
       ON V.idProducto = P.idProducto
-    CROSS JOIN (SELECT SUM(monto) AS total FROM ventas WHERE idSucursal = pIdSucursal AND DATE(fecha) BETWEEN pFechaAlta AND pCampoAux) T
+    CROSS JOIN (SELECT SUM(monto) AS total FROM ventas WHERE idSucursal = pIdSucursal AND DATE(fecha) BETWEEN pFechaAlta AND pCampoAux
+                  AND idTicket IN (SELECT idTicket FROM tickets WHERE idSucursal = pIdSucursal AND estatus IN (1, 3))) T
     WHERE P.idSucursal = pIdSucursal AND P.estatus = 1;
     UPDATE productos P JOIN tmpClasificacion C ON C.idProducto = P.idProducto
     SET P.clasificacion = IF(C.importe > 0 AND C.acumulado - C.participacion < 0.8, 'A', 'B'),

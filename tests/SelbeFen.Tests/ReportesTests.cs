@@ -309,6 +309,7 @@ namespace SelbeFen.Tests
             }
         }
 
+        //Issue 19: el ticket cancelado (70062) no cuenta en la clasificación
         [Fact]
         public void ClasificacionDeProductos_se_exporta_con_el_total_del_importe()
         {
@@ -316,7 +317,10 @@ namespace SelbeFen.Tests
             using (new Dialogos())
             {
                 int producto = Producto("RP-CLA", "Producto clasificado");
-                Ejecutar("insert into ventas (idProducto, cantidad, monto, idTicket, fecha, idSucursal) values (" + producto + ", 3, 150, 70061, '2002-01-10 10:00', 1)");
+                Ticket(70061, "2002-01-10 10:00", 150);
+                Ticket(70062, "2002-01-11 10:00", 50, 2);
+                Ejecutar("insert into ventas (idProducto, cantidad, monto, idTicket, fecha, idSucursal) values (" + producto + ", 3, 150, 70061, '2002-01-10 10:00', 1), (" +
+                    producto + ", 1, 50, 70062, '2002-01-11 10:00', 1)");
                 string ruta = Archivo();
                 using (GuardarComo(ruta))
                 using (frmClasificarProductos f = new frmClasificarProductos())
