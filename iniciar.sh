@@ -13,6 +13,6 @@ if [ "${SUCURSAL:-1}" != 1 ]; then
 fi
 dotnet build -nologo -v q -o $SALIDA || exit 1
 cd $SALIDA && mkdir -p run/sistema run/imagenes
-sed -i "s/port=3306/port=$PORT/g; s/database=ferreteria3;/database=$BASE;/; s/\"sucursal\" value=\"1\"/\"sucursal\" value=\"${SUCURSAL:-1}\"/; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" SelbeFen.exe.config
+sed -i "s/port=[0-9]*;/port=$PORT;/g; s/database=ferreteria3;/database=$BASE;/; s/\"sucursal\" value=\"1\"/\"sucursal\" value=\"${SUCURSAL:-1}\"/; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" SelbeFen.exe.config
 (exec 3<>/dev/tcp/127.0.0.1/$SMTP) 2>/dev/null || (/usr/bin/python3 ../../stubs/Correo/buzon.py 127.0.0.1 $SMTP "$PWD/run/correo" >run/correo.log 2>&1 &)
 if [ -n "${DISPLAY:-}" ]; then exec env LC_ALL=es_MX.UTF-8 mono SelbeFen.exe; else exec xvfb-run -a -s "-screen 0 1280x1024x24" env LC_ALL=es_MX.UTF-8 mono SelbeFen.exe; fi

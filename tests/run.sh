@@ -8,7 +8,7 @@ dotnet build tests/SelbeFen.Tests -nologo -v q || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
 # Correo: un buzón SMTP local mientras corren las pruebas (issue 10), en otro puerto que el del programa abierto con iniciar.sh
 SMTP=$((PORT + 1001))
-sed -i "s/port=3306/port=$PORT/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/*.config
+sed -i "s/port=[0-9]*;/port=$PORT;/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/*.config
 mkdir -p $SALIDA/run/sistema $SALIDA/run/imagenes
 /usr/bin/python3 stubs/Correo/buzon.py 127.0.0.1 $SMTP "$PWD/$SALIDA/run/correo" >/tmp/selbefen-smtp-$SMTP.log 2>&1 & BUZON=$!
 RUNNER=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
