@@ -101,12 +101,13 @@ namespace SelbeFen.Tests
             {
                 Globales.Accion = Globales.Nuevo;
                 Assert.Equal(0, new Proveedor { descripcion = proveedor }.GuardarProveedores());
+                int idProveedor = Convert.ToInt32(Base.Escalar("select idProveedor from proveedores where descripcion='" + proveedor + "'"));
+                string nemonico = (string)Base.Escalar("select nemonico from proveedores where descripcion='" + proveedor + "'");
                 foreach (string codigo in codigos)
                 {
                     System.Threading.Thread.Sleep(20); //idAccion es la hora en centésimas de segundo
                     Productos producto = new Productos { codigoInterno = codigo, descripcion = "PRODUCTO " + codigo, idLinea = 1, idMarca = 1, cantidadVenta = 1,
-                        idProveedor = Convert.ToInt32(Base.Escalar("select idProveedor from proveedores where descripcion='" + proveedor + "'")), productoReferenciadoCodigoInterno = "0",
-                        nemonicoProveedor = (string)Base.Escalar("select nemonico from proveedores where descripcion='" + proveedor + "'"), fechaAlta = DateTime.Now.ToString("yyyy-MM-dd") };
+                        idProveedor = idProveedor, nemonicoProveedor = nemonico, productoReferenciadoCodigoInterno = "0", fechaAlta = DateTime.Now.ToString("yyyy-MM-dd") };
                     Assert.Equal(0, producto.GuardarProducto());
                 }
                 Procesar();
