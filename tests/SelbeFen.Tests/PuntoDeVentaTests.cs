@@ -366,10 +366,10 @@ namespace SelbeFen.Tests
         [Fact]
         public void Cargar_pedido_llena_la_venta()
         {
-            Base.Escalar("delete from productos where codigoInterno in ('PV-1','PV-2'); delete from pedidos where idPedido=9515 and idSucursal=1; delete from productospedido where idPedido=9515 and idSucursal=1; select 1");
-            Base.Escalar("insert into productos (idProducto, codigoInterno, codigoBarra, descripcion, precioVenta, existencia, idSucursal, fechaAlta) values (9515,'PV-1','7501','MARTILLO',120,10,1,now()),(9516,'PV-2','7502','PINZAS',80,10,1,now()); " +
+            ProductosDeVenta(); //con los ids que les toquen: uno fijo puede ser ya de un producto de otra prueba
+            Base.Escalar("delete from pedidos where idPedido=9515 and idSucursal=1; delete from productospedido where idPedido=9515 and idSucursal=1; " +
                 "insert into pedidos (idPedido, idCliente, idUsuario, fecha, idSucursal, telefono, estatus, monto, nombeUsuario, entrega, tipo) values (9515,1001,1,now(),1,'8183330000',1,200,'ADMIN','2026-12-11 10:00',1); " +
-                "insert into productospedido values (9515,9515,120,3,1,1,1), (9515,9516,80,1,1,2,1); select 1");
+                "insert into productospedido select 9515, idProducto, precioVenta, if(codigoInterno='PV-1',3,1), 1, if(codigoInterno='PV-1',1,2), 1 from productos where codigoInterno in ('PV-1','PV-2'); select 1");
             using (Dialogos dialogos = new Dialogos())
             {
                 frmPuntoDeVenta ventana = Abrir(dialogos, "admin", "admin");
