@@ -114,7 +114,7 @@ namespace SelbeFen.Formularios {
 					delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, imgCargar, null, true, null);
 					DataRow[] dtAcciones = Modulos.Globales.oQueryInternet.Resultado.Select("tipoAccion=1"); //Se obtienen las acciones de insercion de productos
 					if (dtAcciones.Count() > 0) { //Si hay alguna, se ejecuta el siguiente ciclo
-						SqlProducto = "insert into productos(idProducto,codigoInterno,codigoBarra,descripcion,precioVenta,iva,idLinea,idMarca,idProveedor,precioCompra,fechaAlta,descripcion2,reorden,ubicacion,existencia,estatus,idSucursal,estatusProducto,productoReferencia,cantidadVenta,codigoCompuesto)values";
+						SqlProducto = "insert into productos(idProducto,codigoInterno,codigoBarra,descripcion,precioVenta,iva,idLinea,idMarca,idProveedor,precioCompra,fechaAlta,descripcion2,reorden,ubicacion,existencia,estatus,idSucursal,estatusProducto,productoReferencia,cantidadVenta,codigoCompuesto,codigoFiscal,claveUnidad)values";
 						foreach (DataRow accionProducto in dtAcciones) {
 							objListaAcciones = new Clases.Acciones();
 							idAccion = long.Parse(accionProducto["idAccion"].ToString());
@@ -138,6 +138,7 @@ namespace SelbeFen.Formularios {
 										"('" + sSucursal + "','" + accionProducto["idAccion"].ToString() + "'," + "now()" + ",'" + Environment.MachineName + "'" + ");");
 									continue;
 								}
+								if (!cambiarProveedor(ref query, objListaAcciones)) continue;
 								PRODUCTOREFERENCIAORIGINAL = query.Substring(query.IndexOf("@@@"), query.IndexOf("@@@@") - query.IndexOf("@@@") + 4);
 								error_exc = "Ocurrio mientras se obtenía el ID del Producto.";
 								idProductoNuevo = int.Parse(oAcciones.ObtenerFolio("Foliador para Productos"));
@@ -197,6 +198,7 @@ namespace SelbeFen.Formularios {
 									delegados.modificarControles(Modulos.Globales.OpcionesModificarControles.ASIGNAR_TEXTO, registrosEncontrados.ToString("0000") + " de " + registrosDespuesInserccion.ToString("0000") + " [ACTUALIZANDO] - [" + nombreProducto + "]", null, lblMensaje, null, true, null);
 									objListaAcciones.objetoModificado = nombreProducto;
 									objListaAcciones.movimiento = "Modificar";
+									if (!cambiarProveedor(ref query, objListaAcciones)) continue;
 									str_productoReferenciado = query.Substring(query.IndexOf(PRODUCTOREFERENCIA), query.IndexOf("where") - query.IndexOf(PRODUCTOREFERENCIA)).Replace("'", "").Split('=').Last().Trim();
 									error_exc = "Error al buscar el producto referenciado con código interno:" + str_productoReferenciado + " para el producto " + nombreProducto;
 									Modulos.Globales.oQuery.Limpiar();
@@ -262,6 +264,25 @@ namespace SelbeFen.Formularios {
 			Cursor.Current = Cursors.Default;
 		}
 
+		/// <summary>
+		/// Cambia la marca del proveedor del movimiento (@@@@@nemónico@@@@@@) por el idProveedor que tiene en esta Sucursal
+		/// </summary>
+		/// <param name="query">Sentencia del movimiento</param>
+		/// <param name="objListaAcciones">Resultado del movimiento: queda en error, sin registrarse como ejecutado, si el proveedor aún no está en esta Sucursal</param>
+		/// <returns>Si se encontró el proveedor</returns>
+		private bool cambiarProveedor(ref string query, Clases.Acciones objListaAcciones) {
+			string marca = query.Substring(query.IndexOf("@@@@@"), query.IndexOf("@@@@@@") - query.IndexOf("@@@@@") + 6);
+			Modulos.Globales.oQuery.Limpiar();
+			if (Modulos.Globales.oQuery.EjecutarSelect("select idProveedor from proveedores where nemonico='" + marca.Replace("@", "") + "'") == 0 && Modulos.Globales.oQuery.Registros > 0) {
+				query = query.Replace(marca, Modulos.Globales.oQuery.Resultado.Rows[0]["idProveedor"].ToString());
+				return true;
+			}
+			objListaAcciones.estatus = "Error";
+			objListaAcciones.mensaje = "No se encontró el proveedor para el producto.";
+			listaAcciones.Add(objListaAcciones);
+			return false;
+		}
+
 		#endregion
 
 		#region Proveedores
@@ -287,7 +308,7 @@ namespace SelbeFen.Formularios {
 				if (MessageBox.Show("Se encontraron cambios en el catalogo de Proveedores en otras sucursales.\n¿Desea ejecutarlos en esta Sucursal?", this.Text, MessageBoxButtons.YesNo) == DialogResult.Yes) {
 					DataRow[] dtAccionesNuevaProveedor = Modulos.Globales.oQueryInternet.Resultado.Select("tipoAccion=3");
 					if (dtAccionesNuevaProveedor.Count() > 0) {
-						SqlProveedor = "insert into proveedores(idProveedor,descripcion,telefono,direccion,estatus,telefono2,nemonico,Observaciones,contacto,fax,idSucursal,estatusProveedor)values";
+						SqlProveedor = "insert into proveedores(idProveedor,descripcion,telefono,direccion,estatus,telefono2,nemonico,Observaciones,contacto,fax,idSucursal,estatusProveedor,condicion,email,rfc,contactoCompra,contactoPago,metodoEnvio,agente1,agente2)values";
 						foreach (DataRow accionProveedor in dtAccionesNuevaProveedor) {
 							contadorProovedores++;
 							try {

@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SelbeFen.Clases;
@@ -146,22 +147,70 @@ namespace SelbeFen.Tests
                 new Productos { codigoInterno = codigo }.GuardarProductoInternet(parametros, "", true);
                 Procesar();
             });
-            string realizado = "";
-            using (new Dialogos().Responder<frmCambiosRealizados>(f =>
+            Assert.Equal("Eliminar Exito", CambiosDeProductos());
+            Assert.Equal(0, Convert.ToInt32(Base.Escalar("select estatus from productos where codigoInterno='" + codigo + "-EL'")));
+        }
+
+        //Issue 22: el proveedor que da de alta la sucursal 2 (su movimiento lleva 20 columnas) llega a la 1 por Obtener cambios de sucursales
+        [Fact]
+        public void frmCambiosSucursales_da_de_alta_el_proveedor_que_registro_la_sucursal_2()
+        {
+            Preparar();
+            string proveedor = "PROVEEDOR DE LA DOS " + DateTime.Now.ToString("HHmmssff");
+            ComoSucursal2(() =>
             {
-                DataGridViewRow renglon = ((DataGridView)f.Controls["dgvCambios"]).Rows[0];
-                realizado = renglon.Cells[2].Value + " " + renglon.Cells[3].Value;
-                f.Close();
-            }))
+                Globales.Accion = Globales.Nuevo;
+                Assert.Equal(0, new Proveedor { descripcion = proveedor }.GuardarProveedores());
+                Procesar();
+            });
+            using (Dialogos dialogos = new Dialogos())
             using (frmCambiosSucursales forma = new frmCambiosSucursales())
             {
                 forma.Show();
-                Button salir = (Button)forma.Controls["btnSalir"];
-                ((Button)forma.Controls["btnActualizaProductos"]).PerformClick();
-                Esperar(() => salir.Enabled);
+                ((Button)forma.Controls["btnActualizaProveedores"]).PerformClick();
+                Assert.Contains("Intento de actualización terminado.", dialogos.Mensajes);
             }
-            Assert.Equal("Eliminar Exito", realizado);
-            Assert.Equal(0, Convert.ToInt32(Base.Escalar("select estatus from productos where codigoInterno='" + codigo + "-EL'")));
+            Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from proveedores where descripcion='" + proveedor + "' and idSucursal=1")));
+        }
+
+        //Issue 22: el producto nuevo de la sucursal 2 llega a la 1 con el id que ahí tiene su proveedor, y después su cambio de precio
+        [Fact]
+        public void frmCambiosSucursales_da_de_alta_el_producto_con_el_proveedor_de_esta_sucursal_y_aplica_su_cambio_de_precio()
+        {
+            Preparar();
+            string sufijo = DateTime.Now.ToString("HHmmssff"), proveedor = "PROVEEDOR DE PRODUCTOS " + sufijo, codigo = "S2N" + sufijo;
+            Productos producto = null;
+            object idProveedor = null, nemonico = null;
+            ComoSucursal2(() =>
+            {
+                Globales.Accion = Globales.Nuevo;
+                Assert.Equal(0, new Proveedor { descripcion = proveedor }.GuardarProveedores());
+                idProveedor = Base.Escalar("select idProveedor from proveedores where descripcion='" + proveedor + "'");
+                nemonico = Base.Escalar("select nemonico from proveedores where descripcion='" + proveedor + "'");
+                producto = new Productos { codigoInterno = codigo, descripcion = "PRODUCTO " + codigo, precioVenta = 100, idLinea = 1, idMarca = 1, cantidadVenta = 1,
+                    idProveedor = Convert.ToInt32(idProveedor), nemonicoProveedor = (string)nemonico, productoReferenciadoCodigoInterno = "0", fechaAlta = DateTime.Now.ToString("yyyy-MM-dd") };
+                Assert.Equal(0, producto.GuardarProducto());
+                Procesar();
+            });
+            //Sin el proveedor en esta sucursal el alta queda en error y sin registrar; llega con él, que aquí tiene otro id que en la 2
+            Assert.Equal("Alta Error", CambiosDeProductos());
+            Base.Escalar("insert into proveedores (idProveedor, descripcion, nemonico, idSucursal) select greatest(max(idProveedor), " + idProveedor + ") + 1, '" +
+                proveedor + "', '" + nemonico + "', 1 from proveedores; select 1");
+            object local = Base.Escalar("select idProveedor from proveedores where nemonico='" + nemonico + "' and idSucursal=1");
+            Assert.Equal("Alta Completo", CambiosDeProductos());
+            Assert.Equal(local, Base.Escalar("select idProveedor from productos where codigoInterno='" + codigo + "' and idSucursal=1"));
+
+            ComoSucursal2(() =>
+            {
+                Globales.Accion = Globales.Editar;
+                producto.idProducto = Convert.ToInt32(Base.Escalar("select idProducto from productos where codigoInterno='" + codigo + "'"));
+                producto.precioVenta = 150;
+                producto.productoReferenciadoCodigoInterno = codigo;
+                Assert.Equal(0, producto.GuardarProducto());
+                Procesar();
+            });
+            Assert.Equal("Modificar Exito", CambiosDeProductos());
+            Assert.Equal(150m, Base.Escalar("select precioVenta from productos where codigoInterno='" + codigo + "' and idSucursal=1"));
         }
 
         [Fact]
@@ -252,13 +301,34 @@ namespace SelbeFen.Tests
             while (!File.Exists(Path.Combine(db, "db", "load.sh"))) db = Path.GetDirectoryName(db.TrimEnd('/'));
             ComoSucursal2(() =>
             {
-                foreach (string archivo in new[] { "00-tablas.sql", "01-datos.sql", "80-sincronizacion.sql" })
+                //Con los procedimientos de los permisos, proveedores y productos, que guardan y envían sus altas (parámetros 2 y 5)
+                foreach (string archivo in new[] { "00-tablas.sql", "01-datos.sql", "10-core.sql", "20-catalogos.sql", "50-productos.sql", "80-sincronizacion.sql" })
                 {
                     string error;
                     Assert.True(new Query().EjecutarArchivoSql(Path.Combine(db, "db", archivo), out error) == 0, error);
                 }
+                Base.Escalar("update parametros set activo=1 where idParametro in (2, 5); select 1");
             });
             sucursal2Creada = true;
+        }
+
+        //Obtener cambios de sucursales, botón de Productos: devuelve el movimiento y el estatus de cada renglón de la ventana de cambios realizados
+        private static string CambiosDeProductos()
+        {
+            string realizado = "";
+            using (new Dialogos().Responder<frmCambiosRealizados>(f =>
+            {
+                realizado = string.Join(", ", ((DataGridView)f.Controls["dgvCambios"]).Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value + " " + r.Cells[3].Value));
+                f.Close();
+            }))
+            using (frmCambiosSucursales forma = new frmCambiosSucursales())
+            {
+                forma.Show();
+                Button salir = (Button)forma.Controls["btnSalir"];
+                ((Button)forma.Controls["btnActualizaProductos"]).PerformClick();
+                Esperar(() => salir.Enabled);
+            }
+            return realizado;
         }
 
         //Corre la actualización automática como el botón de la ventana: migra y luego aplica lo recibido
