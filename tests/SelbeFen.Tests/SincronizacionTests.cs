@@ -163,6 +163,9 @@ namespace SelbeFen.Tests
                 Assert.Equal(0, new Proveedor { descripcion = proveedor }.GuardarProveedores());
                 Procesar();
             });
+            //frmCambiosSucursales toma el id del folio: los proveedores que otras pruebas insertan directo no lo avanzan
+            Base.Escalar("update folios set Folio=greatest(Folio, (select ifnull(max(idProveedor), 0) from proveedores where idSucursal=1)) " +
+                "where descripcion='Foliador para Proveedores' and idSucursal=1; select 1");
             using (Dialogos dialogos = new Dialogos())
             using (frmCambiosSucursales forma = new frmCambiosSucursales())
             {
