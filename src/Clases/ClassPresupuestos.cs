@@ -94,7 +94,7 @@ namespace SelbeFen.Clases
                 {
                     if (int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString()) == 0)
                     {
-                        return 1;
+                        return 0;
                     }
                     else
                     {
@@ -105,9 +105,9 @@ namespace SelbeFen.Clases
             }
             catch
             {
-                return 1;
+                return 0;
             }
-            return 1;
+            return 0;
         }
 
         public int GuardarPedido()

@@ -99,7 +99,7 @@ namespace SelbeFen.Clases
                 {
                     if (int.Parse(Globales.oQuery.Resultado.Rows[0][0].ToString()) == 0)
                     {
-                        return 1;
+                        return 0;
                     }
                     else
                     {
@@ -110,9 +110,9 @@ namespace SelbeFen.Clases
             }
             catch
             {
-                return 1;
+                return 0;
             }
-            return 1;
+            return 0;
         }
 
         public int GuardarPedido()

@@ -152,7 +152,7 @@ namespace SelbeFen.Clases
                 {
                     if (int.Parse(Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString()) == 0)
                     {
-                        return 1;
+                        return 0;
                     }
                     else
                     {
@@ -164,10 +164,10 @@ namespace SelbeFen.Clases
             }
             catch
             {
-                return 1;
+                return 0;
             }
 
-            return 1;
+            return 0;
         }
 
         public int GuardarPedido()
