@@ -24,7 +24,7 @@ BEGIN
         SELECT '0' AS estatus, vId AS idCliente;
       END IF;
     WHEN 1 THEN
-      SELECT C.idCliente, C.descripcion, C.telefono, C.celular, C.direccion, C.referencias, C.recibe, C.idMunicipio, C.idColonia, C.estatus,
+      SELECT C.idCliente, C.descripcion, C.telefono, C.celular, C.direccion, C.referencias, C.recibe, C.idMunicipio, C.idColonia, C.idCp, C.estatus,
         C.alerta, C.entrecalles, C.estatusCliente, C.idSucursal AS sucursalAlta, C.idSegmentoCliente, IFNULL(M.idEstado, 0) AS idEstado
       FROM clientes C LEFT JOIN municipios M ON M.idMunicipio = C.idMunicipio
       WHERE C.idCliente = pIdCliente;

@@ -58,11 +58,12 @@ namespace SelbeFen.Clases
             {
                 try
                 {
+                    tablaClientes = null;
                     if (oQuery.EjecutarAccion("operacionesClientes",Parametros) == 0 && oQuery.Registros>0)
                     {
                         tablaClientes = oQuery.Resultado.Copy();                        
+                        resultado = 0;
                     }
-                    resultado = 0;
                 }
                 catch (Exception ex)
                 {
@@ -107,7 +108,7 @@ namespace SelbeFen.Clases
                     idMunicipio = int.Parse(oQuery.Resultado.Rows[0]["idMunicipio"].ToString());
                     idColonia = int.Parse(oQuery.Resultado.Rows[0]["idColonia"].ToString());
                     idColonia = int.Parse(oQuery.Resultado.Rows[0]["idColonia"].ToString());
-                    idCp = int.Parse(oQuery.Resultado.Rows[0]["estatus"].ToString());
+                    idCp = int.Parse(oQuery.Resultado.Rows[0]["idCp"].ToString());
                     estatus = int.Parse(oQuery.Resultado.Rows[0]["estatus"].ToString());
                     alerta = oQuery.Resultado.Rows[0]["alerta"].ToString();
                     entreCalles = oQuery.Resultado.Rows[0]["entrecalles"].ToString();
