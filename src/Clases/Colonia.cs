@@ -170,10 +170,10 @@ namespace SelbeFen.Clases
             }
 
             accion = string.Format(
-                string.Format("update movimientosSucursal set estatus=0 where identificador='{0}' and tipoAccion='{1}' and estatus in (1,4); ", Escapar(nemonico), tipo)
+                string.Format("update movimientosSucursal set estatus=0 where identificador='{0}' and tipoAccion='{1}' and estatus in (1,4); ", Escapar(oColonia.nemonico), tipo)
                 + "insert into movimientosSucursal(idAccion,tipoAccion,accion,accionInsertar,idSucursal,fecha,estatus,tipo,migrar,maquina,identificador)values(" +
                 "'{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}');",
-                id, tipo, Escapar(accionInsertar.Replace("'", "´")), Escapar(insertar.Replace("'", "´")), Escapar(ConfigurationManager.AppSettings["sucursal"].ToString()), DateTime.Now.ToString("yyyy-MM-dd"), 1, 0, 1, Escapar(Environment.MachineName), Escapar(nemonico));
+                id, tipo, Escapar(accionInsertar.Replace("'", "´")), Escapar(insertar.Replace("'", "´")), Escapar(ConfigurationManager.AppSettings["sucursal"].ToString()), DateTime.Now.ToString("yyyy-MM-dd"), 1, 0, 1, Escapar(Environment.MachineName), Escapar(oColonia.nemonico));
             
             oQuery.Limpiar();
             oQuery.EjecutarSelect(accion);
@@ -191,7 +191,7 @@ namespace SelbeFen.Clases
             oActualiza.opcion="10";
             oActualiza.estatus = ActualizacionAutomatica.EstatusAccion.ESTATUS_MIGRADO;
             oActualiza.tipo = ActualizacionAutomatica.Tipo.TIPO_RECIBIDO;
-            oActualiza.identificador = nemonico;
+            oActualiza.identificador = oColonia.nemonico;
           
             Globales.logMensajes = "MIGRANDO: ";
             
