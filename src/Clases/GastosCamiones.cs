@@ -36,6 +36,9 @@ namespace SelbeFen.Clases {
             if (resultado == 0) {
                 switch (this.accion) {
                     case Accion.ACCION_OBTENER_GASTO: {
+                            if (oQuery.Resultado.Rows.Count == 0) {
+                                return 1;
+                            }
                             DataRow renglon = oQuery.Resultado.Rows[0];
                             this.idGastoCamion = renglon["idGastoCamion"].ToString();
                             this.codigoInterno = renglon["codigoInterno"].ToString();
