@@ -56,17 +56,25 @@ namespace SelbeFen.Clases
         {
             OdbcConnection conn = Configuracion.conexionContPAQi;
             conn.Open();
+            try
+            {
             using (OdbcCommand cmd = new OdbcCommand(consulta, conn))
             {
                 cmd.ExecuteNonQuery();
             }
+            }
+            finally
+            {
             conn.Close();
+            }
             return 0;
         }
         public int ejecutar2(string consulta)
         {
             OdbcConnection conn = Configuracion.conexionContPAQi;
             conn.Open();
+            try
+            {
             using (OdbcCommand cmd = conn.CreateCommand())
             {
                 cmd.CommandText = "INSERT INTO MGW10005 (CIDPRODU01, CCODIGOP01, CNOMBREP01,CTIPOPRO01) VALUES (@CIDPRODU01, @CCODIGOP01, @CNOMBREP011,@CTIPOPRO01)";
@@ -75,6 +83,11 @@ namespace SelbeFen.Clases
                 cmd.Parameters.Add("@CNOMBREP011", OdbcType.Char, 60, "CNOMBREP011");
                 cmd.Parameters.Add("@CTIPOPRO01", OdbcType.Numeric, 11, "CTIPOPRO01");
                 cmd.ExecuteNonQuery();
+            }
+            }
+            finally
+            {
+            conn.Close();
             }
             return 0;
         }
