@@ -176,8 +176,15 @@ namespace SelbeFen.Formularios
         private void generaReporte()
         {
             string query = "",
-                   descFecha1 = txtFechaInicio.Value.ToString("yyyy-MM-dd"),
-                   descFecha2 = txtFechaFin.Value.ToString("yyyy-MM-dd");
+                   descFecha1 = "",
+                   descFecha2 = "",
+                   textoOrden = "";
+            this.Invoke((MethodInvoker) delegate
+                        {
+                            descFecha1 = txtFechaInicio.Value.ToString("yyyy-MM-dd");
+                            descFecha2 = txtFechaFin.Value.ToString("yyyy-MM-dd");
+                            textoOrden = this.txtOrden.Text.Trim();
+                        });
             int tipoOrden = int.Parse(this.delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO,
                                                                             null, null, 0, 0, null,
                                                                             this.cboTipoOrden,
@@ -212,10 +219,10 @@ namespace SelbeFen.Formularios
                        "where A.tipoOrden=1 and A.estatus not in (-1)) A where 1=1 ";
             }
 
-            if (this.txtOrden.Text.Trim().Length > 0)
+            if (textoOrden.Length > 0)
             {
                 long numeroOrden;
-                long.TryParse(this.txtOrden.Text.Trim(), out numeroOrden);
+                long.TryParse(textoOrden, out numeroOrden);
                 query += string.Format(" and A.idOrden={0}", numeroOrden);
             }
             else
@@ -276,12 +283,18 @@ namespace SelbeFen.Formularios
                                                                                null, false,
                                                                                Globales.ReporteGenerado
                                                                                        .REPORTE_ORDEN_COMPRA_TRASPASO,"")) > 0)
-                    query += string.Format(" and A.estatus={0}", this.delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO,
+                {
+                    int estatus = int.Parse(this.delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO,
                                                                                null, null, 0, 0, null,
                                                                                this.cboEstatus,
                                                                                null, false,
                                                                                Globales.ReporteGenerado
                                                                                        .REPORTE_ORDEN_COMPRA_TRASPASO,""));
+                    if (tipoOrden == 0 && (estatus == 2 || estatus == 3))
+                        query += string.Format(" and ((A.tipoOrden='O. Compra' and A.estatus={0}) or (A.tipoOrden='O. Traspaso' and A.estatus={1}))", estatus, 5 - estatus);
+                    else
+                        query += string.Format(" and A.estatus={0}", estatus);
+                }
 
                 if (int.Parse(this.delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO,
                                                                               null, null, 0, 0, null,
