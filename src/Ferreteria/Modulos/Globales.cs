@@ -268,7 +268,7 @@ namespace SelbeFen.Modulos
         public static void resetValor(TextBox text)
         {
             double aux = 0;
-            if (text.Text.Trim().Length == 0 || double.Parse(text.Text) == 0)
+            if (text.Text.Trim().Length == 0 || (double.TryParse(text.Text.Trim(), out aux) && aux == 0))
             {
                 text.Text = "0.00";
             }
@@ -1403,6 +1403,7 @@ namespace SelbeFen.Modulos
 
         public static void establecerImpresora(string tipoImpresora, string nombreImpresora)
         {
+            string nombreImpresoraOriginal = nombreImpresora;
             //Doble backslash
             nombreImpresora = nombreImpresora.Replace("\\\\", "##");
             //Backslash individual
@@ -1427,11 +1428,11 @@ namespace SelbeFen.Modulos
             if (listaImpresoras.ContainsKey(tipoImpresora))
             {
                 listaImpresoras.Remove(tipoImpresora);
-                listaImpresoras.Add(tipoImpresora, nombreImpresora);
+                listaImpresoras.Add(tipoImpresora, nombreImpresoraOriginal);
             }
             else
             {
-                listaImpresoras.Add(tipoImpresora, nombreImpresora);
+                listaImpresoras.Add(tipoImpresora, nombreImpresoraOriginal);
             }
         }
 
