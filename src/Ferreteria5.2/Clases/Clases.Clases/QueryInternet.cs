@@ -186,6 +186,10 @@ namespace SelbeFen.Clases
                     tmp += "'" + valor + "',";
                 }
             }
+            if (parametros.Length == 0)
+            {
+                tmp += ")";
+            }
             return tmp;
         }
 
