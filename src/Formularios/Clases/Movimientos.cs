@@ -61,7 +61,7 @@ namespace SelbeFen.Clases
             Parametros[1] = idMovimiento.ToString();
             Parametros[2] = idProducto.ToString();
             Parametros[3] = cantidad.ToString();
-            Parametros[4] = descripcion.ToString();
+            Parametros[4] = descripcion;
             Parametros[5] = ConfigurationManager.AppSettings["sucursal"].ToString();
             Parametros[6] = tipo.ToString();
             Parametros[7] = fecha;
@@ -95,7 +95,7 @@ namespace SelbeFen.Clases
             Parametros[1] = idMovimiento.ToString();
             Parametros[2] = idProducto.ToString();
             Parametros[3] = cantidad.ToString();
-            Parametros[4] = descripcion.ToString();
+            Parametros[4] = descripcion;
             Parametros[5] = ConfigurationManager.AppSettings["sucursal"].ToString(); 
             Parametros[6] = tipo.ToString();
             Parametros[7] = fecha;
