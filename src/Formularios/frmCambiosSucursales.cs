@@ -164,7 +164,7 @@ namespace SelbeFen.Formularios {
 								sqlAccionQuery = "('" + sSucursal + "','" + accionProducto["idAccion"].ToString() + "'," + "now()" + ",'" + Environment.MachineName + "'" + ");";
 								error_exc = "Ocurrio un error al ejecutar registrar el producto de la Sucursal ";
 								Modulos.Globales.oQuery.Limpiar();
-								Modulos.Globales.oQuery.EjecutarSelect(SqlProducto + query);
+								if (Modulos.Globales.oQuery.EjecutarSelect(SqlProducto + query) != 0) throw new Exception(error_exc);
 								error_exc = "Ocurrio un error al ejecutar registrar el movimiento de la Sucursal de la inserción del producto";
 								Modulos.Globales.oQueryInternetAccionesSucursales.Limpiar();
 								Modulos.Globales.oQueryInternetAccionesSucursales.EjecutarSelect(SqlProducto + query + sqlAcciones + sqlAccionQuery);
@@ -236,7 +236,7 @@ namespace SelbeFen.Formularios {
 									continue;
 								}
 								Modulos.Globales.oQuery.Limpiar();
-								Modulos.Globales.oQuery.EjecutarSelect(query);
+								if (Modulos.Globales.oQuery.EjecutarSelect(query) != 0) throw new Exception(error_exc);
 								error_exc = "Ocurrio un error al ejecutar registrar el movimiento de la Sucursal de la actualizacion del producto " + nombreProducto;
 								sqlAccionQuery = sqlAcciones + "('" + sSucursal + "','" + accionUpdate["idAccion"].ToString() + "'," + "now()" + ",'" + Environment.MachineName + "'" + ");";
 								Modulos.Globales.oQueryInternetAccionesSucursales.Limpiar();
@@ -346,7 +346,7 @@ namespace SelbeFen.Formularios {
 					if (!isError) {
 						try {
 							Modulos.Globales.oQuery.Limpiar();
-							Modulos.Globales.oQuery.EjecutarSelect(SqlProveedor + " " + sAccionesActualProveedores);
+							if (Modulos.Globales.oQuery.EjecutarSelect(SqlProveedor + " " + sAccionesActualProveedores) != 0) throw new Exception();
 							Modulos.Globales.oQueryInternet.Limpiar();
 							Modulos.Globales.oQueryInternet.EjecutarSelect(SqlProveedor + " " + sqlAcciones);
 						} catch {
@@ -399,7 +399,7 @@ namespace SelbeFen.Formularios {
 								//Acciones de la sucursal
 								sqlAccionQuery = sqlAcciones + string.Format("('{0}','{1}',{2},'{3}'", sSucursal, accionNewColonia["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
 								Modulos.Globales.oQuery.Limpiar();
-								Modulos.Globales.oQuery.EjecutarSelect(SqlColonia + query);
+								if (Modulos.Globales.oQuery.EjecutarSelect(SqlColonia + query) != 0) continue;
 								//Acciones para registrar en esta sucursal que ya ejecuto la acción
 								Modulos.Globales.oQueryInternetAccionesSucursales.Limpiar();
 								Modulos.Globales.oQueryInternetAccionesSucursales.EjecutarSelect(SqlColonia + query + sqlAccionQuery);
@@ -419,7 +419,7 @@ namespace SelbeFen.Formularios {
 								accionesActualizaColonia = accionUpdateColonias["accion"].ToString().Replace("´", "'") + " ";
 								sqlAccionQuery = sqlAcciones + string.Format("('{0}','{1}',{2},'{3}'", sSucursal, accionUpdateColonias["idAccion"].ToString(), "now()", Environment.MachineName) + ");";
 								Modulos.Globales.oQuery.Limpiar();
-								Modulos.Globales.oQuery.EjecutarSelect(accionesActualizaColonia);
+								if (Modulos.Globales.oQuery.EjecutarSelect(accionesActualizaColonia) != 0) continue;
 								Modulos.Globales.oQueryInternetAccionesSucursales.Limpiar();
 								Modulos.Globales.oQueryInternetAccionesSucursales.EjecutarSelect(accionesActualizaColonia + sqlAccionQuery);
 							}
@@ -502,7 +502,7 @@ namespace SelbeFen.Formularios {
 					if (!isError) {
 						try {
 							Modulos.Globales.oQuery.Limpiar();
-							Modulos.Globales.oQuery.EjecutarSelect(SqlCliente + " " + sAccionesActualClientes);
+							if (Modulos.Globales.oQuery.EjecutarSelect(SqlCliente + " " + sAccionesActualClientes) != 0) throw new Exception();
 							Modulos.Globales.oQueryInternet.Limpiar();
 							Modulos.Globales.oQueryInternet.EjecutarSelect(SqlCliente + " " + sqlAcciones);
 						} catch {
