@@ -37,9 +37,13 @@ namespace SelbeFen.Formularios
 
         private void obtenerGastos()
         {
+            GastosCamiones.Accion accionPrevia = oGasto.accion;
+            string idPrevio = oGasto.idGastoCamion;
             prepararConsulta(GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS_GRID);
             if (oGasto.ejecutarAccionGastoCamion(oQuery) == 0)
                 gridGastos.DataSource = oQuery.Resultado.Copy();
+            oGasto.accion = accionPrevia;
+            oGasto.idGastoCamion = idPrevio;
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)
@@ -49,8 +53,13 @@ namespace SelbeFen.Formularios
 
         private void btnExportar_Click(object sender, EventArgs e)
         {
+            GastosCamiones.Accion accionPrevia = oGasto.accion;
+            string idPrevio = oGasto.idGastoCamion;
             prepararConsulta(GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS);
-            if (oGasto.ejecutarAccionGastoCamion(oQuery) != 0 || oQuery.Registros <= 0)
+            int resultado = oGasto.ejecutarAccionGastoCamion(oQuery);
+            oGasto.accion = accionPrevia;
+            oGasto.idGastoCamion = idPrevio;
+            if (resultado != 0 || oQuery.Registros <= 0)
             {
                 MessageBox.Show("No hay gastos en el periodo seleccionado", Text);
                 return;
