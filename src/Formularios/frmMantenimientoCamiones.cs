@@ -46,6 +46,8 @@ namespace SelbeFen.Formularios
 
         private void obtenerReporte()
         {
+            MantenimientoCamiones.Accion accionPrevia = oMantenimiento.accion;
+            string idPrevio = oMantenimiento.idMantenimiento;
             oMantenimiento.accion = MantenimientoCamiones.Accion.ACCION_REPORTE_MANTENIMIENTO;
             oMantenimiento.idMantenimiento = "0";
             oMantenimiento.codigoInterno = txtCodigoFiltro.Text.Trim().ToUpper();
@@ -53,7 +55,13 @@ namespace SelbeFen.Formularios
             oMantenimiento.falla = (MantenimientoCamiones.Falla)cboFallaFiltro.SelectedIndex;
             oMantenimiento.fechaInicio = txtFechaInicio.Value.ToString("yyyy-MM-dd");
             oMantenimiento.fechaFin = txtFechaFin.Value.ToString("yyyy-MM-dd");
-            if (oMantenimiento.EjecutarAccionMantenimiento(oQuery) == 0)
+            int resultado = oMantenimiento.EjecutarAccionMantenimiento(oQuery);
+            if (grupoMantenimiento.Enabled)
+            {
+                oMantenimiento.accion = accionPrevia;
+                oMantenimiento.idMantenimiento = idPrevio;
+            }
+            if (resultado == 0)
             {
                 DataTable tabla = oQuery.Resultado.Copy();
                 tabla.Columns.Add("TIPO");
