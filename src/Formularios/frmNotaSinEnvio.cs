@@ -857,7 +857,20 @@ namespace SelbeFen.Formularios
 			{
 				delegados.llamadaImprimePedidos = imprimirRecibido;
 			}
-			delegados.asyncrona = delegados.llamadaImprimePedidos.BeginInvoke(FinLlamadaImprimePedidos, null);
+			imgImprimir.Refresh();
+			try
+			{
+				delegados.llamadaImprimePedidos();
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message, base.Text);
+			}
+			finally
+			{
+				imgImprimir.Visible = false;
+				btnImprimir.Enabled = true;
+			}
 		}
 
 		private void impresionGeneral()
