@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using CrystalDecisions.Shared;
@@ -460,7 +461,7 @@ namespace SelbeFen.Formularios
 			{
 				renglon++;
 				string idProducto = recibido ? "ifnull((select idProducto from productos where codigoInterno='" + row.Cells[0].Value.ToString().Replace("\\", "\\\\").Replace("'", "''") + "' limit 1),0)" : row.Cells[6].Value.ToString();
-				valores.Add("(" + txtTicket.Text + "," + idProducto + "," + double.Parse(row.Cells[3].Value.ToString()) + "," + double.Parse(row.Cells[1].Value.ToString()) + "," + (recibido ? oEnvio.idSucursalOrigen + "," + renglon + ",5," + oEnvio.idSucursalDestino : ConfigurationManager.AppSettings["sucursal"] + "," + renglon + ",1") + ")");
+				valores.Add("(" + txtTicket.Text + "," + idProducto + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + (recibido ? oEnvio.idSucursalOrigen + "," + renglon + ",5," + oEnvio.idSucursalDestino : ConfigurationManager.AppSettings["sucursal"] + "," + renglon + ",1") + ")");
 			}
 			return "insert into " + (recibido ? "productosenvio" : TablaProductos) + " values" + string.Join(",", valores) + ";";
 		}

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.ConexionContPAQi;
@@ -81,12 +82,12 @@ namespace SelbeFen.Formularios
                 return;
             }
             int idDocumentoContPAQi = int.Parse(oQuery.Resultado.Rows[0]["CIDDOCUM01"].ToString());
-            oQuery.EjecutarSelectOle(String.Format("insert into MGW10008 (CIDDOCUM01,CIDCONCE01,CSERIEDO01,CFOLIO,CFECHA,CIDMONEDA,CREFEREN01,CTOTAL) values ({0},{1},'{2}',{3},'{4}',{5},'{6}',{7})",
+            oQuery.EjecutarSelectOle(String.Format(CultureInfo.InvariantCulture, "insert into MGW10008 (CIDDOCUM01,CIDCONCE01,CSERIEDO01,CFOLIO,CFECHA,CIDMONEDA,CREFEREN01,CTOTAL) values ({0},{1},'{2}',{3},'{4}',{5},'{6}',{7})",
                 idDocumentoContPAQi, idConceptos[cboConcepto.SelectedIndex], serie, idDocumento, fecha.ToString("yyyy-MM-dd"), idMonedas[cboMoneda.SelectedIndex], Text, total));
             int numero = 1;
             foreach (DataGridViewRow row in gridConceptos.Rows)
             {
-                oQuery.EjecutarSelectOle(String.Format("insert into MGW10010 (CIDDOCUM01,CNUMEROM01,CIDPRODU01,CUNIDADES,CPRECIO,CTOTAL) values ({0},{1},{2},{3},{4},{5})",
+                oQuery.EjecutarSelectOle(String.Format(CultureInfo.InvariantCulture, "insert into MGW10010 (CIDDOCUM01,CNUMEROM01,CIDPRODU01,CUNIDADES,CPRECIO,CTOTAL) values ({0},{1},{2},{3},{4},{5})",
                     idDocumentoContPAQi, numero++, row.Cells[5].Value, conceptos[row.Index].cantidad, conceptos[row.Index].precio, conceptos[row.Index].importe));
             }
             MessageBox.Show("El documento se exportó a ContPAQi con el folio " + idDocumento + ".", Text);

@@ -6,6 +6,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Net;
 using System.Net.Mail;
@@ -831,10 +832,10 @@ namespace SelbeFen.Formularios
 				num--;
 				if (num == 0)
 				{
-					text = text + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : num2.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()) + "," + double.Parse(row.Cells[1].Value.ToString()) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + ");";
+					text = text + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : num2.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + ");";
 					continue;
 				}
-				text = text + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : num2.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()) + "," + double.Parse(row.Cells[1].Value.ToString()) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + "),";
+				text = text + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : num2.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + "),";
 			}
 			return text;
 		}

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.Modulos;
@@ -108,7 +109,7 @@ namespace SelbeFen.Formularios
             foreach (DataGridViewRow row in productos.Rows)
             {
                 renglon++;
-                cadena += string.Format("{0}(idOrdenNueva,{1},{2},{3},{4},{5},{6})", renglon > 1 ? "," : "", row.Cells["idProducto"].Value,
+                cadena += string.Format(CultureInfo.InvariantCulture, "{0}(idOrdenNueva,{1},{2},{3},{4},{5},{6})", renglon > 1 ? "," : "", row.Cells["idProducto"].Value,
                     row.Cells["cantidad"].Value, row.Cells["precio"].Value, ConfigurationManager.AppSettings["sucursal"], renglon, Globales.TipoOrden);
             }
             oOrden.opcion = 1;

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.Modulos;
@@ -135,7 +136,7 @@ namespace SelbeFen.Formularios
 				if (cantidad > 0.0)
 				{
 					double precio = double.Parse(r.Cells[4].Value.ToString());
-					renglones.Add("(" + r.Cells[0].Value + "," + cantidad + "," + (precio * cantidad) + "," + oDevolucion.idDevolucion + "," + ((int)documento + 1) + ",now()," + ConfigurationManager.AppSettings["sucursal"] + "," + precio + ")");
+					renglones.Add("(" + r.Cells[0].Value + "," + cantidad.ToString(CultureInfo.InvariantCulture) + "," + (precio * cantidad).ToString(CultureInfo.InvariantCulture) + "," + oDevolucion.idDevolucion + "," + ((int)documento + 1) + ",now()," + ConfigurationManager.AppSettings["sucursal"] + "," + precio.ToString(CultureInfo.InvariantCulture) + ")");
 				}
 			}
 			oDevolucion.opcion = Devolucion.DocumentoOpcion.GUARDAR_DEVOLUCION;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -566,20 +567,20 @@ namespace SelbeFen.Formularios
                 if (faltan == 0)
                 {
                     query += "(" + long.Parse(row.Cells[6].Value.ToString()).ToString() + 
-                        "," + double.Parse(row.Cells[1].Value.ToString()).ToString() + 
-                        "," + double.Parse(row.Cells[5].Value.ToString()).ToString() + 
+                        "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + 
+                        "," + double.Parse(row.Cells[5].Value.ToString()).ToString(CultureInfo.InvariantCulture) + 
                         "," + idTicket.ToString() + ",1,now()," + 
                         Globales.Sucursal.ToString() + 
-                        "," + double.Parse(row.Cells[3].Value.ToString()).ToString() + ");";
+                        "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + ");";
                 }
                 else
                 {
                     query += "(" + long.Parse(row.Cells[6].Value.ToString()).ToString() + 
-                        "," + double.Parse(row.Cells[1].Value.ToString()).ToString() +
-                        "," + double.Parse(row.Cells[5].Value.ToString()).ToString() +
+                        "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) +
+                        "," + double.Parse(row.Cells[5].Value.ToString()).ToString(CultureInfo.InvariantCulture) +
                         "," + idTicket.ToString() + ",1,now()," +
                         Globales.Sucursal.ToString() + 
-                        "," + double.Parse(row.Cells[3].Value.ToString()).ToString() + "),";
+                        "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "),";
                 }
             }
             return query;
