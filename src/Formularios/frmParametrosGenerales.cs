@@ -30,7 +30,12 @@ namespace SelbeFen.Formularios
             delegados.llamadaParametrosGenerales = new Delegados.LlamadaParametrosGenerales(cargaInicial);
             delegados.asyncrona = delegados.llamadaParametrosGenerales.BeginInvoke(delegate (IAsyncResult res)
             {
-                clbParametros.BeginInvoke(new MethodInvoker(mostrarParametros));
+                try
+                {
+                    clbParametros.BeginInvoke(new MethodInvoker(mostrarParametros));
+                }
+                catch (ObjectDisposedException) { }
+                catch (InvalidOperationException) { }
             }, null);
         }
 
