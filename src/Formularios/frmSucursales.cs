@@ -14,6 +14,7 @@ namespace SelbeFen.Formularios
     public class frmSucursales : Form
     {
         private bool cargandoInicial;
+        private readonly object bloqueoFiltro = new object();
         private IContainer components = null;
         private Button button1;
         private List<string> idSucursal = new List<string>();
@@ -110,9 +111,9 @@ namespace SelbeFen.Formularios
         {
             if (this.txtInterno.Text.Trim().Length != 0)
             {
-                if (MessageBox.Show("¿Confirma que desea eliminar la Sucursal " + this.lstSucursales.SelectedItem.ToString() + "?", base.Text, MessageBoxButtons.YesNo) != DialogResult.No)
+                if (MessageBox.Show("¿Confirma que desea eliminar la Sucursal " + this.txtDescripcion.Text.Trim() + "?", base.Text, MessageBoxButtons.YesNo) != DialogResult.No)
                 {
-                    this.oSucursal.idSucursal = int.Parse(this.idSucursal[this.lstSucursales.SelectedIndex]);
+                    this.oSucursal.idSucursal = int.Parse(this.txtInterno.Text.Trim());
                     if (this.oSucursal.EliminarSucursal() == 0)
                     {
                         this.toolStripButton1.Enabled = true;
@@ -185,6 +186,7 @@ namespace SelbeFen.Formularios
         private void frmSucursales_Load(object sender, EventArgs e)
         {
             this.imgCargar.Visible = true;
+            this.cargandoInicial = true;
             this.delegados.llamadaSucursales = new Delegados.LlamadaSucursales(this.cargaInicial);
             this.delegados.asyncrona = this.delegados.llamadaSucursales.BeginInvoke(delegate (IAsyncResult res)
             {
@@ -651,10 +653,18 @@ namespace SelbeFen.Formularios
             Globales.validaCaracteresEspeciales(e);
         }
 
+        private void filtrarTablaEnOrden()
+        {
+            lock (this.bloqueoFiltro)
+            {
+                this.filtrarTabla();
+            }
+        }
+
         private void txtBuscar_TextChanged(object sender, EventArgs e)
         {
             this.imgCargar.Visible = true;
-            this.delegados.llamadaSucursales = new Delegados.LlamadaSucursales(this.filtrarTabla);
+            this.delegados.llamadaSucursales = new Delegados.LlamadaSucursales(this.filtrarTablaEnOrden);
             this.delegados.asyncrona = this.delegados.llamadaSucursales.BeginInvoke(delegate (IAsyncResult res)
             {
                 this.delegados.modificarControles(Globales.OpcionesModificarControles.MOSTRAR_OCULTAR, "", null, this.imgCargar, null, false, null);
