@@ -22,7 +22,11 @@ namespace SelbeFen.Clases
             if (Globales.existeFaltante(ref _si_existe, cnn,_codigo,ref activo) == false)
                 return false;
             if (_si_existe == false) 
+            {
+              cnn.commitTransaccion();
+              cnn.cerrarConexion();
               return true;
+            }
             cnn.commitTransaccion();
             cnn.cerrarConexion();
             _activo = activo;
