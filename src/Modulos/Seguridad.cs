@@ -326,11 +326,6 @@ namespace SelbeFen.Clases
             }
             else
             {
-                Globales.Usuario = -1;
-                Globales.nombreUsuario = "";
-                Globales.Sucursal = -1;
-                Globales.RolUsuario = -1;
-                Globales.Logueado = false;
                 return 1;
             }
         }
