@@ -70,7 +70,7 @@ namespace SelbeFen.Clases
             if (Parametros[0] == "1")
             {
                 Sql = string.Format("insert into sucursal(descripcion,telefono,direccion,propietario,email,fax,estatus,codigoPostal)" +
-                "values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}');", Escapar(descripcion), Escapar(telefono), Escapar(direccion), Escapar(propietario), Escapar(email), false, 1, Escapar(codigoPostal));
+                "values ('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}');", Escapar(descripcion), Escapar(telefono), Escapar(direccion), Escapar(propietario), Escapar(email), Escapar(fax), 1, Escapar(codigoPostal));
                 Globales.oQueryInternet.EjecutarSelect(Sql);
             }
 
@@ -222,7 +222,7 @@ namespace SelbeFen.Clases
             Parametros[8] = this.codigoPostal;
 
 
-            int respuesta = 0;
+            int respuesta = 1;
             using (QueryInternet oQueryInternet = new QueryInternet())
                 try
                 {
