@@ -249,12 +249,12 @@ namespace SelbeFen.Formularios
                 return;
             }
 
-            if (MessageBox.Show("¿Confirma que desea eliminar la colonia " + lstColonias.SelectedItems[0].SubItems[1].Text + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show("¿Confirma que desea eliminar la colonia " + txtColonia.Text + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
             {
                 return;
             }
 
-            oColonia.idColonia = int.Parse(lstColonias.SelectedItems[0].Text);
+            oColonia.idColonia = int.Parse(txtInterno.Text);
 
             if (oColonia.EliminarColonia() == 0)
             {
@@ -331,7 +331,7 @@ namespace SelbeFen.Formularios
             oColonia.flete = double.Parse(txtFlete.Text);
             oColonia.parametro = double.Parse(txtParametro.Text);
             oColonia.cp = txtCP.Text.Trim();
-            oColonia.fleteDomingo = double.Parse(txtFleteDomingo.Text);
+            oColonia.fleteDomingo = txtFleteDomingo.Text.Trim().Length == 0 ? 0 : double.Parse(txtFleteDomingo.Text);
 
             if (oColonia.GuardarColonia() == 0)
             {
@@ -361,7 +361,7 @@ namespace SelbeFen.Formularios
                 textoErrores += "-->Un nombre para la Colonia.\n";
             }
 
-            if (cboMunicipio.SelectedIndex == -1)
+            if (cboMunicipio.SelectedIndex < 0 || cboMunicipio.SelectedIndex >= idMunicipio.Count)
             {
                 textoErrores += "-->Un Municipio para la Colonia.\n";
             }
