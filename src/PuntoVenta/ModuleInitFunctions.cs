@@ -17,6 +17,7 @@ namespace SelbeFen.Formularios
 	using System.IO;
 	using System.Linq.Expressions;
 	using System.Runtime.CompilerServices;
+	using System.Security;
 	using System.Text;
 	using System.Windows.Forms;
 
@@ -1027,6 +1028,7 @@ namespace SelbeFen.Formularios
 				{
 					btnVisualizar.Enabled = true;
 					btnEnviarComprobantes.Enabled = true;
+					existenComprobantes = true;
 				}
 				else
 				{
@@ -1080,13 +1082,13 @@ namespace SelbeFen.Formularios
 					sw.WriteLine(string.Format("      <cfdi:DomicilioFiscal codigoPostal=\"{0}\" pais=\"{1}\" estado=\"{2}\" municipio=\"{3}\" calle=\"{4}\" colonia=\"{5}\" noExterior=\"{6}\" />", Globales.emisor.domicilioFiscal.codigoPostal, Globales.emisor.domicilioFiscal.pais, Globales.emisor.domicilioFiscal.estado, Globales.emisor.domicilioFiscal.municipio, Globales.emisor.domicilioFiscal.calle, Globales.emisor.domicilioFiscal.colonia, Globales.emisor.domicilioFiscal.noExterior));
 					sw.WriteLine(string.Format("      <cfdi:RegimenFiscal Regimen=\"{0}\"/>", Globales.emisor.regimenFiscal.regimenFiscal));
 					sw.WriteLine("    </cfdi:Emisor>");
-					sw.WriteLine(string.Format("    <cfdi:Receptor nombre=\"{0}\" rfc=\"{1}\">", txtCliente.Text.Trim(), txtRFC.Text.Trim()));
-					sw.WriteLine(string.Format("      <cfdi:Domicilio pais=\"{0}\" calle=\"{1}\" colonia=\"{2}\" codigoPostal=\"{3}\" municipio=\"{4}\" estado=\"{5}\"/>", txtPais.Text.Trim(), txtCalle.Text.Trim(), cboColonia.Text, txtCodigoPostal.Text.Trim(), cboMunicipio.Text, cboEstado.Text));
+					sw.WriteLine(string.Format("    <cfdi:Receptor nombre=\"{0}\" rfc=\"{1}\">", escaparXml(txtCliente.Text.Trim()), escaparXml(txtRFC.Text.Trim())));
+					sw.WriteLine(string.Format("      <cfdi:Domicilio pais=\"{0}\" calle=\"{1}\" colonia=\"{2}\" codigoPostal=\"{3}\" municipio=\"{4}\" estado=\"{5}\"/>", escaparXml(txtPais.Text.Trim()), escaparXml(txtCalle.Text.Trim()), escaparXml(cboColonia.Text), escaparXml(txtCodigoPostal.Text.Trim()), escaparXml(cboMunicipio.Text), escaparXml(cboEstado.Text)));
 					sw.WriteLine("    </cfdi:Receptor>");
 					sw.WriteLine("    <cfdi:Conceptos>");
 					foreach (ListViewItem item in listaConceptos.Items)
 					{
-						sw.WriteLine(string.Format("      <cfdi:Concepto importe=\"{0:0.00}\" valorUnitario=\"{1:0.00}\" descripcion=\"{2}\" unidad=\"{3}\" cantidad=\"{4:0.00}\" noIdentificacion=\"{5}\"/>", double.Parse(item.SubItems[6].Text.Trim()), double.Parse(item.SubItems[5].Text.Trim()), item.SubItems[4].Text.Replace("#", "%23").Replace("\"", "%22").Replace("+", "%2B"), item.SubItems[2].Text, double.Parse(item.SubItems[1].Text.Trim()), item.SubItems[3].Text));
+						sw.WriteLine(string.Format("      <cfdi:Concepto importe=\"{0:0.00}\" valorUnitario=\"{1:0.00}\" descripcion=\"{2}\" unidad=\"{3}\" cantidad=\"{4:0.00}\" noIdentificacion=\"{5}\"/>", double.Parse(item.SubItems[6].Text.Trim()), double.Parse(item.SubItems[5].Text.Trim()), escaparXml(item.SubItems[4].Text.Replace("#", "%23").Replace("\"", "%22").Replace("+", "%2B")), escaparXml(item.SubItems[2].Text), double.Parse(item.SubItems[1].Text.Trim()), escaparXml(item.SubItems[3].Text)));
 					}
 					sw.WriteLine("    </cfdi:Conceptos>");
 					sw.WriteLine("    <cfdi:Impuestos>");
@@ -1103,6 +1105,11 @@ namespace SelbeFen.Formularios
 			{
 				return false;
 			}
+		}
+
+		private static string escaparXml(string valor)
+		{
+			return SecurityElement.Escape(valor ?? "") ?? "";
 		}
 
 		private void txtCondiciones_Leave(object sender, EventArgs e)
@@ -1196,7 +1203,7 @@ namespace SelbeFen.Formularios
 
 		private void visualizaComprobantes()
 		{
-			string nombreComprobante = existenComprobantes ? oComprobante.urlPdfGenerado : nombreComprobanteGenerar + ".pdf";
+			string nombreComprobante = existenComprobantes && string.IsNullOrEmpty(nombreComprobanteGenerar) ? oComprobante.urlPdfGenerado : nombreComprobanteGenerar + ".pdf";
 			Cursor.Current = Cursors.WaitCursor;
 			frmVisualizaPdf frmPdf = new frmVisualizaPdf();
 			string numeroRemisionComprobante = (esRemision ? idPedido : idTicket);
@@ -1226,8 +1233,8 @@ namespace SelbeFen.Formularios
 
 		private void enviarCorreoProveedor()
 		{
-			string nombreComprobante = existenComprobantes ? oComprobante.urlPdfGenerado : nombreComprobanteGenerar + ".pdf";
-			string nombreComprobanteXml = existenComprobantes ? oComprobante.urlXmlGenerado : nombreComprobanteGenerar + ".xml";
+			string nombreComprobante = existenComprobantes && string.IsNullOrEmpty(nombreComprobanteGenerar) ? oComprobante.urlPdfGenerado : nombreComprobanteGenerar + ".pdf";
+			string nombreComprobanteXml = existenComprobantes && string.IsNullOrEmpty(nombreComprobanteGenerar) ? oComprobante.urlXmlGenerado : nombreComprobanteGenerar + ".xml";
 			string tema = string.Format("Comprobantes Fiscales [ {0} SelbeFen]", idPedido);
 			string contenido = string.Format("Estimado cliente se le adjuntan sus Comprobantes Fiscales Correspondientes al Documento [ {0} ]", idPedido);
 			List<string> archivosAdjuntos = new List<string>();
