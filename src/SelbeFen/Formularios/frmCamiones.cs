@@ -283,7 +283,7 @@ namespace SelbeFen.Formularios
 
         private void barraEliminarCamion_Click(object sender, EventArgs e)
         {
-            if (MessageBox.Show("¿Confirma que desea eliminar el Camión " + lstCamiones.SelectedItems[0].SubItems[1].Text + "?", Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
+            if (MessageBox.Show("¿Confirma que desea eliminar el Camión " + txtNombreCamion.Text.Trim() + "?", Text, MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
                 oCamion.accion = Camion.Accion.ELIMINAR_CAMION;
                 ejecutarAccionCamion();
