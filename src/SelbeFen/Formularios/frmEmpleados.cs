@@ -236,6 +236,8 @@ namespace SelbeFen.Formularios
             this.txtBuscar.Focus();
             this.txtBuscar.SelectAll();
             this.imgEmpleado.Image = (Image)null;
+            this.imgEmpleado.ImageLocation = (string)null;
+            this.oEmpleado.imagen = "";
             this.cboPuesto.SelectedIndex = -1;
         }
 
@@ -399,7 +401,7 @@ namespace SelbeFen.Formularios
 
         private void eliminarEmpleado()
         {
-            if (MessageBox.Show("¿Confirma que desea eliminar el Empleado [" + this.lstEmpleados.SelectedItems[0].Text + "] - " + this.lstEmpleados.SelectedItems[0].SubItems[1].Text + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show("¿Confirma que desea eliminar el Empleado [" + this.txtEmpleado.Text.Trim() + "] - " + string.Format("{0} {1} {2}", (object)this.txtNombre.Text.Trim(), (object)this.txtPaterno.Text.Trim(), (object)this.txtMaterno.Text.Trim()) + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
             this.oEmpleado.codigoInterno = this.txtEmpleado.Text.Trim().Length == 0 ? "" : this.txtEmpleado.Text.Trim();
             if (this.oEmpleado.EliminarEmpleado() == 0)
@@ -484,7 +486,10 @@ namespace SelbeFen.Formularios
                 if (this.oEmpleado.imagen.Trim().Length > 0 && File.Exists(Globales.direccionImagenesEmpleadosLocal + this.oEmpleado.imagen))
                     this.imgEmpleado.Load(Globales.direccionImagenesEmpleadosLocal + this.oEmpleado.imagen);
                 else
+                {
                     this.imgEmpleado.Image = (Image)null;
+                    this.imgEmpleado.ImageLocation = (string)null;
+                }
             }
             Cursor.Current = Cursors.Default;
         }
