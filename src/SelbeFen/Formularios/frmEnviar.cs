@@ -125,7 +125,7 @@ namespace SelbeFen.Formularios
                 btnAceptar.Visible = !(this.estatusEnvio == 6);
             }
 
-            btnVisualizar.Visible = true;
+            btnVisualizar.Visible = modoOperacion == 3 && origen != 1;
             Modulos.Globales.estatusVentanaEnvios = Modulos.Globales.VentanaEnvios.ESTA_ABIERTA;
             this.ShowDialog();
             Modulos.Globales.estatusVentanaEnvios = Modulos.Globales.VentanaEnvios.ESTA_CERRADA;
@@ -408,7 +408,7 @@ namespace SelbeFen.Formularios
                 return;
             }
 
-            if (this.estatusEnvio == 5 || this.estatusEnvio == 6 || this.estatusEnvio == 1)
+            if (this.estatusEnvio == 5 || this.estatusEnvio == 6 || this.estatusEnvio == 1 || this.estatusEnvio == 7)
             {
                 this.Close();
                 return;
@@ -597,9 +597,10 @@ namespace SelbeFen.Formularios
                 if (oEnvio.GuardarEnvioInternet() == 0)
                 {
                     Modulos.Globales.oQueryInternetInformacionEnvios.EjecutarSelect(envios + " " + productosEnvio);
+                    MessageBox.Show("El Pedido se envió correctamente.", this.Text);
                 }
-
-                MessageBox.Show("El Pedido se envió correctamente.", this.Text);
+                else
+                    MessageBox.Show("Ocurrió un error al guardar la informacion del envio", this.Text);
                 this.Close();
             }
             Cursor.Current = Cursors.WaitCursor;
