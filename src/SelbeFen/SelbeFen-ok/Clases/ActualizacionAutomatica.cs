@@ -39,7 +39,7 @@ namespace SelbeFen.Clases
             int resultado = 1;
             fecha = fecha != null ? fecha : DateTime.Now.ToShortDateString();
             string[] parametros = new string[] { opcion.ToString(), idAccion, ((int)tipoAccion).ToString(), accion, accionInsertar, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
             using (Query oQuery = new Query())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0)
@@ -57,7 +57,7 @@ namespace SelbeFen.Clases
             DateTime fecha2;
             int resultado = 1;
             string[] parametros = new string[] { opcion.ToString(), idAccion, ((int)tipoAccion).ToString(), accion, accionInsertar, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
             using (Query oQuery = new Query())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0 && oQuery.Resultado.Rows[0]["error"].ToString().Equals("0"))
@@ -72,7 +72,7 @@ namespace SelbeFen.Clases
             DateTime fecha2;
             int resultado = 1;
             string[] parametros = new string[] { opcion.ToString(), idAccion, ((int)tipoAccion).ToString(), accion, accionInsertar, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
             using (QueryInternet oQuery = new QueryInternet())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0)
@@ -101,7 +101,7 @@ namespace SelbeFen.Clases
             DateTime fecha2;
             int resultado = 1;
             string[] parametros = new string[] { opcion.ToString(), idAccion, ((int)tipoAccion).ToString(), accion, accionInsertar, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
             using (QueryInternet oQuery = new QueryInternet())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0)
@@ -119,7 +119,7 @@ namespace SelbeFen.Clases
             DateTime fecha2;
             int resultado = 1;
             string[] parametros = new string[] { opcion.ToString(), idAccion, null, null, null, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", null, null, null, null, null };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", null, null, null, null, null };
             using (QueryInternet oQuery = new QueryInternet())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0)
@@ -134,7 +134,7 @@ namespace SelbeFen.Clases
             DateTime fecha2;
             int resultado = 1;
             string[] parametros = new string[] { opcion.ToString(), idAccion, ((int)tipoAccion).ToString(), accion, accionInsertar, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador  };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador  };
             using (QueryInternet oQuery = new QueryInternet())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0)
@@ -149,7 +149,7 @@ namespace SelbeFen.Clases
             DateTime fecha2;
             int resultado = 1;
             string[] parametros = new string[] { opcion.ToString(), idAccion, ((int)tipoAccion).ToString(), accion, accionInsertar, ConfigurationManager.AppSettings["sucursal"].ToString(), 
-                DateTime.TryParse(fecha.Substring(0, 10), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
+                DateTime.TryParse(fecha.Substring(0, Math.Min(10, fecha.Length)), out fecha2 ) ? fecha2.ToString("yyyy-MM-dd") : "", ((int)estatus).ToString(), ((int)tipo).ToString(), migrar, maquina, identificador };
             using (Query oQuery = new Query())
             {
                 if (oQuery.EjecutarAccion("accionesActualizacionAutomatica", parametros) == 0 && oQuery.Registros > 0)
