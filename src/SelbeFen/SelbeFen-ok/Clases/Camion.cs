@@ -105,7 +105,10 @@ namespace SelbeFen.Clases
                                 MessageBox.Show(string.Format("El codigo interno [{0}] especificado ya existe", codigoInterno), "Registro de camiones");
                                 resultado = 3;
                             }
-                            guardarCamionInternet(accion);
+                            else
+                            {
+                                guardarCamionInternet(accion);
+                            }
                             break;
                         case Camion.Accion.ACTUALIZAR_CAMION:
                             guardarCamionInternet(accion);
