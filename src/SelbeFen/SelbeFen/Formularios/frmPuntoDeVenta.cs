@@ -347,8 +347,8 @@ namespace SelbeFen.Formularios
             delegados.modificarControles(Globales.OpcionesModificarControles.LIMPIAR_LIST_VIEW, "", null, lstPedidos, null, false, null);
             delegados.modificarControles(Globales.OpcionesModificarControles.LIMPIAR_LIST_VIEW, "", null, lstEnvios, null, false, null);
 
-            oEnvio.fechaInicial = txtFechaInicial.Value.ToString("yyyy-MM-dd");
-            oEnvio.fechaFinal = txtFechaFinal.Value.ToString("yyyy-MM-dd");
+            oEnvio.fechaInicial = (string)this.Invoke(new Func<string>(() => txtFechaInicial.Value.ToString("yyyy-MM-dd")));
+            oEnvio.fechaFinal = (string)this.Invoke(new Func<string>(() => txtFechaFinal.Value.ToString("yyyy-MM-dd")));
 
             //LISTA DE PEDIDOS QUE SE IMPRIMIRAN
             listaPedidosEnviados.Clear();
@@ -396,7 +396,7 @@ namespace SelbeFen.Formularios
                         }
 
                         listaPedidos.Add(
-                            new ListViewItem(arr, "aborted_anime", Color.Black, estatus4, lstPedidos.Font)
+                            new ListViewItem(arr, "aborted_anime", Color.Black, estatus4, lstPedidos.Font) { Tag = estatusEnvio }
                         );
 
                         tmp = new pedidosEnviados();
@@ -465,7 +465,7 @@ namespace SelbeFen.Formularios
                         if (estatusEnvio == 7)
                         { estatus4 = Color.DarkKhaki; }
                         listaPedidosPendientes.Add(
-                            new ListViewItem(arr, "aborted_anime", Color.Black, estatus4, lstPedidos.Font)
+                            new ListViewItem(arr, "aborted_anime", Color.Black, estatus4, lstPedidos.Font) { Tag = estatusEnvio }
                         );
 
                         completados++;
@@ -498,16 +498,17 @@ namespace SelbeFen.Formularios
 
             //actualizar las notificaciones
             oNotificacion.opcion = 0;
-            oNotificacion.fechaInicial = txtFechaInicial.Value.ToString("yyyy-MM-dd");
-            oNotificacion.fechaFinal = txtFechaFinal.Value.ToString("yyyy-MM-dd");
+            oNotificacion.fechaInicial = (string)this.Invoke(new Func<string>(() => txtFechaInicial.Value.ToString("yyyy-MM-dd")));
+            oNotificacion.fechaFinal = (string)this.Invoke(new Func<string>(() => txtFechaFinal.Value.ToString("yyyy-MM-dd")));
             if (oNotificacion.ObtenerNotificaciones() == 0)
             {
-                lblNotificaciones.Text = "Notificaciones (" + Globales.listaNotificaciones.Count().ToString() + ")";
+                string textoNotificaciones = "Notificaciones (" + Globales.listaNotificaciones.Count().ToString() + ")";
+                this.Invoke(new Action(() => lblNotificaciones.Text = textoNotificaciones));
                 delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(255, 128, 128), 7);
             }
             else
             {
-                lblNotificaciones.Text = "Notificaciones (0)";
+                this.Invoke(new Action(() => lblNotificaciones.Text = "Notificaciones (0)"));
                 delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(0, 192, 0), 7);
             }
         }
@@ -527,7 +528,7 @@ namespace SelbeFen.Formularios
                 enviar.Inicializar(lstPedidos.SelectedItems[0].Text,
                     Globales.CadenaVacia, Globales.CadenaVacia, Globales.CadenaVacia, 3, int.Parse(lstPedidos.SelectedItems[0].SubItems[2].Text),
                     int.Parse(lstPedidos.SelectedItems[0].SubItems[3].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[4].Text),
-                    int.Parse(lstPedidos.SelectedItems[0].SubItems[5].Text), lstPedidos.SelectedItems[0].SubItems[6].Text, estatusEnvio);
+                    int.Parse(lstPedidos.SelectedItems[0].SubItems[5].Text), lstPedidos.SelectedItems[0].SubItems[6].Text, (int)lstPedidos.SelectedItems[0].Tag);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -595,7 +596,7 @@ namespace SelbeFen.Formularios
                 enviar.Inicializar(lstEnvios.SelectedItems[0].Text,
                     Globales.CadenaVacia, Globales.CadenaVacia, Globales.CadenaVacia, 3, int.Parse(lstEnvios.SelectedItems[0].SubItems[2].Text),
                     int.Parse(lstEnvios.SelectedItems[0].SubItems[3].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[4].Text),
-                    int.Parse(lstEnvios.SelectedItems[0].SubItems[5].Text), lstEnvios.SelectedItems[0].SubItems[6].Text, estatusEnvio);
+                    int.Parse(lstEnvios.SelectedItems[0].SubItems[5].Text), lstEnvios.SelectedItems[0].SubItems[6].Text, (int)lstEnvios.SelectedItems[0].Tag);
             }
             Cursor.Current = Cursors.Default;
         }
