@@ -128,6 +128,7 @@ namespace SelbeFen.Formularios
                 {
                     if (oProductos.disponibilidad == Globales.DisponibilidadProducto.NO_SE_MANEJA_EN_LA_SUCURSAL && !Globales.estatusParametro(17))
                     {
+                        error = 1;
                         Globales.establecerMensaje(lblMensaje, "El producto no esta disponible en esta sucursal.",txtCodigo);
                         return;
                     }
@@ -158,11 +159,14 @@ namespace SelbeFen.Formularios
                 }
                 else
                 {
+                    error = 1;
                     Globales.establecerMensaje(lblMensaje, "El producto no se Encontró.",txtCodigo);
                 }
             }
             catch
             {
+                error = 1;
+                Globales.establecerMensaje(lblMensaje, "No se pudo agregar el producto.", txtCodigo);
             }
         }
         
@@ -378,7 +382,6 @@ namespace SelbeFen.Formularios
             {
                 lblTicket.Text = oVenta.idTicket.ToString();
 
-                impresionGeneral();
 
                 string cadena = obtenerCadena( oVenta.idTicket );
                 oVenta.cadenaInsert = cadena;
@@ -392,6 +395,7 @@ namespace SelbeFen.Formularios
                 }
                 if (oVenta.GuardarVenta() == 0)
                 {
+                    impresionGeneral();
                     txtCodigo.Enabled = false;
                     button1.Enabled = false;
                     btnTransformar.Enabled = false;
@@ -400,6 +404,7 @@ namespace SelbeFen.Formularios
                 }
                 else
                 {
+                    lblTicket.Text = "0";
                     Globales.establecerMensaje(lblMensaje, "No se pudo guardar la Venta.");
                 }
             }
