@@ -534,7 +534,7 @@ namespace SelbeFen.Formularios
             oProductos.idProveedor = int.Parse((idProveedor[cboProveedor.SelectedIndex]));
             oProductos.precioCompra = double.Parse(txtPrecioCompra.Text);
             oProductos.descripcion2 = txtDescripcion2.Text.Trim();
-            oProductos.reorden = int.Parse(txtMinimo.Text);
+            oProductos.reorden = double.Parse(txtMinimo.Text);
 
             btnAltaProductos.Enabled = Globales.permisosUsuario.Contains("221");
             btnModificarProductos.Enabled = Globales.permisosUsuario.Contains("222");
