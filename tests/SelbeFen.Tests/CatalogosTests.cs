@@ -323,14 +323,28 @@ namespace SelbeFen.Tests
             Clic(f, "toolStripButton3");
             string id = Valor("select idColonia from colonias where estatus=1 and descripcion='COLONIA PRUEBA'");
             Assert.NotNull(id);
+            //Sin flete de domingo se guarda en 0
+            Clic(f, "toolStripButton1");
+            Escribir(f, "txtColonia", "COLONIA PRUEBA DOS");
+            C<ComboBox>(f, "cboMunicipio").SelectedIndex = 0;
+            Escribir(f, "txtFlete", "50");
+            Escribir(f, "txtParametro", "100");
+            Escribir(f, "txtCP", "64000");
+            Clic(f, "toolStripButton3");
+            Assert.Equal("0.00", Valor("select fleteDomingo from colonias where estatus=1 and descripcion='COLONIA PRUEBA DOS'"));
             Escribir(f, "txtBuscar", "COLONIA PRUEBA");
             ListView l = C<ListView>(f, "lstColonias");
-            l.Items[0].Selected = true;
+            ListViewItem prueba = l.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "COLONIA PRUEBA");
+            prueba.Selected = true;
             DobleClic(l);
             Assert.Equal(id, C<TextBox>(f, "txtInterno").Text);
             Assert.NotEqual("", C<TextBox>(f, "txtNemonico").Text);
+            //Borrar da de baja la colonia que se muestra aunque en la lista se haya elegido otra
+            prueba.Selected = false;
+            l.Items.Cast<ListViewItem>().Single(i => i.SubItems[1].Text == "COLONIA PRUEBA DOS").Selected = true;
             Clic(f, "toolStripButton4");
             Assert.Equal("0", Valor("select estatus from colonias where idColonia=" + id));
+            Assert.Equal("1", Valor("select estatus from colonias where descripcion='COLONIA PRUEBA DOS'"));
             f.Close();
             Colonia doble = new Colonia { idColonia = int.Parse(id) };
             Assert.Equal(1, doble.EliminarColonia());
@@ -356,6 +370,8 @@ namespace SelbeFen.Tests
             Parametro(12, 0);
             Elegir(C<ListBox>(f, "lstSucursales"), "SUCURSAL PRUEBA");
             Assert.Equal(id, C<TextBox>(f, "txtInterno").Text);
+            //Borrar da de baja la sucursal que se muestra, aunque en la lista ya no haya una elegida
+            C<ListBox>(f, "lstSucursales").SelectedIndex = -1;
             Clic(f, "toolStripButton4");
             Assert.Equal(-1, C<ListBox>(f, "lstSucursales").FindStringExact("SUCURSAL PRUEBA"));
             f.Close();

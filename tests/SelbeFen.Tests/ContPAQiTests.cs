@@ -124,6 +124,7 @@ namespace SelbeFen.Tests
         {
             string buzon = Path.GetFullPath("run/correo");
             int paginas = 0;
+            bool reexpedirPideAutorizacion = false;
             List<string> correosAntes = Directory.Exists(buzon) ? Directory.GetDirectories(buzon).ToList() : new List<string>();
             Dialogos dialogos = Facturar(501, f =>
             {
@@ -133,8 +134,14 @@ namespace SelbeFen.Tests
                 {
                     Campo<Button>(f, "btnVisualizar").PerformClick();
                 }
+                //Generar otra vez en la misma ventana es reexpedir: lo confirma un supervisor, que aquí no autoriza
+                using (new Dialogos().Responder<frmAuntenticar>(a => { reexpedirPideAutorizacion = true; a.Close(); }))
+                {
+                    Campo<Button>(f, "button1").PerformClick();
+                }
             });
             Assert.Contains(dialogos.Mensajes, m => m.StartsWith("Los comprobantes se generaron correctamente."));
+            Assert.True(reexpedirPideAutorizacion);
             Assert.Contains("Los comprobantes se han enviado correctamente", dialogos.Mensajes);
             Assert.Equal(1, paginas);
 

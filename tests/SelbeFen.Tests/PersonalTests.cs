@@ -218,6 +218,38 @@ namespace SelbeFen.Tests
                 Assert.Equal(1, Llamar(prestamo, "CalcularSueldo", consulta));
         }
 
+        //Buscar mientras se captura no cambia lo que Guardar registra: el gasto y el mantenimiento nuevos quedan en la base
+        [Fact]
+        public void GastoYMantenimientoNuevosSeGuardanAunqueAntesSeBusque()
+        {
+            string codigo = "G" + DateTime.Now.ToString("HHmmssff");
+            using (frmGastosCamiones ventana = new frmGastosCamiones())
+            {
+                ventana.Show();
+                Clic(Campo<Button>(ventana, "btnNuevo"));
+                Campo<TextBox>(ventana, "txtCodigoCamion").Text = codigo;
+                Campo<TextBox>(ventana, "txtKmInicial").Text = "100";
+                Campo<TextBox>(ventana, "txtKmFinal").Text = "200";
+                Campo<TextBox>(ventana, "txtLitros").Text = "10";
+                Campo<TextBox>(ventana, "txtCostoLitro").Text = "20";
+                Clic(Campo<Button>(ventana, "btnBuscar"));
+                Clic(Campo<Button>(ventana, "btnGuardar"));
+            }
+            Assert.Equal("200.00", Convert.ToString(Base.Escalar("select totalCombustible from gastoscamiones where codigoInterno='" + codigo + "'")));
+            using (frmMantenimientoCamiones ventana = new frmMantenimientoCamiones())
+            {
+                ventana.Show();
+                Clic(Campo<Button>(ventana, "btnNuevo"));
+                Campo<TextBox>(ventana, "txtCodigoCamion").Text = codigo;
+                Campo<TextBox>(ventana, "txtKilometros").Text = "150";
+                Campo<TextBox>(ventana, "txtHoras").Text = "2";
+                Campo<TextBox>(ventana, "txtCosto").Text = "300";
+                Clic(Campo<Button>(ventana, "btnBuscar"));
+                Clic(Campo<Button>(ventana, "btnGuardar"));
+            }
+            Assert.Equal("300.00", Convert.ToString(Base.Escalar("select costo from mantenimientos where codigoInterno='" + codigo + "'")));
+        }
+
         [Fact]
         public void CamionConMantenimientoYCombustibleEnElReporte()
         {
@@ -229,6 +261,8 @@ namespace SelbeFen.Tests
             camion.accion = Camion.Accion.REGISTRAR_NUEVO_CAMION;
             Assert.Equal(3, camion.ejecutarAccionCamion());
             Assert.Contains(dialogos.Mensajes, m => m.Contains("ya existe"));
+            //El camión rechazado no se manda a las demás sucursales: sólo queda pendiente el alta del primero
+            Assert.Equal("1|1", Convert.ToString(Base.Escalar("select concat(count(*),'|',sum(estatus)) from movimientosSucursal where identificador='" + codigo + "'")));
             using (Query consulta = new Query())
             {
                 MantenimientoCamiones mantenimiento = new MantenimientoCamiones { accion = MantenimientoCamiones.Accion.ACCION_NUEVO_MANTENIMIENTO, idMantenimiento = "0",
