@@ -7,7 +7,7 @@ for p in mono-complete xvfb xauth mariadb-server mariadb-client cups cups-client
   dpkg -s $p >/dev/null 2>&1 || falta="$falta $p"
 done
 if [ -n "$falta" ]; then apt-get update -qq && DEBIAN_FRONTEND=noninteractive apt-get install -y -qq $falta >/dev/null; fi
-# Cultura es-MX (issue 14): sin la localidad de glibc mono toma ASCII para los procesos (lp del ticket: "uña" sale "u?a")
+# Cultura es-MX: sin la localidad de glibc mono toma ASCII para los procesos (lp del ticket: "uña" sale "u?a")
 locale -a | grep -qx es_MX.utf8 || { sed -i 's/^# *es_MX.UTF-8 UTF-8/es_MX.UTF-8 UTF-8/' /etc/locale.gen; locale-gen >/dev/null; }
 if [ "$PORT" = 3306 ]; then
   SOCK=/run/mysqld/mysqld.sock
@@ -21,14 +21,14 @@ else
 fi
 for i in $(seq 30); do mysqladmin --socket=$SOCK ping >/dev/null 2>&1 && break; sleep 1; done
 if [ "${CARGAR_DB:-}" = siempre ] || ! mysql -uroot --socket=$SOCK -e "use ferreteria3" 2>/dev/null; then DB_SOCKET=$SOCK bash db/load.sh || return 1; fi
-# Fuentes de Windows de los formularios (issue 14): fuentes.conf da Tahoma y Webdings de fonts-wine, con "Microsoft Sans Serif" en Tahoma
+# Fuentes de Windows de los formularios: fuentes.conf da Tahoma y Webdings de fonts-wine, con "Microsoft Sans Serif" en Tahoma
 cmp -s fuentes.conf /etc/fonts/conf.d/65-selbefen-fuentes.conf || { cp fuentes.conf /etc/fonts/conf.d/65-selbefen-fuentes.conf && fc-cache; }
-# Impresora: cola PDF de CUPS "SelbeFenPDF"; lo impreso queda en ~/PDF (issue 4)
+# Impresora: cola PDF de CUPS "SelbeFenPDF"; lo impreso queda en ~/PDF
 lpstat -r 2>/dev/null | grep -q "scheduler is running" || cupsd
 lpstat -p SelbeFenPDF >/dev/null 2>&1 || lpadmin -p SelbeFenPDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
-# ContPAQi por ODBC: el nombre del controlador de FoxPro apunta al de MariaDB (issue 10)
+# ContPAQi por ODBC: el nombre del controlador de FoxPro apunta al de MariaDB
 grep -q '^\[Microsoft Visual FoxPro Driver\]' /etc/odbcinst.ini 2>/dev/null || printf '[Microsoft Visual FoxPro Driver]\nDriver=libmaodbc.so\n' >> /etc/odbcinst.ini
-# Servidor FTP sustituto (servidorFtp del App.config, issue 9): pyftpdlib sobre run/ftp en 127.0.0.1:2121
+# Servidor FTP sustituto (servidorFtp del App.config): pyftpdlib sobre run/ftp en 127.0.0.1:2121
 mkdir -p run/ftp/BD run/ftp/images/empleados
 if ! (exec 3<>/dev/tcp/127.0.0.1/2121) 2>/dev/null; then
   (/usr/bin/python3 -m pyftpdlib -i 127.0.0.1 -p 2121 -w -d "$PWD/run/ftp" -u selbefen -P selbefen >run/ftp.log 2>&1 &)

@@ -38,7 +38,7 @@ INSERT INTO permisos (idPermiso, descripcion) VALUES
  (99999, 'Reimprimir documentos'), (121212, 'Cancelar nota'), (211112, 'Generar formato CFDI'), (666777, 'Pagar envíos'),
  (911991, 'Calendario de conteo con cantidades'), (9111999, 'Cambiar colores de la pantalla');
 
--- Códigos de los menús de la ventana principal (Tag de cada opción; issue 11)
+-- Códigos de los menús de la ventana principal (Tag de cada opción)
 INSERT INTO permisos (idPermiso, descripcion) VALUES
  (13, 'Menú Nuevo mayoreo'), (14, 'Menú Nuevo presupuesto'), (15, 'Menú Nueva nota interna'), (16, 'Menú Nueva nota sin envío'),
  (17, 'Menú Cargar pedido'), (23, 'Menú Líneas'), (24, 'Menú Marcas'), (26, 'Menú Empleados'),
@@ -100,7 +100,7 @@ INSERT INTO folios (Folio, descripcion, idSucursal) VALUES
  (2, 'Foliador para Productos', 2), (0, 'Foliador para Proveedores', 2), (0, 'Foliador para Colonias', 2),
  (0, 'Foliador para Clientes', 2), (0, 'Foliador para Empleados', 2);
 
--- Issue 10: datos fiscales de las sucursales (Globales.emisor) y un cliente con dirección fiscal para sus comprobantes (CFDI)
+-- Datos fiscales de las sucursales (Globales.emisor) y un cliente con dirección fiscal para sus comprobantes (CFDI)
 UPDATE sucursal SET lugarExpedicion = 'MONTERREY, NUEVO LEÓN', calleFiscal = 'AV. JUÁREZ', noExteriorFiscal = '100', coloniaFiscal = 'CENTRO',
   municipioFiscal = 'MONTERREY', estadoFiscal = 'NUEVO LEÓN', paisFiscal = 'MÉXICO', regimenFiscal = 'RÉGIMEN GENERAL DE LEY PERSONAS MORALES';
 UPDATE sucursal SET lugarExpedicion = 'GUADALUPE, NUEVO LEÓN', calleFiscal = 'AV. BENITO JUÁREZ', noExteriorFiscal = '200',
@@ -109,7 +109,7 @@ INSERT INTO clientes (idCliente, descripcion, telefono, direccion, fechaRegistro
  (1001, 'CONSTRUCTORA DEL NORTE SA DE CV', '8183330000', 'Hidalgo 250, Centro', NOW(), 'CNO050505AB1', 'Frente a la plaza', 1, 1, 1);
 INSERT INTO direccionesFiscales (idCliente, rfc, calle, noExterior, pais, estado, municipio, colonia, codigoPostal, telefono, correoElectronico, idSucursal) VALUES
  (1001, 'CNO050505AB1', 'HIDALGO', '250', 'MÉXICO', 1, 1, 1, '64000', '8183330000', 'compras@constructoranorte.mx', 1);
--- Issue 3 (catálogos): líneas, marcas y conceptos de gasto de arranque (Marcas.GuardarMarca toma un id nuevo igual a 1 por error)
+-- Catálogos: líneas, marcas y conceptos de gasto de arranque (Marcas.GuardarMarca toma un id nuevo igual a 1 por error)
 INSERT IGNORE INTO lineas (idLinea, descripcion, estatus, idSucursal, estatusLinea) VALUES
  (1, 'HERRAMIENTA MANUAL', 1, 1, 1), (2, 'PLOMERÍA', 1, 1, 1), (3, 'ELECTRICIDAD', 1, 1, 1);
 INSERT IGNORE INTO marcas (idMarca, descripcion, estatus, idSucursal, estatusMarca) VALUES
@@ -117,11 +117,11 @@ INSERT IGNORE INTO marcas (idMarca, descripcion, estatus, idSucursal, estatusMar
 INSERT IGNORE INTO catalogogastos (idGasto, descripcion, estatus, idSucursal, estatusgasto) VALUES
  (1, 'LUZ', 1, 1, 1), (2, 'AGUA', 1, 1, 1), (3, 'PAPELERÍA', 1, 1, 1);
 
--- Issue 8 (personal): conceptos de préstamos e incidencias para los sueldos
+-- Personal: conceptos de préstamos e incidencias para los sueldos
 INSERT INTO catalogosueldo (idCatalogoSueldo, descripcion, idSucursal, estatus, movimiento) VALUES
  (1, 'PRÉSTAMO', 1, 1, 1), (2, 'BONO', 1, 1, 0), (3, 'FALTA', 1, 1, 1);
 
--- Issue 15: producto de descuento del punto de venta (calcularDescuento agrega un renglón con el código 987654 y el importe negativo)
+-- Producto de descuento del punto de venta (calcularDescuento agrega un renglón con el código 987654 y el importe negativo)
 -- (ids 1 y 2: los foliadores de productos de las dos sucursales empiezan en 2, arriba)
 INSERT INTO productos (codigoInterno, codigoBarra, descripcion, precioVenta, idSucursal, fechaAlta) VALUES
  ('987654', '987654', 'DESCUENTO', 0, 1, NOW()), ('987654', '987654', 'DESCUENTO', 0, 2, NOW());

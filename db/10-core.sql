@@ -87,7 +87,7 @@ BEGIN
     WHEN 4 THEN
       UPDATE sucursal SET estatus = 0 WHERE idSucursal = pIdSucursal;
       SELECT '0' AS estatus;
-    WHEN 5 THEN -- issue 3: textos de la empresa de la sucursal (Sucursal.GuardarDatosEmpresa: [2] título, [3] subtítulo, [4] dirección, [5] municipio, [6] RFC)
+    WHEN 5 THEN -- textos de la empresa de la sucursal (Sucursal.GuardarDatosEmpresa: [2] título, [3] subtítulo, [4] dirección, [5] municipio, [6] RFC)
       UPDATE sucursal SET tituloEmpresa = pDescripcion, subTituloEmpresa = pPropietario, direccionEmpresa = pTelefono,
              municipioEmpresa = pFax, rfcEmpresa = pEmail WHERE idSucursal = pIdSucursal;
       SELECT '0' AS estatus, pIdSucursal AS idSucursal;

@@ -1,4 +1,4 @@
--- Issue 3: procedimientos de los catálogos (clientes y sus direcciones, líneas, marcas, gastos, proveedores, colonias/municipios/estados).
+-- Procedimientos de los catálogos (clientes y sus direcciones, líneas, marcas, gastos, proveedores, colonias/municipios/estados).
 -- Contrato (procedures.md §0): tantos parámetros como el arreglo del que llama, el código de operación primero; las escrituras regresan
 -- un renglón de estatus (columna 0 = '0' correcto, columna 1 = id nuevo).
 DELIMITER $$

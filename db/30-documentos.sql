@@ -1,4 +1,4 @@
--- Documentos de venta (issue 4): pedidos, créditos, mayoreo y notas sin envío (accionesPedidos), tickets y pagos (accionesVentas),
+-- Documentos de venta: pedidos, créditos, mayoreo y notas sin envío (accionesPedidos), tickets y pagos (accionesVentas),
 -- presupuestos (accionesPresupuestos), notas internas (accionesTraspasos) y devoluciones (accionesDevoluciones).
 -- Cada escritura regresa un renglón de estatus: '0' correcto, '1' error.
 DELIMITER $$

@@ -1,4 +1,4 @@
--- Issue 5: envíos de pedidos entre sucursales (Clases.Envio, src/Clases/Envios.cs).
+-- Envíos de pedidos entre sucursales (Clases.Envio, src/Clases/Envios.cs).
 -- Sucursal (base local, Query): ops 0, 20, 100, 101. Servidor central (QueryInternet): ops 1, 2, 3, 10-18.
 -- Estatus del envío: 1 enviado, 2 impreso, 3 cargado, 4 en ruta, 5 entregado, 6 cancelado, 7 bloqueado.
 DELIMITER $$

@@ -1,4 +1,4 @@
--- Issue 6: productos, compras e inventario.
+-- Productos, compras e inventario.
 -- accionesProductos (Productos.cs), accionesOrden / accionesOrdenTraspaso (Orden.cs), accionesFacturas (Factura.cs),
 -- accionesProductosFactura (ClassProductosFactura.cs), accionesMovimientos (Movimientos.cs; op 3 = frmRecalculo),
 -- accionesFaltantes (Faltantes.cs), operacionesCalendarioConteo (CalendarioConteo.cs).

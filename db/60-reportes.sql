@@ -1,4 +1,4 @@
--- Issue 7: reportes. accionesReportes (Clases.Reporte: ReporteTickets en la base local, ReporteEnvios en la central)
+-- Reportes. accionesReportes (Clases.Reporte: ReporteTickets en la base local, ReporteEnvios en la central)
 -- y accionesReporteMovimientos (frmReporteDeMovimientos y frmGrafica, llamado como SQL).
 DELIMITER $$
 

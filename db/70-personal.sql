@@ -1,4 +1,4 @@
--- Issue 8: personal (empleados, asistencia, sueldos, préstamos) y camiones (catálogo, mantenimientos, gastos), egresos
+-- Personal (empleados, asistencia, sueldos, préstamos) y camiones (catálogo, mantenimientos, gastos), egresos
 DELIMITER $$
 
 DROP PROCEDURE IF EXISTS accionesEmpleados$$

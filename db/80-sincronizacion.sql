@@ -1,4 +1,4 @@
--- Issue 9: sincronización entre sucursales por el servidor central (ferreteriacentral) y actualizaciones del sistema.
+-- Sincronización entre sucursales por el servidor central (ferreteriacentral) y actualizaciones del sistema.
 -- movimientosSucursal: en la sucursal, los cambios de sus catálogos (tipo 0); en el central, los migrados de todas (tipo 1, estatus 2).
 -- accionesSucursal: qué sucursal ya procesó cada acción (en el central; en la sucursal queda como bitácora de lo aplicado).
 DELIMITER $$

@@ -1,4 +1,4 @@
--- Issue 10: datos fiscales de la sucursal (Emisor.obtenerEmisor) y comprobantes fiscales timbrados (Comprobante, Timbrar).
+-- Datos fiscales de la sucursal (Emisor.obtenerEmisor) y comprobantes fiscales timbrados (Comprobante, Timbrar).
 DELIMITER $$
 
 -- [0] op, [1] idSucursal. Op 0: los datos fiscales de la sucursal para Globales.emisor.

@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 CARGAR_DB=siempre . ./servicios.sh || exit 1
 dotnet build tests/SelbeFen.Tests -nologo -v q || exit 1
 SALIDA=tests/SelbeFen.Tests/bin/Debug
-# Correo: un buzón SMTP local mientras corren las pruebas (issue 10), en otro puerto que el del programa abierto con iniciar.sh
+# Correo: un buzón SMTP local mientras corren las pruebas, en otro puerto que el del programa abierto con iniciar.sh
 SMTP=$((PORT + 1001))
 sed -i "s/port=[0-9]*;/port=$PORT;/g; s/\"puertoCorreo\" value=\"[0-9]*\"/\"puertoCorreo\" value=\"$SMTP\"/" $SALIDA/*.config
 mkdir -p $SALIDA/run/sistema $SALIDA/run/imagenes

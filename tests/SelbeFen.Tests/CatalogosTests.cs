@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SelbeFen.Tests
 {
-    // Issue 3: cada catálogo guarda, busca y borra por su ventana contra MariaDB; una ruta de error por clase.
+    // Cada catálogo guarda, busca y borra por su ventana contra MariaDB; una ruta de error por clase.
     public class CatalogosTests : IDisposable
     {
         readonly Dialogos dialogos = new Dialogos();

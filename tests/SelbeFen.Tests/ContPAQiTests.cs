@@ -13,7 +13,7 @@ using Xunit;
 
 namespace SelbeFen.Tests
 {
-    //Issue 10: exportación a ContPAQi, comprobantes CFDI (timbrado, PDF, correo)
+    //Exportación a ContPAQi, comprobantes CFDI (timbrado, PDF, correo)
     public class ContPAQiTests
     {
         private static T Campo<T>(object objeto, string nombre)
@@ -162,7 +162,7 @@ namespace SelbeFen.Tests
             Assert.Contains("compras@constructoranorte.mx", File.ReadAllText(Path.Combine(correo, "mensaje.eml")));
         }
 
-        //Issue 15: los precios incluyen el 16 % de IVA (el ticket: IVA = total - total/1.16) aunque frmProductos guarde el iva del producto en 0;
+        //Los precios incluyen el 16 % de IVA (el ticket: IVA = total - total/1.16) aunque frmProductos guarde el iva del producto en 0;
         //la factura de la nota desglosa cada renglón y sus totales cuadran con el total de la nota
         [Fact]
         public void Factura_de_una_nota_desglosa_el_IVA_incluido_en_los_precios()

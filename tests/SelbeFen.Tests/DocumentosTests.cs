@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SelbeFen.Tests
 {
-    //Documentos de venta (issue 4): cada forma guarda un documento con dos productos que MariaDB conserva, y se imprime, paga y cancela
+    //Documentos de venta: cada forma guarda un documento con dos productos que MariaDB conserva, y se imprime, paga y cancela
     public class DocumentosTests
     {
         private const string Telefono = "8184440040";
@@ -134,7 +134,7 @@ namespace SelbeFen.Tests
         [Fact]
         public void Pedido_fechado_despues_del_12_se_paga()
         {
-            //Pedido impreso del día 25: la forma muestra la fecha dd/MM/yyyy y frmPagar la lee con la cultura del programa (es-MX, issue 14)
+            //Pedido impreso del día 25: la forma muestra la fecha dd/MM/yyyy y frmPagar la lee con la cultura del programa (es-MX)
             Globales.TipoNota = 1;
             using (new Dialogos().Responder<frmPagar>(p => ((Button)p.Controls["btnAceptar"]).PerformClick()))
             using (frmPedido f = new frmPedido())
@@ -235,7 +235,7 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 15: con más de una dirección registrada, el pedido se entrega en la que se elige en frmDirecciones, como en frmNotaSinEnvio
+        //Con más de una dirección registrada, el pedido se entrega en la que se elige en frmDirecciones, como en frmNotaSinEnvio
         [Fact]
         public void Pedido_se_entrega_en_la_direccion_elegida_del_cliente()
         {
@@ -280,7 +280,7 @@ namespace SelbeFen.Tests
             return "";
         }
 
-        //Issue 15: después de una nota sin envío (N-), el presupuesto y la nota interna imprimen su folio sin prefijo y el crédito el suyo (C-),
+        //Después de una nota sin envío (N-), el presupuesto y la nota interna imprimen su folio sin prefijo y el crédito el suyo (C-),
         //éste en la impresora de créditos (la única configurada para él)
         [Fact]
         public void Cada_documento_imprime_su_folio_en_su_impresora()

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace SelbeFen.Tests
 {
-    //Issue 8: empleados, asistencia, sueldos, préstamos, camiones, mantenimientos, gastos de camiones y egresos
+    //Empleados, asistencia, sueldos, préstamos, camiones, mantenimientos, gastos de camiones y egresos
     public class PersonalTests : IDisposable
     {
         readonly Dialogos dialogos = new Dialogos();

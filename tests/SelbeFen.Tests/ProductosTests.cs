@@ -65,7 +65,7 @@ namespace SelbeFen.Tests
                 Assert.Equal("BT-100", Campo<TextBox>(f, "txtBarra").Text);
                 Assert.Equal("001-001-" + p.idProducto.ToString("0000"), Campo<TextBox>(f, "txtCodigoCompuesto").Text);
 
-                //La imagen elegida se copia a servidorImagenes (run/imagenes, issue 14) y se muestra
+                //La imagen elegida se copia a servidorImagenes (run/imagenes) y se muestra
                 string jpg = Path.Combine(Path.GetTempPath(), "T-100.jpg"), copia = Globales.servidorImagenes + "T-100.jpg", titulo = null;
                 using (Bitmap imagen = new Bitmap(8, 8)) imagen.Save(jpg, ImageFormat.Jpeg);
                 if (File.Exists(copia)) File.Delete(copia);

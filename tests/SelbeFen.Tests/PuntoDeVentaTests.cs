@@ -11,7 +11,7 @@ using Xunit;
 
 namespace SelbeFen.Tests
 {
-    //Issue 11: el acceso y la venta desde la ventana principal
+    //El acceso y la venta desde la ventana principal
     public class PuntoDeVentaTests
     {
         private static T Control<T>(Form ventana, string nombre)
@@ -54,7 +54,7 @@ namespace SelbeFen.Tests
             Assert.Equal(idSucursal, ConfigurationManager.AppSettings["sucursal"]);
         }
 
-        //Issue 14: la sucursal 2 (sucursal=2, iniciar.sh con SUCURSAL=2) en un equipo sin impresoras: guadalupe entra, autoriza la
+        //La sucursal 2 (sucursal=2, iniciar.sh con SUCURSAL=2) en un equipo sin impresoras: guadalupe entra, autoriza la
         //ventana de impresoras y deja la de remisiones, y tiene los menús de su sucursal como admin en la 1
         [Fact]
         public void La_sucursal_2_entra_con_guadalupe_y_configura_sus_impresoras()
@@ -275,7 +275,7 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 15: código + Enter y Atiende + Enter sin salir de la celda de cantidad; el ticket marcado como atípico no se vuelve a marcar
+        //Código + Enter y Atiende + Enter sin salir de la celda de cantidad; el ticket marcado como atípico no se vuelve a marcar
         [Fact]
         public void Ticket_guardado_con_Enter_lleva_el_total_de_sus_lineas_y_se_marca_atipico_una_vez()
         {
@@ -303,7 +303,7 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 19: Subtotal, IVA y Total siguen a las líneas mientras se escanean los códigos, en la venta y en la nota sin envío
+        //Subtotal, IVA y Total siguen a las líneas mientras se escanean los códigos, en la venta y en la nota sin envío
         [Fact]
         public void El_total_sigue_a_los_codigos_escaneados()
         {
@@ -325,7 +325,7 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 15: dos descuentos sobre la misma venta (el segundo reemplaza al primero) y la venta sin descuento que sigue
+        //Dos descuentos sobre la misma venta (el segundo reemplaza al primero) y la venta sin descuento que sigue
         [Fact]
         public void Venta_con_descuento_guarda_su_total_y_la_venta_siguiente_tambien()
         {
@@ -362,7 +362,7 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 15: Archivo > Cargar pedido pasa los productos del pedido a la venta; issue 19: con sus cantidades
+        //Archivo > Cargar pedido pasa los productos del pedido a la venta, con sus cantidades
         [Fact]
         public void Cargar_pedido_llena_la_venta()
         {

@@ -309,7 +309,7 @@ namespace SelbeFen.Tests
             }
         }
 
-        //Issue 19: el ticket cancelado (70062) no cuenta en la clasificación
+        //El ticket cancelado (70062) no cuenta en la clasificación
         [Fact]
         public void ClasificacionDeProductos_se_exporta_con_el_total_del_importe()
         {

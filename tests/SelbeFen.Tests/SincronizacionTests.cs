@@ -12,7 +12,7 @@ using Xunit;
 
 namespace SelbeFen.Tests
 {
-    //Issue 9: los cambios de una sucursal pasan por el central (ferreteriacentral) a otra; la base ferreteriasucursal2 hace de la sucursal 2
+    //Los cambios de una sucursal pasan por el central (ferreteriacentral) a otra; la base ferreteriasucursal2 hace de la sucursal 2
     public class SincronizacionTests
     {
         private static bool sucursal2Creada;
@@ -85,7 +85,7 @@ namespace SelbeFen.Tests
             Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from accionesSucursal a join movimientosSucursal m on m.idAccion=a.idAccion where a.idSucursal=1 and m.identificador='" + telefono + "'", true)));
         }
 
-        //Issue 19: el proveedor y dos productos suyos que da de alta la sucursal 1 llegan a la 2 por Actualización automática, con el mismo idProducto
+        //El proveedor y dos productos suyos que da de alta la sucursal 1 llegan a la 2 por Actualización automática, con el mismo idProducto
         [Fact]
         public void Actualizacion_automatica_lleva_a_la_sucursal_2_el_proveedor_y_sus_productos_con_el_mismo_id()
         {
@@ -151,7 +151,7 @@ namespace SelbeFen.Tests
             Assert.Equal(0, Convert.ToInt32(Base.Escalar("select estatus from productos where codigoInterno='" + codigo + "-EL'")));
         }
 
-        //Issue 22: el proveedor que da de alta la sucursal 2 (su movimiento lleva 20 columnas) llega a la 1 por Obtener cambios de sucursales
+        //El proveedor que da de alta la sucursal 2 (su movimiento lleva 20 columnas) llega a la 1 por Obtener cambios de sucursales
         [Fact]
         public void frmCambiosSucursales_da_de_alta_el_proveedor_que_registro_la_sucursal_2()
         {
@@ -176,7 +176,7 @@ namespace SelbeFen.Tests
             Assert.Equal(1L, Convert.ToInt64(Base.Escalar("select count(*) from proveedores where descripcion='" + proveedor + "' and idSucursal=1")));
         }
 
-        //Issue 22: el producto nuevo de la sucursal 2 llega a la 1 con el id que ahí tiene su proveedor, y después su cambio de precio
+        //El producto nuevo de la sucursal 2 llega a la 1 con el id que ahí tiene su proveedor, y después su cambio de precio
         [Fact]
         public void frmCambiosSucursales_da_de_alta_el_producto_con_el_proveedor_de_esta_sucursal_y_aplica_su_cambio_de_precio()
         {
