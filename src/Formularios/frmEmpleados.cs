@@ -110,7 +110,7 @@ namespace SelbeFen.Formularios
             if (this.listaCategoriasEmpleado.Count <= 0)
                 return;
             foreach (ListaCategoria listaCategoria in (IEnumerable<ListaCategoria>)this.listaCategoriasEmpleado.Values)
-                this.cboCategoria.Items.Add((object)listaCategoria.descripcion);
+                this.cboCategoria.Items.Add(listaCategoria.descripcion);
         }
 
         private void frmEmpleados_Load(object sender, EventArgs e)
@@ -138,8 +138,8 @@ namespace SelbeFen.Formularios
             foreach (DataRow tablaSucursale in this.oSucursal.tablaSucursales.Rows)
             {
                 this.idSucursal.Add(tablaSucursale["idSucursal"].ToString());
-                this.cboSucursal.Items.Add((object)tablaSucursale["descripcion"].ToString());
-                this.cboSucursalEmpleado.Items.Add((object)tablaSucursale["descripcion"].ToString());
+                this.cboSucursal.Items.Add(tablaSucursale["descripcion"].ToString());
+                this.cboSucursalEmpleado.Items.Add(tablaSucursale["descripcion"].ToString());
             }
             this.oSucursal.tablaSucursales = null;
             this.cboSucursal.SelectedIndex = -1;
@@ -235,8 +235,8 @@ namespace SelbeFen.Formularios
             this.cboSucursalEmpleado.Enabled = true;
             this.txtBuscar.Focus();
             this.txtBuscar.SelectAll();
-            this.imgEmpleado.Image = (Image)null;
-            this.imgEmpleado.ImageLocation = (string)null;
+            this.imgEmpleado.Image = null;
+            this.imgEmpleado.ImageLocation = null;
             this.oEmpleado.imagen = "";
             this.cboPuesto.SelectedIndex = -1;
         }
@@ -245,7 +245,7 @@ namespace SelbeFen.Formularios
         {
             string str = "";
             ListaCategoria listaCategoria = this.listaCategoriasEmpleado[this.cboCategoria.Text];
-            double num = double.Parse(this.txtSueldo.Text.Trim());
+            double sueldo = double.Parse(this.txtSueldo.Text.Trim());
             if (this.txtNombre.Text.Trim().Length == 0)
                 str += "-->Un nombre de empleado.\n";
             if (this.txtPaterno.Text.Trim().Length == 0)
@@ -260,11 +260,11 @@ namespace SelbeFen.Formularios
                 str += "-->Una sucursal para el empleado.\n";
             if (this.cboPuesto.SelectedIndex == -1)
                 str += "-->Un puesto para el empleado.\n";
-            if (!(num >= listaCategoria.sueldoMinimo) || !(num <= listaCategoria.sueldoMaximo))
+            if (!(sueldo >= listaCategoria.sueldoMinimo) || !(sueldo <= listaCategoria.sueldoMaximo))
                 str += "-->El sueldo especificado no corresponde con la Categoría seleccionada.\n";
             if (str.Length == 0)
                 return true;
-            int num1 = (int)MessageBox.Show("Favor de especificar lo siguiente:\n" + str, this.Text);
+            MessageBox.Show("Favor de especificar lo siguiente:\n" + str, this.Text);
             return false;
         }
 
@@ -311,7 +311,7 @@ namespace SelbeFen.Formularios
         {
             if (this.txtEmpleado.Text.Trim().Length == 0)
             {
-                int num = (int)MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
+                MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
             }
             else
             {
@@ -371,7 +371,7 @@ namespace SelbeFen.Formularios
         {
             if (this.txtEmpleado.Text.Trim().Length == 0)
             {
-                int num1 = (int)MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
+                MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
             }
             else
             {
@@ -393,7 +393,7 @@ namespace SelbeFen.Formularios
         {
             if (this.txtEmpleado.Text.Trim().Length == 0)
             {
-                int num = (int)MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
+                MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
             }
             else
                 this.eliminarEmpleado();
@@ -401,7 +401,7 @@ namespace SelbeFen.Formularios
 
         private void eliminarEmpleado()
         {
-            if (MessageBox.Show("¿Confirma que desea eliminar el Empleado [" + this.txtEmpleado.Text.Trim() + "] - " + string.Format("{0} {1} {2}", (object)this.txtNombre.Text.Trim(), (object)this.txtPaterno.Text.Trim(), (object)this.txtMaterno.Text.Trim()) + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
+            if (MessageBox.Show("¿Confirma que desea eliminar el Empleado [" + this.txtEmpleado.Text.Trim() + "] - " + string.Format("{0} {1} {2}", this.txtNombre.Text.Trim(), this.txtPaterno.Text.Trim(), this.txtMaterno.Text.Trim()) + "?", this.Text, MessageBoxButtons.YesNo) == DialogResult.No)
                 return;
             this.oEmpleado.codigoInterno = this.txtEmpleado.Text.Trim().Length == 0 ? "" : this.txtEmpleado.Text.Trim();
             if (this.oEmpleado.EliminarEmpleado() == 0)
@@ -419,11 +419,11 @@ namespace SelbeFen.Formularios
                 this.filtrarTabla();
                 this.txtBuscar.Enabled = true;
                 this.txtBuscar.Focus();
-                int num = (int)MessageBox.Show("Se eliminó al empleado correctamente", this.Text);
+                MessageBox.Show("Se eliminó al empleado correctamente", this.Text);
             }
             else
             {
-                int num = (int)MessageBox.Show("No se pudo eliminar al Empleado seleccionado", this.Text);
+                MessageBox.Show("No se pudo eliminar al Empleado seleccionado", this.Text);
             }
         }
 
@@ -487,8 +487,8 @@ namespace SelbeFen.Formularios
                     this.imgEmpleado.Load(Globales.direccionImagenesEmpleadosLocal + this.oEmpleado.imagen);
                 else
                 {
-                    this.imgEmpleado.Image = (Image)null;
-                    this.imgEmpleado.ImageLocation = (string)null;
+                    this.imgEmpleado.Image = null;
+                    this.imgEmpleado.ImageLocation = null;
                 }
             }
             Cursor.Current = Cursors.Default;
@@ -639,13 +639,13 @@ namespace SelbeFen.Formularios
         {
             if (this.txtEmpleado.Text.Trim().Length == 0)
             {
-                int num1 = (int)MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
+                MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
             }
             else
             {
                 OpenFileDialog openFileDialog = new OpenFileDialog();
                 openFileDialog.Filter = "Imágenes JPEG|*.jpeg| Imágenes JPG|*.jpg| Imágenes PNG|*.png";
-                openFileDialog.FileName = (string)null;
+                openFileDialog.FileName = null;
                 if (openFileDialog.ShowDialog() == DialogResult.Cancel)
                     return;
                 try
@@ -664,7 +664,7 @@ namespace SelbeFen.Formularios
                 }
                 catch
                 {
-                    int num2 = (int)MessageBox.Show("La imagen no se pudo cargar. Favor de validar", this.Text);
+                    MessageBox.Show("La imagen no se pudo cargar. Favor de validar", this.Text);
                 }
             }
         }
@@ -673,10 +673,10 @@ namespace SelbeFen.Formularios
         {
             if (this.txtEmpleado.Text.Trim().Length == 0)
             {
-                int num = (int)MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
+                MessageBox.Show("Favor de seleccionar un Empleado", this.Text);
             }
             else
-                new frmAsistenciaEmpleado().inicializar(this, this.txtEmpleado.Text.Trim(), string.Format("{0} {1} {2}", (object)this.txtNombre.Text.Trim(), (object)this.txtPaterno.Text.Trim(), (object)this.txtMaterno.Text.Trim()));
+                new frmAsistenciaEmpleado().inicializar(this, this.txtEmpleado.Text.Trim(), string.Format("{0} {1} {2}", this.txtNombre.Text.Trim(), this.txtPaterno.Text.Trim(), this.txtMaterno.Text.Trim()));
         }
 
         protected override void Dispose(bool disposing)
@@ -919,15 +919,15 @@ namespace SelbeFen.Formularios
             this.cboPuesto.FormattingEnabled = true;
             this.cboPuesto.Items.AddRange(new object[]
             {
-            (object) "Ayudante",
-            (object) "Gerente",
-            (object) "Vendedor",
-            (object) "Secretaria",
-            (object) "Chofer",
-            (object) "Supervisor",
-            (object) "Montacarguista",
-            (object) "Cajero",
-            (object) "Operador Retro"
+            "Ayudante",
+            "Gerente",
+            "Vendedor",
+            "Secretaria",
+            "Chofer",
+            "Supervisor",
+            "Montacarguista",
+            "Cajero",
+            "Operador Retro"
             });
             this.cboPuesto.Location = new Point(257, 286);
             this.cboPuesto.Name = "cboPuesto";
