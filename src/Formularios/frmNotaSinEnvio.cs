@@ -590,16 +590,16 @@ namespace SelbeFen.Formularios
 
 		private void calcularTotales()
 		{
-			double num = 0.0;
+			double total = 0.0;
 			foreach (DataGridViewRow row in productos.Rows)
 			{
-				num += double.Parse(row.Cells[5].Value.ToString());
+				total += double.Parse(row.Cells[5].Value.ToString());
 			}
-			txtTotal.Text = num.ToString("N");
-			txtSubtotal.Text = num.ToString("N");
-			totalVenta = num;
+			txtTotal.Text = total.ToString("N");
+			txtSubtotal.Text = total.ToString("N");
+			totalVenta = total;
 			cuantosProductos.Text = productos.Rows.Count.ToString();
-			if (double.Parse(lblParametro.Text) > num)
+			if (double.Parse(lblParametro.Text) > total)
 			{
 				txtFlete.Text = oPedido.flete.ToString("N");
 			}
@@ -748,9 +748,9 @@ namespace SelbeFen.Formularios
 				return;
 			}
 			txtTicket.Text = oPedido.idPedido.ToString();
-			string text = obtenerCadena(oPedido.idPedido.ToString(), Globales.OrigenPedidos.PEDIDO_LOCAL);
-			oPedido.cadenaInsert = text;
-			if (text == "insert into productospedido values")
+			string cadena = obtenerCadena(oPedido.idPedido.ToString(), Globales.OrigenPedidos.PEDIDO_LOCAL);
+			oPedido.cadenaInsert = cadena;
+			if (cadena == "insert into productospedido values")
 			{
 				MessageBox.Show("No se detectaron cambios para guardar", base.Text);
 				return;
@@ -790,8 +790,8 @@ namespace SelbeFen.Formularios
 			if (oPedido.ObtenerFolio() > 0)
 			{
 				txtTicket.Text = oPedido.idPedido.ToString();
-				string text = obtenerCadena(oPedido.idPedido.ToString(), Globales.OrigenPedidos.PEDIDO_LOCAL);
-				oPedido.cadenaInsert = text;
+				string cadena = obtenerCadena(oPedido.idPedido.ToString(), Globales.OrigenPedidos.PEDIDO_LOCAL);
+				oPedido.cadenaInsert = cadena;
 				if (oPedido.GuardarCredito() == 0)
 				{
 					txtTicket.Text = oPedido.idPedido.ToString();
@@ -813,10 +813,10 @@ namespace SelbeFen.Formularios
 
 		private string obtenerCadena(string idPedido, Globales.OrigenPedidos origen)
 		{
-			string text = "insert into " + ((origen != 0) ? "productosenvio" : "productospedido") + " values";
-			int num = productos.Rows.Count;
+			string cadena = "insert into " + ((origen != 0) ? "productosenvio" : "productospedido") + " values";
+			int renglonesRestantes = productos.Rows.Count;
 			renglon = 0;
-			int num2 = 0;
+			int idProducto = 0;
 			foreach (DataGridViewRow row in productos.Rows)
 			{
 				renglon++;
@@ -826,18 +826,18 @@ namespace SelbeFen.Formularios
 					string codigoInterno = row.Cells[0].Value.ToString().Replace("\\", "\\\\").Replace("'", "''");
 					if (Globales.oQuery.EjecutarSelect($"select idProducto,codigoInterno from productos where codigoInterno='{codigoInterno}'") == 0 && Globales.oQuery.Registros > 0)
 					{
-						num2 = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProducto"].ToString());
+						idProducto = int.Parse(Globales.oQuery.Resultado.Rows[0]["idProducto"].ToString());
 					}
 				}
-				num--;
-				if (num == 0)
+				renglonesRestantes--;
+				if (renglonesRestantes == 0)
 				{
-					text = text + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : num2.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + ");";
+					cadena = cadena + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : idProducto.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + ");";
 					continue;
 				}
-				text = text + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : num2.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + "),";
+				cadena = cadena + "(" + txtTicket.Text + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? row.Cells[6].Value.ToString() : idProducto.ToString()) + "," + double.Parse(row.Cells[3].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + double.Parse(row.Cells[1].Value.ToString()).ToString(CultureInfo.InvariantCulture) + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? ConfigurationManager.AppSettings["sucursal"] : oEnvio.idSucursalOrigen.ToString()) + "," + renglon + "," + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "1" : "5") + ((origen == Globales.OrigenPedidos.PEDIDO_LOCAL) ? "" : ("," + oEnvio.idSucursalDestino)) + "),";
 			}
-			return text;
+			return cadena;
 		}
 
 		private void button4_Click(object sender, EventArgs e)
@@ -929,20 +929,20 @@ namespace SelbeFen.Formularios
 
 		private void imprimirRecibido()
 		{
-			int num = productos.Rows.Count / 13;
-			int num2 = productos.Rows.Count % 13;
-			if (num == 0 && num2 > 0)
+			int hojas = productos.Rows.Count / 13;
+			int sobrantes = productos.Rows.Count % 13;
+			if (hojas == 0 && sobrantes > 0)
 			{
-				num++;
+				hojas++;
 			}
-			else if (num > 0 && num2 > 0)
+			else if (hojas > 0 && sobrantes > 0)
 			{
-				num++;
+				hojas++;
 			}
 			cuantasImpresiones = 1;
 			iProductos = 0;
-			hojasImprimir = num;
-			while (cuantasImpresiones <= num)
+			hojasImprimir = hojas;
+			while (cuantasImpresiones <= hojas)
 			{
 				imprimirPedidoRecibido();
 				cuantasImpresiones++;
@@ -952,11 +952,11 @@ namespace SelbeFen.Formularios
 				Globales.esImpreso = Globales.registrarInformacionPedido(oEnvio);
 				if (Globales.esImpreso == 0)
 				{
-					string text = obtenerCadena(oEnvio.idPedido.ToString(), Globales.OrigenPedidos.PEDIDO_RECIBIDO);
-					if (text.Trim().Length > 0)
+					string cadena = obtenerCadena(oEnvio.idPedido.ToString(), Globales.OrigenPedidos.PEDIDO_RECIBIDO);
+					if (cadena.Trim().Length > 0)
 					{
 						Globales.oQuery.Limpiar();
-						if (Globales.oQuery.EjecutarSelect(text) == 0)
+						if (Globales.oQuery.EjecutarSelect(cadena) == 0)
 						{
 							oEnvio.DescargarInventarioPedidoRecibido();
 						}
@@ -1083,7 +1083,7 @@ namespace SelbeFen.Formularios
 			pageSettings2.Margins.Bottom = 1;
 			PageMargins pageMargins = new PageMargins(1, 0, 1, 1);
 			marcaAgua.PrintOptions.ApplyPageMargins(pageMargins);
-			for (int num = 0; num < numeroImpresiones; num++)
+			for (int copia = 0; copia < numeroImpresiones; copia++)
 			{
 				marcaAgua.PrintToPrinter(printerSettings, pageSettings2, false);
 			}
@@ -1162,7 +1162,7 @@ namespace SelbeFen.Formularios
 			pageSettings2.Margins.Bottom = 1;
 			PageMargins pageMargins = new PageMargins(1, 0, 1, 1);
 			impresion.PrintOptions.ApplyPageMargins(pageMargins);
-			for (int num = 0; num < numeroImpresiones; num++)
+			for (int copia = 0; copia < numeroImpresiones; copia++)
 			{
 				impresion.PrintToPrinter(printerSettings, pageSettings2, false);
 			}
@@ -1185,20 +1185,20 @@ namespace SelbeFen.Formularios
 
 		private void nuevaImpresion()
 		{
-			int num = productos.Rows.Count / 13;
-			int num2 = productos.Rows.Count % 13;
-			if (num == 0 && num2 > 0)
+			int hojas = productos.Rows.Count / 13;
+			int sobrantes = productos.Rows.Count % 13;
+			if (hojas == 0 && sobrantes > 0)
 			{
-				num++;
+				hojas++;
 			}
-			else if (num > 0 && num2 > 0)
+			else if (hojas > 0 && sobrantes > 0)
 			{
-				num++;
+				hojas++;
 			}
 			cuantasImpresiones = 1;
 			iProductos = 0;
-			hojasImprimir = num;
-			while (cuantasImpresiones <= num)
+			hojasImprimir = hojas;
+			while (cuantasImpresiones <= hojas)
 			{
 				imprimirRemision();
 				cuantasImpresiones++;
@@ -1230,19 +1230,19 @@ namespace SelbeFen.Formularios
 			dataTable.Columns.Add("total", typeof(string));
 			dataTable.Columns.Add("fecha", typeof(string));
 			dataTable.Columns.Add("hora", typeof(string));
-			double num2 = 0.0;
+			double totalHoja = 0.0;
 			for (int k = iProductos; k < productos.Rows.Count && k < cuantasImpresiones * 13; k++)
 			{
-				num2 += double.Parse(productos.Rows[k].Cells[5].Value.ToString());
+				totalHoja += double.Parse(productos.Rows[k].Cells[5].Value.ToString());
 			}
 			for (int i = iProductos; i < productos.Rows.Count && i < cuantasImpresiones * 13; i++)
 			{
-				dataTable.Rows.Add(txtFechaEntrega.Text + " " + txtEntrega.Text.Trim(), txtNumero.Text, txtCliente.Text, txtAtendio.Text, txtRecibe.Text, txtDirección.Text, txtReferencias.Text, int.Parse(txtTicket.Text).ToString("000000"), productos.Rows[iProductos].Cells[0].Value.ToString(), ((double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.5) | (double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.6)) ? "1/2" : productos.Rows[iProductos].Cells[1].Value.ToString(), productos.Rows[iProductos].Cells[2].Value.ToString(), double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N"), double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N"), double.Parse(num2.ToString()).ToString("N"), txtFecha.Text, (txtFecha.Tag != null) ? txtFecha.Tag.ToString() : DateTime.Now.TimeOfDay.ToString().Substring(0, 8));
+				dataTable.Rows.Add(txtFechaEntrega.Text + " " + txtEntrega.Text.Trim(), txtNumero.Text, txtCliente.Text, txtAtendio.Text, txtRecibe.Text, txtDirección.Text, txtReferencias.Text, int.Parse(txtTicket.Text).ToString("000000"), productos.Rows[iProductos].Cells[0].Value.ToString(), ((double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.5) | (double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.6)) ? "1/2" : productos.Rows[iProductos].Cells[1].Value.ToString(), productos.Rows[iProductos].Cells[2].Value.ToString(), double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N"), double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N"), double.Parse(totalHoja.ToString()).ToString("N"), txtFecha.Text, (txtFecha.Tag != null) ? txtFecha.Tag.ToString() : DateTime.Now.TimeOfDay.ToString().Substring(0, 8));
 				iProductos++;
 			}
 			for (int j = dataTable.Rows.Count + 1; j <= 12; j++)
 			{
-				dataTable.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(num2.ToString()).ToString("N"), "", "");
+				dataTable.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(totalHoja.ToString()).ToString("N"), "", "");
 			}
 			dataSet.Tables.Add(dataTable);
 			impresionTriunfo.DataDefinition.FormulaFields["celular"].Text = "'" + formulaCelular + "'";
@@ -1283,19 +1283,19 @@ namespace SelbeFen.Formularios
 			dataTable.Columns.Add("total", typeof(string));
 			dataTable.Columns.Add("fecha", typeof(string));
 			dataTable.Columns.Add("hora", typeof(string));
-			double num2 = 0.0;
+			double totalHoja = 0.0;
 			for (int k = iProductos; k < productos.Rows.Count && k < cuantasImpresiones * 13; k++)
 			{
-				num2 += double.Parse(productos.Rows[k].Cells[5].Value.ToString());
+				totalHoja += double.Parse(productos.Rows[k].Cells[5].Value.ToString());
 			}
 			for (int i = iProductos; i < productos.Rows.Count && i < cuantasImpresiones * 13; i++)
 			{
-				dataTable.Rows.Add(txtFechaEntrega.Text + " " + txtEntrega.Text.Trim(), txtNumero.Text, txtCliente.Text, txtAtendio.Text, txtRecibe.Text, txtDirección.Text, txtReferencias.Text, int.Parse(txtTicket.Text).ToString("000000"), productos.Rows[iProductos].Cells[0].Value.ToString(), ((double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.5) | (double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.6)) ? "1/2" : productos.Rows[iProductos].Cells[1].Value.ToString(), productos.Rows[iProductos].Cells[2].Value.ToString(), double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N"), double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N"), double.Parse(num2.ToString()).ToString("N"), txtFecha.Text, (txtFecha.Tag != null) ? txtFecha.Tag.ToString() : DateTime.Now.TimeOfDay.ToString().Substring(0, 8));
+				dataTable.Rows.Add(txtFechaEntrega.Text + " " + txtEntrega.Text.Trim(), txtNumero.Text, txtCliente.Text, txtAtendio.Text, txtRecibe.Text, txtDirección.Text, txtReferencias.Text, int.Parse(txtTicket.Text).ToString("000000"), productos.Rows[iProductos].Cells[0].Value.ToString(), ((double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.5) | (double.Parse(productos.Rows[iProductos].Cells[1].Value.ToString()) == 0.6)) ? "1/2" : productos.Rows[iProductos].Cells[1].Value.ToString(), productos.Rows[iProductos].Cells[2].Value.ToString(), double.Parse(productos.Rows[iProductos].Cells[3].Value.ToString()).ToString("N"), double.Parse(productos.Rows[iProductos].Cells[5].Value.ToString()).ToString("N"), double.Parse(totalHoja.ToString()).ToString("N"), txtFecha.Text, (txtFecha.Tag != null) ? txtFecha.Tag.ToString() : DateTime.Now.TimeOfDay.ToString().Substring(0, 8));
 				iProductos++;
 			}
 			for (int j = dataTable.Rows.Count + 1; j <= 12; j++)
 			{
-				dataTable.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(num2.ToString()).ToString("N"), "", "");
+				dataTable.Rows.Add("", "", "", "", "", "", "", "", "", "", "", "", "", double.Parse(totalHoja.ToString()).ToString("N"), "", "");
 			}
 			dataSet.Tables.Add(dataTable);
 			impresionHuinala.SetDataSource(dataSet);
@@ -1407,8 +1407,8 @@ namespace SelbeFen.Formularios
 				vecesImpreso++;
 				txtFechaEntrega.Value = DateTime.Parse(oPedido.tablaPedido.Rows[0]["entrega"].ToString().Substring(0, 10));
 				txtEntrega.Text = oPedido.tablaPedido.Rows[0]["entrega"].ToString().Substring(11);
-				string text = oPedido.tablaPedido.Rows[0]["fecha"].ToString().Substring(0, 10);
-				fechaDocumento = new DateTime(int.Parse(text.Substring(0, 4)), int.Parse(text.Substring(5, 2)), int.Parse(text.Substring(8)));
+				string fecha = oPedido.tablaPedido.Rows[0]["fecha"].ToString().Substring(0, 10);
+				fechaDocumento = new DateTime(int.Parse(fecha.Substring(0, 4)), int.Parse(fecha.Substring(5, 2)), int.Parse(fecha.Substring(8)));
 				txtFecha.Text = fechaDocumento.ToString("dd/MM/yyyy");
 				txtFecha.Tag = oPedido.tablaPedido.Rows[0]["fecha"].ToString().Substring(11);
 				formulaCelular = oPedido.tablaPedido.Rows[0]["celular"].ToString();
@@ -1541,20 +1541,20 @@ namespace SelbeFen.Formularios
 		private void button9_Click(object sender, EventArgs e)
 		{
 			Cursor.Current = Cursors.WaitCursor;
-			int num = productos.Rows.Count / 13;
-			int num2 = productos.Rows.Count % 13;
-			if (num == 0 && num2 > 0)
+			int hojas = productos.Rows.Count / 13;
+			int sobrantes = productos.Rows.Count % 13;
+			if (hojas == 0 && sobrantes > 0)
 			{
-				num++;
+				hojas++;
 			}
-			else if (num > 0 && num2 > 0)
+			else if (hojas > 0 && sobrantes > 0)
 			{
-				num++;
+				hojas++;
 			}
 			cuantasImpresiones = 1;
 			iProductos = 0;
-			hojasImprimir = num;
-			while (cuantasImpresiones <= num)
+			hojasImprimir = hojas;
+			while (cuantasImpresiones <= hojas)
 			{
 				generarPdfAgua("C:\\Remisiones\\Remision" + txtTicket.Text + ((cuantasImpresiones == 1) ? "" : cuantasImpresiones.ToString()) + ".pdf");
 				cuantasImpresiones++;
@@ -1849,10 +1849,10 @@ namespace SelbeFen.Formularios
 		private void obtenerFormatoDeConteoToolStripMenuItem_Click(object sender, EventArgs e)
 		{
 			autenticar = new frmAuntenticar();
-			string text = "";
-			if (autenticar.Inicializar(ref idUsuarioCancela, ref text, 0) == 0)
+			string motivo = "";
+			if (autenticar.Inicializar(ref idUsuarioCancela, ref motivo, 0) == 0)
 			{
-				Venta.marcarVentaAtipica(2, txtTicket.Text, txtFecha.Text, text, idUsuarioCancela, lblEstatusTicket, lblEstatusTicket.Text);
+				Venta.marcarVentaAtipica(2, txtTicket.Text, txtFecha.Text, motivo, idUsuarioCancela, lblEstatusTicket, lblEstatusTicket.Text);
 			}
 			else
 			{
@@ -1875,9 +1875,9 @@ namespace SelbeFen.Formularios
 
 		private void frmNotaSinEnvio_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			int num = int.Parse(txtTicket.Text);
-			int num2 = productos.Rows.Count;
-			if (num == 0 && num2 > 0 && MessageBox.Show("Existe informacion sin guardar. ¿Desea continuar cerrando la ventana? ", Text, MessageBoxButtons.YesNo) == DialogResult.No)
+			int ticket = int.Parse(txtTicket.Text);
+			int renglones = productos.Rows.Count;
+			if (ticket == 0 && renglones > 0 && MessageBox.Show("Existe informacion sin guardar. ¿Desea continuar cerrando la ventana? ", Text, MessageBoxButtons.YesNo) == DialogResult.No)
 			{
 				e.Cancel = true;
 			}
