@@ -86,13 +86,23 @@ namespace SelbeFen.Formularios {
             Cursor.Current = Cursors.Default;
         }
         private void obtenerReporte() {
+            bool kardex = false;
+            string codigoInterno = "", fechaInicio = "", fechaFin = "";
+            object productoReferencia = null;
+            this.Invoke((MethodInvoker) delegate {
+                kardex = chkCardex.Checked;
+                codigoInterno = txtCodigoInterno.Tag.ToString();
+                productoReferencia = txtProductoReferencia.Tag;
+                fechaInicio = txtFechaInicio.Value.ToString("yyyy-MM-dd");
+                fechaFin = txtFechaFin.Value.ToString("yyyy-MM-dd");
+            });
             int tipoKardex = 0;
-            Globales.ReporteGenerado reporteGenerado = (chkCardex.Checked) ? Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_KARDEX : Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_NORMAL;
+            Globales.ReporteGenerado reporteGenerado = (kardex) ? Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_KARDEX : Globales.ReporteGenerado.REPORTE_MOVIMIENTOS_NORMAL;
             Cursor.Current = Cursors.WaitCursor;
             delegados.modificaControlesReportes(Globales.OpcionesModificarControles.LIMPIAR_GRID, tickets, null, 0, 0, null, cboTipo, null, false, reporteGenerado, "");
             delegados.modificaControlesReportes(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, null, null, 0, 0, txtRegistros, null, null, false, reporteGenerado, "0");
 
-            if (txtCodigoInterno.Tag.ToString() == "0") {
+            if (codigoInterno == "0") {
                 delegados.modificaControlesReportes(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, null, null, 0, 0, txtProducto, null, null, false, reporteGenerado, "");
                 delegados.modificaControlesReportes(Globales.OpcionesModificarControles.ASIGNAR_TEXTO, null, null, 0, 0, txtCodigoInterno, null, null, false, reporteGenerado, "");
             }
@@ -110,27 +120,27 @@ namespace SelbeFen.Formularios {
                 delegados.modificaControlesReportes(Globales.OpcionesModificarControles.ASIGNAR_FOCO_CONTROL, null, null, 0, 0, null, null, cboMotivo, false, reporteGenerado, "");
                 return;
             }
-            if (chkCardex.Checked && int.Parse(txtCodigoInterno.Tag.ToString()) == 0) {
+            if (kardex && int.Parse(codigoInterno) == 0) {
                 MessageBox.Show("Esta activa la opcion de Kardex. Por favor especifique un Producto.", this.Text);
                 delegados.modificaControlesReportes(Globales.OpcionesModificarControles.ASIGNAR_FOCO_CONTROL, null, null, 0, 0, null, null, txtCodigoInterno, false, reporteGenerado, "");
                 return;
-            } else if (chkCardex.Checked && int.Parse(txtCodigoInterno.Tag.ToString()) > 0) {
+            } else if (kardex && int.Parse(codigoInterno) > 0) {
                 tipoKardex = 2;
             }
             cadenaGrafica = "";
             string consulta = string.Format("call accionesReporteMovimientos('{5}','{0}','{1}','{2}','{3}','{4}');",
-                                                txtFechaInicio.Value.ToString("yyyy-MM-dd"),
-                                                txtFechaFin.Value.ToString("yyyy-MM-dd"),
+                                                fechaInicio,
+                                                fechaFin,
                                                 (int.Parse(delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO, null, null, 0, 0, null, cboTipo, null, false, reporteGenerado, "")) + 1),
                                                  idCatalogoMovimiento[int.Parse(delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO, null, null, 0, 0, null, cboMotivo, null, false, reporteGenerado, ""))],
-                                                 (tipoKardex == 2) ? txtProductoReferencia.Tag.ToString() : txtCodigoInterno.Tag.ToString(),
+                                                 (tipoKardex == 2) ? productoReferencia.ToString() : codigoInterno,
                                                  tipoKardex);
             cadenaGrafica = string.Format("call accionesReporteMovimientos(1,'{0}','{1}','{2}','{3}','{4}');",
-                                                txtFechaInicio.Value.ToString("yyyy-MM-dd"),
-                                                txtFechaFin.Value.ToString("yyyy-MM-dd"),
+                                                fechaInicio,
+                                                fechaFin,
                                                 (int.Parse(delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO, null, null, 0, 0, null, cboTipo, null, false, reporteGenerado, "")) + 1),
                                                  idCatalogoMovimiento[int.Parse(delegados.modificaControlesReportes(Globales.OpcionesModificarControles.OBTENER_VALOR_COMBO, null, null, 0, 0, null, cboMotivo, null, false, reporteGenerado, ""))],
-                                                 txtCodigoInterno.Tag.ToString());
+                                                 codigoInterno);
             Globales.oQueryReportes.Limpiar();
             System.Data.DataTable resultado = null;
             if (Globales.oQueryReportes.EjecutarSelect(consulta) == 0 && Globales.oQueryReportes.Registros > 0) {
