@@ -25,25 +25,24 @@ namespace SelbeFen.Formularios
             obtenerGastos();
         }
 
-        private void prepararConsulta(GastosCamiones.Accion accion)
+        //Los reportes van en su propio GastosCamiones: el gasto que se captura conserva su acción y su id para Guardar
+        private GastosCamiones prepararConsulta(GastosCamiones.Accion accion)
         {
-            oGasto.accion = accion;
-            oGasto.idGastoCamion = "0";
-            oGasto.codigoInterno = "";
-            oGasto.fechaInicio = txtReporteInicio.Value.ToString("yyyy-MM-dd");
-            oGasto.fechaFin = txtReporteFin.Value.ToString("yyyy-MM-dd");
-            oGasto.fechaGasto = "";
+            return new GastosCamiones
+            {
+                accion = accion,
+                idGastoCamion = "0",
+                codigoInterno = "",
+                fechaInicio = txtReporteInicio.Value.ToString("yyyy-MM-dd"),
+                fechaFin = txtReporteFin.Value.ToString("yyyy-MM-dd"),
+                fechaGasto = ""
+            };
         }
 
         private void obtenerGastos()
         {
-            GastosCamiones.Accion accionPrevia = oGasto.accion;
-            string idPrevio = oGasto.idGastoCamion;
-            prepararConsulta(GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS_GRID);
-            if (oGasto.ejecutarAccionGastoCamion(oQuery) == 0)
+            if (prepararConsulta(GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS_GRID).ejecutarAccionGastoCamion(oQuery) == 0)
                 gridGastos.DataSource = oQuery.Resultado.Copy();
-            oGasto.accion = accionPrevia;
-            oGasto.idGastoCamion = idPrevio;
         }
 
         private void btnBuscar_Click(object sender, EventArgs e)
@@ -53,19 +52,14 @@ namespace SelbeFen.Formularios
 
         private void btnExportar_Click(object sender, EventArgs e)
         {
-            GastosCamiones.Accion accionPrevia = oGasto.accion;
-            string idPrevio = oGasto.idGastoCamion;
-            prepararConsulta(GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS);
-            int resultado = oGasto.ejecutarAccionGastoCamion(oQuery);
-            oGasto.accion = accionPrevia;
-            oGasto.idGastoCamion = idPrevio;
-            if (resultado != 0 || oQuery.Registros <= 0)
+            GastosCamiones reporte = prepararConsulta(GastosCamiones.Accion.ACCION_OBTENER_REPORTE_GASTOS);
+            if (reporte.ejecutarAccionGastoCamion(oQuery) != 0 || oQuery.Registros <= 0)
             {
                 MessageBox.Show("No hay gastos en el periodo seleccionado", Text);
                 return;
             }
             Globales.exportarExcelGastosCamiones(oQuery.Resultado.Copy(), "GastosCamiones", "Gastos",
-                string.Format("GASTOS DE CAMIONES DEL {0} AL {1}", oGasto.fechaInicio, oGasto.fechaFin));
+                string.Format("GASTOS DE CAMIONES DEL {0} AL {1}", reporte.fechaInicio, reporte.fechaFin));
         }
 
         private void btnCamion_Click(object sender, EventArgs e)

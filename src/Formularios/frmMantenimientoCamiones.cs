@@ -46,22 +46,18 @@ namespace SelbeFen.Formularios
 
         private void obtenerReporte()
         {
-            MantenimientoCamiones.Accion accionPrevia = oMantenimiento.accion;
-            string idPrevio = oMantenimiento.idMantenimiento;
-            oMantenimiento.accion = MantenimientoCamiones.Accion.ACCION_REPORTE_MANTENIMIENTO;
-            oMantenimiento.idMantenimiento = "0";
-            oMantenimiento.codigoInterno = txtCodigoFiltro.Text.Trim().ToUpper();
-            oMantenimiento.tipoMantenimiento = (MantenimientoCamiones.Tipo)cboTipoFiltro.SelectedIndex;
-            oMantenimiento.falla = (MantenimientoCamiones.Falla)cboFallaFiltro.SelectedIndex;
-            oMantenimiento.fechaInicio = txtFechaInicio.Value.ToString("yyyy-MM-dd");
-            oMantenimiento.fechaFin = txtFechaFin.Value.ToString("yyyy-MM-dd");
-            int resultado = oMantenimiento.EjecutarAccionMantenimiento(oQuery);
-            if (grupoMantenimiento.Enabled)
+            //El reporte va en su propio MantenimientoCamiones: el que se captura conserva su acción y su id para Guardar
+            MantenimientoCamiones reporte = new MantenimientoCamiones
             {
-                oMantenimiento.accion = accionPrevia;
-                oMantenimiento.idMantenimiento = idPrevio;
-            }
-            if (resultado == 0)
+                accion = MantenimientoCamiones.Accion.ACCION_REPORTE_MANTENIMIENTO,
+                idMantenimiento = "0",
+                codigoInterno = txtCodigoFiltro.Text.Trim().ToUpper(),
+                tipoMantenimiento = (MantenimientoCamiones.Tipo)cboTipoFiltro.SelectedIndex,
+                falla = (MantenimientoCamiones.Falla)cboFallaFiltro.SelectedIndex,
+                fechaInicio = txtFechaInicio.Value.ToString("yyyy-MM-dd"),
+                fechaFin = txtFechaFin.Value.ToString("yyyy-MM-dd")
+            };
+            if (reporte.EjecutarAccionMantenimiento(oQuery) == 0)
             {
                 DataTable tabla = oQuery.Resultado.Copy();
                 tabla.Columns.Add("TIPO");
