@@ -5,7 +5,7 @@ using SelbeFen.Listas;
 namespace SelbeFen.ConexionContPAQi
 {
     public class ConsultasVarias{
-        private static string escaparTexto(string texto){
+        internal static string escaparTexto(string texto){
             return texto == null ? texto : texto.Replace("'", "''");
         }
 

@@ -36,7 +36,8 @@ namespace SelbeFen.ConexionContPAQi
         public int insertarUnidadMedidaPeso(QueryContPAQi oQuery)
         {
             String sentencia = String.Format("insert into {0} (CIDUNIDAD,CNOMBREU01,CABREVIA01,CDESPLIE01,CCLAVEINT,CCLAVESAT) values ({1},'{2}','{3}','{4}','{5}','{6}')",
-                UnidadMedidaPesoContPAQi.tabla, CIDUNIDAD, Texto(CNOMBREU01), Texto(CABREVIA01), Texto(CDESPLIE01), Texto(CCLAVEINT), Texto(CCLAVESAT));
+                UnidadMedidaPesoContPAQi.tabla, CIDUNIDAD, ConsultasVarias.escaparTexto(CNOMBREU01), ConsultasVarias.escaparTexto(CABREVIA01), ConsultasVarias.escaparTexto(CDESPLIE01),
+                ConsultasVarias.escaparTexto(CCLAVEINT), ConsultasVarias.escaparTexto(CCLAVESAT));
             oQuery.Limpiar();
             if (oQuery.EjecutarSelectOle(sentencia) != 0)
             {
@@ -44,11 +45,6 @@ namespace SelbeFen.ConexionContPAQi
                 return 1;
             }
             return 0;
-        }
-
-        private static string Texto(string valor)
-        {
-            return (valor ?? String.Empty).Replace("'", "''");
         }
     }
 }

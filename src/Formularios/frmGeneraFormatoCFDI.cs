@@ -1109,7 +1109,7 @@ namespace SelbeFen.Formularios
 
 		private static string escaparXml(string valor)
 		{
-			return SecurityElement.Escape(valor ?? "") ?? "";
+			return SecurityElement.Escape(valor ?? "");
 		}
 
 		private void txtCondiciones_Leave(object sender, EventArgs e)
