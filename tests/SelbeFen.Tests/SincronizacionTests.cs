@@ -200,6 +200,8 @@ namespace SelbeFen.Tests
             Base.Escalar("insert into proveedores (idProveedor, descripcion, nemonico, idSucursal) select greatest(max(idProveedor), " + idProveedor + ") + 1, '" +
                 proveedor + "', '" + nemonico + "', 1 from proveedores; select 1");
             object local = Base.Escalar("select idProveedor from proveedores where nemonico='" + nemonico + "' and idSucursal=1");
+            //El id del alta sale del "Foliador para Productos"; los productos que otras pruebas insertan directo no lo avanzan
+            Base.Escalar("update folios set Folio=(select max(idProducto) from productos) where descripcion='Foliador para Productos' and idSucursal=1; select 1");
             Assert.Equal("Alta Completo", CambiosDeProductos());
             Assert.Equal(local, Base.Escalar("select idProveedor from productos where codigoInterno='" + codigo + "' and idSucursal=1"));
 
