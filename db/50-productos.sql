@@ -174,7 +174,7 @@ BEGIN
     SELECT IF(ROW_COUNT() > 0, pIdOrden, 0) AS idOrden;
   ELSEIF pOpcion = 3 THEN
     SELECT O.idOrden, O.idProveedor, O.fecha, O.estatus, O.metodoSurtido, O.comentarios, O.creador, O.referenciaOrden,
-      P.codigoInterno, P.descripcion, D.cantidad, D.precio
+      P.codigoInterno, P.descripcion, D.cantidad, D.precio, D.idProducto
     FROM (SELECT idOrden, idProveedor, fecha, estatus, metodoSurtido, comentarios, creador, referenciaOrden FROM orden
           WHERE pTraspaso = 0 AND idOrden = pIdOrden
           UNION ALL
@@ -248,20 +248,25 @@ BEGIN
 END$$
 
 -- Productos de una factura de proveedor. [0] op, [1] idFactura, [2] cadenaInsertar (insert into productosfactura values ...), [3] idSucursal.
--- Ops: 0 productos de la factura, 1 guardar (ejecuta la cadena), 2 eliminar todos (fila 0 = ok).
+-- Ops: 0 productos de la factura, 1 guardar (en una transacción reemplaza los productos de la factura por la cadena; si falla
+-- quedan los anteriores), 2 eliminar todos (fila 0 = ok).
 DROP PROCEDURE IF EXISTS accionesProductosFactura$$
 CREATE PROCEDURE accionesProductosFactura(pOpcion INT, pIdFactura INT, pCadenaInsertar LONGTEXT, pIdSucursal INT)
 BEGIN
+  DECLARE EXIT HANDLER FOR SQLEXCEPTION BEGIN ROLLBACK; RESIGNAL; END;
   IF pOpcion = 0 THEN
     SELECT P.codigoInterno AS Codigo, P.descripcion AS Producto, D.cantidad AS Cantidad, D.precio AS Precio,
       D.cantidad * D.precio AS Importe, D.idProducto
     FROM productosfactura D LEFT JOIN productos P ON P.idProducto = D.idProducto AND P.idSucursal = D.idSucursal
     WHERE D.idFactura = pIdFactura ORDER BY D.renglon;
   ELSEIF pOpcion = 1 THEN
+    START TRANSACTION;
+    DELETE FROM productosfactura WHERE idFactura = pIdFactura;
     SET @sqlFactura = TRIM(TRAILING ';' FROM pCadenaInsertar);
     PREPARE stmtFactura FROM @sqlFactura;
     EXECUTE stmtFactura;
     DEALLOCATE PREPARE stmtFactura;
+    COMMIT;
     SELECT '0' AS error;
   ELSEIF pOpcion = 2 THEN
     DELETE FROM productosfactura WHERE idFactura = pIdFactura;

@@ -151,7 +151,7 @@ namespace SelbeFen.Formularios
             {
                 if (dr["codigoInterno"] != DBNull.Value)
                 {
-                    productos.Rows.Add(dr["codigoInterno"], dr["descripcion"], dr["cantidad"], dr["precio"], 0);
+                    productos.Rows.Add(dr["codigoInterno"], dr["descripcion"], dr["cantidad"], dr["precio"], dr["idProducto"]);
                 }
             }
         }

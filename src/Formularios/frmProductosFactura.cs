@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using SelbeFen.Clases;
 using SelbeFen.Modulos;
@@ -93,11 +94,11 @@ namespace SelbeFen.Formularios
             foreach (DataGridViewRow row in productos.Rows)
             {
                 renglon++;
-                cadena += string.Format("{0}({1},{2},{3},{4},{5},{6})", renglon > 1 ? "," : "", oProductosFactura.idFactura, row.Cells["idProducto"].Value,
+                cadena += string.Format(CultureInfo.InvariantCulture, "{0}({1},{2},{3},{4},{5},{6})", renglon > 1 ? "," : "", oProductosFactura.idFactura, row.Cells["idProducto"].Value,
                     row.Cells["cantidad"].Value, row.Cells["precio"].Value, ConfigurationManager.AppSettings["sucursal"], renglon);
             }
             oProductosFactura.cadenaInsertar = cadena + ";";
-            if (oProductosFactura.EliminarTodosProductosFactura() != 0 || (renglon > 0 && oProductosFactura.GuardarProductosFactura() != 0))
+            if ((renglon > 0 ? oProductosFactura.GuardarProductosFactura() : oProductosFactura.EliminarTodosProductosFactura()) != 0)
             {
                 MessageBox.Show("No se pudieron guardar los productos de la factura.", Text);
                 return;

@@ -116,6 +116,20 @@ namespace SelbeFen.Tests
             Assert.Equal("SURTIR PRONTO", leida.comentarios);
             Assert.Equal(new[] { "T-200", "T-201" }, Globales.oQuery.Resultado.Rows.Cast<System.Data.DataRow>().Select(r => r["codigoInterno"].ToString()));
 
+            //Buscar la orden y guardarla otra vez da una orden nueva con los mismos productos
+            using (Dialogos dialogos = new Dialogos())
+            using (frmOrdenCompra f = new frmOrdenCompra())
+            {
+                f.Show();
+                Campo<TextBox>(f, "txtOrden").Text = folio;
+                Invocar(f, "btnBuscar_Click", null, EventArgs.Empty);
+                Invocar(f, "btnGuardar_Click", null, EventArgs.Empty);
+                Assert.NotEqual(folio, Campo<TextBox>(f, "txtOrden").Text);
+                leida = new Orden { opcion = 3, idOrden = int.Parse(Campo<TextBox>(f, "txtOrden").Text) };
+            }
+            Assert.Equal(0, leida.obtenerOrden());
+            Assert.Equal(new[] { "T-200", "T-201" }, Globales.oQuery.Resultado.Rows.Cast<System.Data.DataRow>().Select(r => r["codigoInterno"].ToString()));
+
             using (new Dialogos())
             using (frmReporteOrdenCompra f = new frmReporteOrdenCompra())
             {
@@ -151,6 +165,33 @@ namespace SelbeFen.Tests
             ProductosFactura productos = new ProductosFactura { idFactura = factura.idFactura,
                 cadenaInsertar = string.Format("insert into productosfactura values({0},{1},5,50,1,1),({0},{2},2,40,1,2);", factura.idFactura, a.idProducto, b.idProducto) };
             Assert.Equal(0, productos.GuardarProductosFactura());
+            Assert.Equal(0, productos.ObtenerProductosFactura());
+            Assert.Equal(2, Globales.oQuery.Registros);
+
+            //Si un renglón no se puede guardar, la factura conserva sus productos
+            using (Dialogos dialogos = new Dialogos())
+            using (frmProductosFactura f = new frmProductosFactura())
+            {
+                f.Show();
+                ComboBox facturas = Campo<ComboBox>(f, "cboFactura");
+                facturas.SelectedIndex = facturas.Items.IndexOf("TRUPER SA - F-300");
+                Campo<TextBox>(f, "txtCodigo").Text = "T-300";
+                Campo<TextBox>(f, "txtCantidad").Text = "1000000000";
+                Campo<TextBox>(f, "txtPrecio").Text = "50";
+                Invocar(f, "btnAgregar_Click", null, EventArgs.Empty);
+                Invocar(f, "btnGuardar_Click", null, EventArgs.Empty);
+                Assert.Contains("No se pudieron guardar los productos de la factura.", dialogos.Mensajes);
+                Assert.Equal(0, productos.ObtenerProductosFactura());
+                Assert.Equal(2, Globales.oQuery.Registros);
+
+                //Sin el renglón erróneo se guarda y reemplaza los productos de la factura
+                DataGridView renglones = Campo<DataGridView>(f, "productos");
+                renglones.ClearSelection();
+                renglones.Rows[2].Selected = true;
+                Invocar(f, "btnQuitar_Click", null, EventArgs.Empty);
+                Invocar(f, "btnGuardar_Click", null, EventArgs.Empty);
+                Assert.Contains("Se guardaron los productos de la factura.", dialogos.Mensajes);
+            }
             Assert.Equal(0, productos.ObtenerProductosFactura());
             Assert.Equal(2, Globales.oQuery.Registros);
 
