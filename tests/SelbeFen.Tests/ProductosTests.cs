@@ -117,7 +117,7 @@ namespace SelbeFen.Tests
             Assert.Equal(new[] { "T-200", "T-201" }, Globales.oQuery.Resultado.Rows.Cast<System.Data.DataRow>().Select(r => r["codigoInterno"].ToString()));
 
             //Buscar la orden y guardarla otra vez da una orden nueva con los mismos productos
-            using (Dialogos dialogos = new Dialogos())
+            using (new Dialogos())
             using (frmOrdenCompra f = new frmOrdenCompra())
             {
                 f.Show();
