@@ -227,7 +227,7 @@ namespace SelbeFen.Tests
                 for (int i = 0; i < 100 && pedidos.Items.Count == 0; i++) { Application.DoEvents(); Thread.Sleep(50); }
                 Assert.Equal("9901", pedidos.Items[0].Text);
                 Assert.Equal("PEDIDO DE GUADALUPE", pedidos.Items[0].SubItems[1].Text);
-                for (int i = 0; i < 40 && !Control<Button>(ventana, "btnActualizar").Enabled; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                for (int i = 0; i < 40 && !(Control<Button>(ventana, "btnActualizar").Enabled && !Control<PictureBox>(ventana, "imgCargar").Visible); i++) { Application.DoEvents(); Thread.Sleep(50); }
                 ventana.Close();
             }
         }

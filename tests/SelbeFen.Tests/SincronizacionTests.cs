@@ -331,7 +331,8 @@ namespace SelbeFen.Tests
                 forma.Show();
                 Button salir = (Button)forma.Controls["btnSalir"];
                 ((Button)forma.Controls["btnActualizaProductos"]).PerformClick();
-                Esperar(() => salir.Enabled);
+                //Hasta el último paso de la llamada de regreso (el texto vacío): con un Invoke pendiente al cerrar, su hilo se queda esperando
+                Esperar(() => salir.Enabled && forma.Controls["lblMensaje"].Text == "");
             }
             return realizado;
         }
@@ -344,7 +345,7 @@ namespace SelbeFen.Tests
                 forma.Show();
                 Button boton = (Button)forma.Controls["btnObtenerCambios"];
                 boton.PerformClick();
-                Esperar(() => boton.Enabled);
+                Esperar(() => boton.Enabled && forma.Controls["lblMensaje"].Text == "");
             }
         }
 
