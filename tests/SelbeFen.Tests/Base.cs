@@ -66,7 +66,9 @@ namespace SelbeFen.Tests
                     atendidas.Add(f);
                     FieldInfo texto = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Mensajes.Add(texto == null ? f.Text : (string)texto.GetValue(f));
-                    f.DialogResult = Respuesta;
+                    //El mensaje que abre un hilo en segundo plano se cierra en su hilo, como las ventanas que se responden
+                    DialogResult respuesta = Respuesta;
+                    if (f.InvokeRequired) f.BeginInvoke((Action)(() => f.DialogResult = respuesta)); else f.DialogResult = respuesta;
                 }
             }
         }
