@@ -37,6 +37,13 @@ namespace SelbeFen.Tests
         private readonly HashSet<Form> atendidas = new HashSet<Form>();
         private readonly Timer timer = new Timer { Interval = 50 };
 
+        //Como Continuar en el diálogo de excepción de Windows Forms: la excepción de un evento se muestra y las ventanas siguen.
+        //Mono, sin usuario, cerraría todas con Application.Exit; libgdiplus a veces falla al pintar una etiqueta mientras otro hilo pinta su mensaje
+        static Dialogos()
+        {
+            Application.ThreadException += (s, e) => Console.WriteLine(e.Exception);
+        }
+
         public Dialogos()
         {
             timer.Tick += revisar;
