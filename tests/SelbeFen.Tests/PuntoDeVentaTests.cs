@@ -170,8 +170,9 @@ namespace SelbeFen.Tests
                     Control<ToolStripMenuItem>(ventana, menu).PerformClick();
                     Assert.True(ventana.OwnedForms.Length > abiertas, menu);
                     //La ventana termina su carga en segundo plano antes de abrir la siguiente, como al usarlas: varias cargas usan Globales.oQuery
-                    FieldInfo delegados = ventana.OwnedForms.Last().GetType().GetField("delegados", BindingFlags.NonPublic | BindingFlags.Instance);
-                    IAsyncResult carga = delegados == null ? null : ((Delegados)delegados.GetValue(ventana.OwnedForms.Last())).asyncrona;
+                    Form nueva = ventana.OwnedForms.Last();
+                    FieldInfo delegados = nueva.GetType().GetField("delegados", BindingFlags.NonPublic | BindingFlags.Instance);
+                    IAsyncResult carga = delegados == null ? null : ((Delegados)delegados.GetValue(nueva)).asyncrona;
                     for (int i = 0; i < 200 && carga != null && !carga.IsCompleted; i++) { Application.DoEvents(); Thread.Sleep(25); }
                 }
                 //Las ventanas terminan de cargar sus listas antes de cerrarse con la principal
